@@ -1,0 +1,832 @@
+using CalneRen.Services;
+using CalneRen.Services.Abstraction;
+using Brivonia.Iris.ODT;
+using Brivonia.Iris.ODT.Models;
+using Brivonia.Iris.Marketplace;
+using System;
+using System.Threading.Tasks;
+using Xamarin.Forms;
+using FFImageLoading.Forms;
+using FFImageLoading.Transformations;
+using Plugin.Settings;
+using Plugin.Settings.Abstractions;
+using Brivonia.Iris.Common;
+using System.Collections.ObjectModel;
+using Newtonsoft.Json;
+using Brivonia.Iris.Feedback;
+using Brivonia.Iris.ODT.Controllers;
+
+namespace TabbedApp
+{
+    public class CheckoutPageViewModel : BaseViewModel
+    {
+        // properties  
+        private long _tableId;
+        private INavigation _navigation;
+        private long _modId;
+        private long _branchId;
+        private ShoppingCartService _service;
+
+        private string _productopt
+        {
+            get { return eva; }
+            set
+            {
+                var changed = !string.Equals(eva, value, StringComparison.Ordinal);
+                eva = value;
+                if (changed) RaisePropertyChanged();
+            }
+        } private string eva;
+
+        public decimal final_ttl
+        {
+            get => _final_ttl;
+            set
+            {
+                if (Equals(_final_ttl, value)) return;
+                _final_ttl = value;
+                RaisePropertyChanged();
+            }
+        } private decimal _final_ttl;
+        public decimal final_ttl2
+        {
+            get => _final_ttl2;
+            set
+            {
+                if (Equals(_final_ttl2, value)) return;
+                _final_ttl2 = value;
+                RaisePropertyChanged();
+            }
+        } private decimal _final_ttl2;
+
+        private bool _Tax2Visible = true;
+        public bool Tax2Visible
+        {
+            get => _Tax2Visible;
+            set
+            {
+                if (_Tax2Visible == value) return;
+                _Tax2Visible = value;
+                RaisePropertyChanged();
+            }
+        }
+        private bool _TaxVisible = true;
+        public bool TaxVisible
+        {
+            get => _TaxVisible;
+            set
+            {
+                if (_TaxVisible == value) return;
+                _TaxVisible = value;
+                RaisePropertyChanged();
+            }
+        }
+
+        public string[] tempsav
+        {
+            get => evb;
+            set
+            {
+                if (Equals(evb, value)) return;
+                evb = value;
+                RaisePropertyChanged();
+            }
+        } private string[] evb;
+
+        public decimal TtlPrice
+        {
+            get => evc;
+            set
+            {
+                if (Equals(evc, value)) return;
+                evc = value;
+                RaisePropertyChanged();
+            }
+        } private decimal evc;
+
+        public string LbTtlPrice
+        {
+            get => evd;
+            set
+            {
+                var changed = !string.Equals(evd, value, StringComparison.Ordinal);
+                evd = value;
+                if (changed) RaisePropertyChanged();
+            }
+        } private string evd;
+        public string LbPrice
+        {
+            get => eve;
+            set {var changed = !string.Equals(eve, value, StringComparison.Ordinal);
+                eve = value;
+                if (changed) RaisePropertyChanged();
+            }
+        } private string eve;
+        public string LbShipping
+        {
+            get => evf;
+            set
+            {var changed = !string.Equals(evf, value, StringComparison.Ordinal);
+                evf = value;
+                if (changed) RaisePropertyChanged();
+            }
+        } private string evf;
+        public string displaytxt
+        {
+            get => evg;
+            set
+            {var changed = !string.Equals(evg, value, StringComparison.Ordinal);
+                evg = value;
+                if (changed) RaisePropertyChanged();
+            }
+        } private string evg;
+        public decimal freeabove
+        {
+            get => evh;
+            set
+            {
+                if (Equals(evh, value)) return;
+                evh = value;
+                RaisePropertyChanged();
+            }
+        } private decimal evh;
+        public string alertIcon
+        {
+            get => evi;
+            set
+            {var changed = !string.Equals(evi, value, StringComparison.Ordinal);
+                evi = value;
+                if (changed) RaisePropertyChanged();
+            }
+        } private string evi;
+        public string GST
+        {
+            get => evj;
+            set
+            {var changed = !string.Equals(evj, value, StringComparison.Ordinal);
+                evj = value;
+                if (changed) RaisePropertyChanged();
+            }
+        } private string evj;
+        public string btnConfirm
+        {
+            get => evk;
+            set
+            {var changed = !string.Equals(evk, value, StringComparison.Ordinal);
+                evk = value;
+                if (changed) RaisePropertyChanged();
+            }
+        } private string evk;
+        public dtAddress _userAddr
+        {
+            get => evl;
+            set
+            {
+                if (Equals(evl, value)) return;
+                evl = value;
+                RaisePropertyChanged();
+            }
+        } private dtAddress evl;
+        public string secureCheckedTick
+        {
+            get => evn;
+            set
+            {var changed = !string.Equals(evn, value, StringComparison.Ordinal);
+                evn = value;
+                if (changed) RaisePropertyChanged();
+            }
+        } private string evn;
+        public string secureChecked02
+        {
+            get => evo;
+            set
+            {var changed = !string.Equals(evo, value, StringComparison.Ordinal);
+                evo = value;
+                if (changed) RaisePropertyChanged();
+            }
+        } private string evo;
+        public string secureChecked03
+        {
+            get => evp;
+            set
+            {
+                var changed = !string.Equals(evp, value, StringComparison.Ordinal);
+                evp = value;
+                if (changed) RaisePropertyChanged();
+            }
+        } private string evp;
+        public string secureChecked04
+        {
+            get => evq;
+            set
+            {
+                var changed = !string.Equals(evq, value, StringComparison.Ordinal);
+                evq = value;
+                if (changed) RaisePropertyChanged();
+            }
+        } private string evq;
+        public string line
+        {
+            get => evr;
+            set
+            {
+                var changed = !string.Equals(evr, value, StringComparison.Ordinal);
+                evr = value;
+                if (changed) RaisePropertyChanged();
+            }
+        } private string evr;
+        public MyCart_Response secureCart
+        {
+            get => _secureCart;
+            set
+            {
+                if (Equals(_secureCart, value)) return;
+                _secureCart = value;
+                RaisePropertyChanged();
+            }
+        } private MyCart_Response _secureCart;
+
+        public CheckoutPageViewModel(long ModId, long TableId, long BranchId)
+        {
+            _tableId = TableId;
+            _modId = ModId;
+            _branchId = BranchId;
+            // The service is bound to this module id, and both cart and payment endpoints are
+            // built from it.
+            _service = new ShoppingCartService(_modId);
+            LbTtlPrice = "SubTotal";
+
+            TtlPrice = 0;
+            LbPrice = "RM";
+            LbShipping = "Shipping Fees";
+            GST = "GST applied where applicable";
+            btnConfirm = "Proceed to Pay";
+            line = "product/line.png";
+        }
+
+        // commands
+        Command _CancelSpinnerCommand;
+        /// <summary>
+        /// Only clears IsBusy. It does not stop a pending load, whose handler may still run later.
+        /// </summary>
+        public Command CancelSpinnerCommand
+        {
+            get
+            {
+                return _CancelSpinnerCommand ??
+                       (_CancelSpinnerCommand = new Command(() =>
+                       {
+                           IsBusy = false;
+                       }));
+            }
+        }
+
+        private void DeleteData(MyCart_Response model)
+        {
+        }
+
+        CartItem _selecteditm;
+        public CartItem SelectedItm
+        {
+            get => _selecteditm;
+            set
+            {
+                if (Equals(_selecteditm, value)) return;
+                _selecteditm = value;
+                RaisePropertyChanged();
+            }
+        }
+
+        bool _IsRefreshing;
+        public bool IsRefreshing
+        {
+            get
+            {
+                return _IsRefreshing;
+            }
+            set
+            {
+                if (_IsRefreshing == value)
+                    return;
+
+                _IsRefreshing = value;
+                RaisePropertyChanged("IsRefreshing");
+
+
+            }
+        }
+
+        ObservableCollection<CartItem> _CartList;
+        public ObservableCollection<CartItem> CartList
+        {
+            get => _CartList;
+            set
+            {
+                if (Equals(_CartList, value)) return;
+                _CartList = value;
+                RaisePropertyChanged();
+            }
+        }
+
+        public int Qty
+        {
+            get => _Qty;
+            set
+            {
+                if (_Qty == value) return;
+                _Qty = value;
+                RaisePropertyChanged();
+            }
+        }
+
+        int _Qty;
+        public decimal Prce
+        {
+            get
+            {
+                return _Price;
+            }
+            set
+            {
+                if (Equals(_Price, value)) return;
+                _Price = value;
+                RaisePropertyChanged();
+            }
+        }
+        decimal _Price;
+
+        public decimal Prce2
+        {
+            get => _Price2;
+            set
+            {
+                if (Equals(_Price2, value)) return;
+                _Price2 = value;
+                RaisePropertyChanged();
+            }
+        }
+        decimal _Price2;
+
+        private decimal _singlePrice;
+        public decimal TtPrice
+        {
+            get => _singlePrice;
+            set
+            {
+                if (Equals(_singlePrice, value)) return;
+                _singlePrice = value;
+                RaisePropertyChanged();
+            }
+        }
+
+        decimal _TtlCartPrice;
+        public decimal TtlCartPrice
+        {
+            get => _TtlCartPrice;
+            set
+            {
+                if (Equals(_TtlCartPrice, value)) return;
+                _TtlCartPrice = value;
+                RaisePropertyChanged();
+            }
+        }
+
+        string _SelectedOption;
+        public string SelectedOption
+        {
+            get => _SelectedOption;
+            set
+            {
+                var changed = !string.Equals(_SelectedOption, value, StringComparison.Ordinal);
+                _SelectedOption = value;
+                if (changed) RaisePropertyChanged();
+            }
+        }
+
+        /// <summary>
+        /// Returns false without loading while another load holds IsBusy. A true result only means
+        /// the cache call finished, not that the data was valid.
+        /// </summary>
+        public async Task<bool> LoadAsyncCartList()
+        {
+            string CACHE_PAGEKEY = "CartList_" + _modId;
+
+            if (IsBusy == true)
+                return false;
+
+            IsBusy = true;
+
+            CacheSystem cache = CacheSystem.Current;
+            string api__url = _service.getCartListEndPoint(_modId);
+            // The handler slot on the shared cache is replaced on every load, and any earlier
+            // handler is lost. The page key filter ignores data meant for other pages. IsBusy is
+            // cleared only when data for this key arrives.
+            cache.OnDataArrived = delegate(string pageKey, string strData, bool IsFromCache) {
+                if (pageKey != CACHE_PAGEKEY)
+                    return;
+
+                IsBusy = false;
+
+                var model = JsonConvert.DeserializeObject<MyCart_Response>(strData);
+                // Data that is null or not Success leaves the earlier cart and totals in place.
+                if (model != null && model.status == enum_Status.Success)
+                {
+                    setData(model);
+                }
+            };
+
+            await cache.LoadAsync2(CACHE_PAGEKEY, api__url, false);
+
+            return true;
+        }
+        private void setData(MyCart_Response model)
+        {
+            // Reset first so that a reload or pull refresh rebuilds the subtotal instead of adding
+            // to the previous one.
+            TtlCartPrice = 0;
+
+            secureCart = model;
+            // This is a reference cast, not a copy. CartList and model.Items are the same
+            // collection, so the edits below also change secureCart.Items. It throws
+            // InvalidCastException if Items is not an ObservableCollection.
+            CartList = (ObservableCollection<CartItem>)model.Items;
+            tempsav = new string[CartList.Count];
+
+            // The raw option strings must be saved before the next loop overwrites them, because
+            // that loop writes into the same items. Go2Payment restores them by index.
+            for (int ctr = 0; ctr < CartList.Count; ctr++)
+            {
+                tempsav[ctr] = model.Items[ctr].SelectedOptions;
+            }   
+            for (int ctr = 0; ctr < CartList.Count; ctr++)
+            {
+                CartList[ctr].SelectedOptions = ChgOptTexted(model.Items[ctr].SelectedOptions);
+                // The unit price includes option charges. For example, price 10.00 plus extras
+                // 1.50 gives 11.50; at qty 2 that adds 23.00 to the subtotal.
+                CartList[ctr].TtPrice = model.Items[ctr].ProdInfo.Price + model.Items[ctr].ProdInfo.XTraCharges;
+                TtlCartPrice = model.Items[ctr].Qty * CartList[ctr].TtPrice + TtlCartPrice;
+            }
+
+        }
+
+        /// <summary>
+        /// Turns a stored option string into readable text for the cart list. The raw form is kept
+        /// in tempsav, because payment is given the original strings.
+        /// </summary>
+        public string ChgOptTexted(string selopt)
+        {
+            // An empty option string is returned as is and skips both passes.
+            if (selopt=="")
+            {
+                return "";
+            }
+            string newopt = selopt;
+            int p = 0;
+            int c = 0;
+            int l = 0;
+            int j = 0;
+
+            while (p != -2 && c != -2)
+            {
+                // Each pass replaces the span from the character before a '.' through the next ':'
+                // with " +". The next search starts at c + 1 - l, which equals p + 1, the start of
+                // the inserted " +". The loop stops once either '.' or ':' is no longer found,
+                // because IndexOf's -1 minus 1 gives -2.
+                p = newopt.IndexOf('.', c + 1 - l) - 1;
+                c = newopt.IndexOf(':', c + 1 - l) - 1;
+                l = c - p;
+
+                if (p >= 0)
+                {
+                    newopt = newopt.Remove(p, l + 2).Insert(p, " +");
+                }
+
+            }
+            // Each '^' becomes " + ", so "A^B" gives "A + B". The search starts at j + 1 with j =
+            // 0, so a '^' at index 0 is never replaced.
+            while ((j = newopt.IndexOf('^', j + 1)) != -1)
+            {
+                if (j >= 0)
+                {
+                    newopt = newopt.Remove(j, 1).Insert(j, " + ");
+                }
+            }
+
+            // '|' separators are dropped only after both passes, so they do not shift the indexes
+            // used above.
+            newopt = newopt.Replace("|", string.Empty);
+
+            return   newopt ;
+        }
+
+        decimal _ShippingFee;
+        public decimal ShippingFee
+        {
+            get => _ShippingFee;
+            set
+            {
+                if (Equals(_ShippingFee, value)) return;
+                _ShippingFee = value;
+                RaisePropertyChanged();
+            }
+        }
+
+        /// <summary>
+        /// Same pattern as the cart load. The IsBusy guard means this returns false if the cart
+        /// load has not yet delivered.
+        /// </summary>
+        public async Task<bool> LoadAsyncPaymentInfo()
+        {
+            string CACHE_PAGEKEY = "PaymentInfo_" + _modId;
+
+            if (IsBusy == true)
+                return false;
+
+            IsBusy = true;
+
+            CacheSystem cache = CacheSystem.Current;
+            string api__url = _service.getPaymentInfoEndPoint(_modId);
+            // The handler replaces the cart handler on the shared cache, so only the latest load's
+            // key is handled.
+            cache.OnDataArrived = delegate (string pageKey, string strData, bool IsFromCache)
+            {
+                if (pageKey != CACHE_PAGEKEY)
+                    return;
+                IsBusy = false;
+                var model = JsonConvert.DeserializeObject<PaymentInfo_Response>(strData);
+
+                if (model != null && model.status == enum_Status.Success)
+                {
+                    setData2(model);
+                }
+            };
+
+           await cache.LoadAsync2(CACHE_PAGEKEY, api__url, false);
+           
+            return true;
+        }
+        private void setData3(ShipmentInfo_Response model)
+        {
+            ShippingFee = model.Fees;
+        }
+
+        /// <summary>
+        /// The totals come from TtlCartPrice and ShippingFee as they stand when this runs, so the
+        /// cart must be loaded first. Tax2 is worked out before Tax1 because Tax1 uses Prce2 and
+        /// final_ttl2. The visibility flags start true and are only ever set false here.
+        /// </summary>
+        private void setData2(PaymentInfo_Response model)
+        {
+            Currency = model.Currency;
+            final_ttl2 = 0;
+            final_ttl = 0;
+
+            if (model.Tax2Nm != null)
+            {
+                if (model.Tax2Type == enum_GSTType.Inclusive)
+                {
+                    //If GST is included already by the price.
+                    TaxNm2 = model.Tax2Nm;
+                    // Only whole-number rates are copied into TaxRate2. A fractional rate leaves
+                    // the earlier value in place.
+                    if (model.Tax2Rate % 1 == 0)
+                    {
+                        TaxRate2 = Math.Truncate(model.Tax2Rate);
+                    }
+                    TaxType2 = "Incl.";
+                    // Inclusive tax is extracted from the subtotal alone, without shipping. For
+                    // example, a subtotal of 106 at 6% gives 106 / 1.06 * 0.06 = 6.00. It is shown
+                    // but not added to the price.
+                    decimal tax = TtlCartPrice / (1 + (model.Tax2Rate / 100)) * (model.Tax2Rate / 100);
+                    Prce2 = ShippingFee + TtlCartPrice;
+                    final_ttl2 = tax;
+                }
+                else if (model.Tax2Type == enum_GSTType.Exclusive)
+                {
+                    // An exclusive rate of zero hides the row but still runs the calculation
+                    // below.
+                    if (model.Tax2Rate == 0)
+                    {
+                        Tax2Visible = false;
+                    }
+                    TaxNm2 = model.Tax2Nm;
+                    if (model.Tax2Rate % 1 == 0)
+                    {
+                        TaxRate2 = Math.Truncate(model.Tax2Rate);
+                    }
+                    TaxType2 = "Excl.";
+                    // Exclusive tax2 is charged on shipping plus subtotal. For example, shipping 5
+                    // and subtotal 100 at 6% give 6.30, so Prce2 is 111.30.
+                    final_ttl2 = (ShippingFee + TtlCartPrice) * (model.Tax2Rate / 100);
+                    Prce2 = ShippingFee + TtlCartPrice + final_ttl2;
+                }
+                else if(model.Tax2Type == enum_GSTType.NotApplicable)
+                {
+                    TaxNm2 = "";
+                    Prce2 = ShippingFee + TtlCartPrice;
+                    Tax2Visible = false;
+                }
+            }
+            else
+            {
+                TaxNm2 = "";
+                Prce2 = ShippingFee + TtlCartPrice;
+            }
+            
+            if (model.TaxNm != null)
+            {
+
+                if (model.TaxType == enum_GSTType.Inclusive)
+                {
+                    //If GST is included already by the price.
+                    TaxNm = model.TaxNm;
+                    if (model.TaxRate % 1 == 0)
+                    {
+                        TaxRate = Math.Truncate(model.TaxRate);
+                    }
+                    TaxType = "Incl.";
+                    decimal tax = TtlCartPrice / (1 + (TaxRate / 100)) * (TaxRate / 100);
+                    // Adds final_ttl2, which is 0 unless Tax2 was exclusive.
+                    Prce = ShippingFee + TtlCartPrice + final_ttl2;
+                    final_ttl = tax;
+                }
+                else if (model.TaxType == enum_GSTType.Exclusive)
+                {
+                    if (model.TaxRate == 0)
+                    {
+                        TaxVisible = false;
+                    }
+                    TaxNm = model.TaxNm;
+                     if (model.TaxRate % 1 == 0)
+                     {
+                        TaxRate = Math.Truncate(model.TaxRate);
+                     }
+                    TaxType = "Excl.";
+                    // Tax1 exclusive compounds on Prce2, which already includes any exclusive
+                    // Tax2. For example, 10% on 111.30 gives 11.13, so Prce is 122.43.
+                    final_ttl = Prce2 * (model.TaxRate / 100);
+                    Prce = Prce2 + final_ttl;
+                }
+                else if (model.TaxType == enum_GSTType.NotApplicable)
+                {
+                    TaxNm = "";
+                    Prce = ShippingFee + TtlCartPrice + final_ttl2;
+                    TaxVisible = false;
+                }
+               
+            }
+            else
+            {
+                TaxVisible = false;
+                Tax2Visible = false;
+                TaxNm = "";
+                Prce = ShippingFee + TtlCartPrice + final_ttl2;
+            }
+
+        }
+        public string Currency
+        {
+            get => _Currency;
+            set { var changed = !string.Equals(_Currency, value, StringComparison.Ordinal);
+                _Currency = value;
+                if (changed) RaisePropertyChanged();
+            }
+        }
+        string _Currency;
+
+        public string TaxNm
+        {
+            get => _TaxNm;
+            set
+            {
+                var changed = !string.Equals(_TaxNm, value, StringComparison.Ordinal);
+                _TaxNm = value;
+                if (changed) RaisePropertyChanged();
+            }
+        }
+        string _TaxNm;
+
+        public decimal TaxRate
+        {
+            get => _TaxRate;
+            set
+            {
+                if (Equals(_TaxRate, value)) return;
+                _TaxRate = value;
+                RaisePropertyChanged();
+            }
+        }
+        decimal _TaxRate;
+
+        public string TaxType
+        {
+            get => _TaxType;
+            set { var changed = !string.Equals(_TaxType, value, StringComparison.Ordinal);
+                _TaxType = value;
+                if (changed) RaisePropertyChanged();
+            }
+        }
+        string _TaxType;
+
+
+        public string TaxNm2
+        {
+            get => _TaxNm2;
+            set { var changed = !string.Equals(_TaxNm2, value, StringComparison.Ordinal);
+                _TaxNm2 = value;
+                if (changed) RaisePropertyChanged();
+            }
+        }
+        string _TaxNm2;
+
+        public decimal TaxRate2
+        {
+            get => _TaxRate2;
+            set {
+                if (Equals(_TaxRate2, value)) return;
+                _TaxRate2 = value;
+                RaisePropertyChanged();
+            }
+        }
+        decimal _TaxRate2;
+
+        public string TaxType2
+        {
+            get => _TaxType2;
+            set { var changed = !string.Equals(_TaxType2, value, StringComparison.Ordinal);
+                _TaxType2 = value;
+                if (changed) RaisePropertyChanged();
+            }
+        }
+        string _TaxType2;
+
+
+        //pull refresh
+        public Command refreshCommand
+        {
+
+            get
+            {
+                // A new Command is built on every get.
+                return new Command(async () =>
+                 {
+                     string CACHE_PAGEKEY = "CartList_" + _modId;
+
+                     if (IsBusy == true)
+                         return;
+
+                     IsBusy = true;
+                     // IsRefreshing is cleared only when cart data for this key arrives, so the
+                     // refresh indicator stays on until then.
+                     IsRefreshing = true;
+
+                     CacheSystem cache = CacheSystem.Current;
+                     string api__url = _service.getCartListEndPoint(_modId);
+                     cache.OnDataArrived = delegate (string pageKey, string strData, bool IsFromCache)
+                     {
+                         if (pageKey != CACHE_PAGEKEY)
+                             return;
+
+                         IsBusy = false;
+
+                         var model = JsonConvert.DeserializeObject<MyCart_Response>(strData);
+                         if (model != null && model.status == enum_Status.Success)
+                         {
+                             setData(model);
+                         }
+
+                         IsRefreshing = false;
+                     };
+
+                    await cache.LoadAsync2(CACHE_PAGEKEY, api__url, false);
+                 });
+            }
+        }
+
+        Command _refreshCommand;
+        Command _Go2Payment;
+
+        public Command Go2Payment
+        {
+            get
+            {
+                return _Go2Payment ??
+                (_Go2Payment = new Command(async () =>
+                {
+
+                    //Change orginal selection option 
+                    for (int ctr = 0; ctr < secureCart.Items.Count; ctr++)
+                    {
+                        secureCart.Items[ctr].SelectedOptions = tempsav[ctr];
+                    }
+                    // Prce is the final amount after shipping and both taxes.
+                    PaymentPage pg = new PaymentPage(_modId, Prce, _tableId, _branchId);
+                    pg.LoadData(secureCart);
+
+                    await Navigation.PushAsync(pg);
+                }));
+            }
+        }
+
+    }
+}

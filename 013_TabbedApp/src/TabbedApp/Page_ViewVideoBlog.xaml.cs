@@ -1,0 +1,16 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using CustomMaps;
+
+namespace TabbedApp
+{
+	public partial class Page_ViewVideoBlog : BaseContentPage
+    {
+        /// <summary>
+        /// Constructor does no setup; the page keeps base-page defaults only.
+        /// </summary>
+        public Page_ViewVideoBlog()
+        {
+        }
+	}
+}

@@ -1,0 +1,22 @@
+using Android.App;
+using Android.Content;
+using Android.OS;
+
+namespace TabbedApp
+{
+    /// <summary>
+    /// Forwards intents to the service in the same way as the push receiver.
+    /// </summary>
+    public class MyGCMBootReceiver : BroadcastReceiver
+    {
+        public override void OnReceive(Context context, Intent intent)
+        {
+            try
+            {
+                MyIntentService.RunIntentInService(context, intent);
+                this.SetResult(Result.Ok, null, null);
+            }
+            catch { }
+        }
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+using System.Net;
+
+namespace TabbedApp.Platform.Droid
+{
+    /// <summary>
+    /// Both request kinds go through getJSonData. Any failure returns null instead of throwing.
+    /// </summary>
+    public static class GlobalJsonAndroid
+    {
+        public static Tortarex.DataStruc_GenericResponse getData(TabbedApp.Droid.GlobalVar.DataStruc_GPSData req)
+        {
+            try
+            {
+                return Newtonsoft.Json.JsonConvert.DeserializeObject<Tortarex.DataStruc_GenericResponse>(
+                    getJSonData(Newtonsoft.Json.JsonConvert.SerializeObject(req), enum_WebServiceMsgType.MsgType_SubmitGPSData));
+            }
+            catch
+            {
+                return null;
+            }
+        }
+
+
+        public static Tortarex.DataStruc_GenericResponse getData(DataStruc_RegAPNS req)
+        {
+            try
+            {
+                return Newtonsoft.Json.JsonConvert.DeserializeObject<Tortarex.DataStruc_GenericResponse>(
+                    getJSonData(Newtonsoft.Json.JsonConvert.SerializeObject(req), enum_WebServiceMsgType.MsgType_RegisterAPNS));
+            }
+            catch
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The message type and the JSON body are each encrypted with enc_Passw and URL-encoded
+        /// into the query string.
+        /// </summary>
+        public static string getJSonData(string req
+        , enum_WebServiceMsgType servType)
+        {
+            try
+            {
+                var restfulservice = new TabbedApp.Droid.RestClientAndroid("" +
+                                                                 string.Format("{0}/API/GetData/Get?type={1}&content={2}",
+                                                                     GlobalVar.TortarexAPIURL,
+                                                                     WebUtility.UrlEncode(myEncryption.StringCipherAndroid.Encrypt(servType.ToString(),
+                                                                         GlobalVar.enc_Passw)),
+                                                                     WebUtility.UrlEncode(myEncryption.StringCipherAndroid.Encrypt(req,
+                                                                         GlobalVar.enc_Passw))));
+
+                String okhttpResp = restfulservice.MakeRequest();
+                // Backslashes are removed before decrypting; the body is expected to be a quoted
+                // string.
+                okhttpResp = okhttpResp.Replace("\\", string.Empty);
+                // Drops the first and last characters, e.g. "\"abc\"" (5 chars) becomes
+                // Substring(1, 3) = abc.
+                return myEncryption.StringCipherAndroid.Decrypt(okhttpResp.Trim().Substring(1, okhttpResp.Length - 2), GlobalVar.enc_Passw);
+            }
+            catch (Exception ex)
+            {
+                return null;
+            }
+        }
+    }
+
+}
