@@ -251,12 +251,12 @@ namespace LoginModule
                 });
                 // With no Facebook URL the button is hidden and disabled. Clicking it passes the
                 // URL to FBLoginCommand.
-                if (Tortarex.GlobalVar.FBLoginURL == null)
+                if (string.IsNullOrEmpty(Tortarex.GlobalVar.FBLoginURL))
                 {
                     buttonLogin.IsVisible = false;
                     buttonLogin.IsEnabled = false;
                 }
-                else if (Tortarex.GlobalVar.FBLoginURL != null)
+                else
                 {
                     buttonLogin.IsVisible = true;
                     buttonLogin.IsEnabled = true;

@@ -142,8 +142,6 @@ namespace TabbedApp
 
 			IFileOperation FileOperation = DependencyService.Get<IFileOperation>();
 
-			this.Children.Clear ();
-
 			int i = 0;
 			// Icons are downloaded only for fresh server data; cached data reuses the files saved
 			// earlier.
@@ -177,6 +175,8 @@ namespace TabbedApp
 			i = 0;
 			//wait briefly before registering the tabPages
 			await Task.Delay (300);
+			// Cleared after the wait, so a reply that arrives during another's wait doesn't add its tabs to that one's.
+			this.Children.Clear ();
 
 			foreach (TabPage tabpg in res.Items) {
 				

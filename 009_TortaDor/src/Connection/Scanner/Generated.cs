@@ -85,7 +85,7 @@ namespace TortaDor.Connection.Scanner
 
 		static IntPtr id_isOwnDevicesFiltering;
 		static IntPtr id_setOwnDevicesFiltering_Z;
-		public virtual bool OwnDevicesFiltering {
+		public virtual unsafe bool OwnDevicesFiltering {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.dravovia.sdk.connection.scanner']/class[@name='ConfigurableDevicesScanner']/method[@name='isOwnDevicesFiltering' and count(parameter)=0]"
 			[Register ("isOwnDevicesFiltering", "()Z", "GetIsOwnDevicesFilteringHandler")]
 			get {
@@ -103,6 +103,20 @@ namespace TortaDor.Connection.Scanner
 						return JNIEnv.CallBooleanMethod  (Handle, id_isOwnDevicesFiltering);
 					else
 						return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isOwnDevicesFiltering", "()Z"));
+				} finally {
+				}
+			}
+			[Register ("setOwnDevicesFiltering", "(Z)V", "GetSetOwnDevicesFiltering_ZHandler")]
+			set {
+				if (id_setOwnDevicesFiltering_Z == IntPtr.Zero)
+					id_setOwnDevicesFiltering_Z = JNIEnv.GetMethodID (class_ref, "setOwnDevicesFiltering", "(Z)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setOwnDevicesFiltering_Z, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOwnDevicesFiltering", "(Z)V"), __args);
 				} finally {
 				}
 			}

@@ -95,10 +95,10 @@ namespace TortaDor.Connection.Settings {
 		/// class_ref.
 		/// </summary>
 		IntPtr id_commit_Lcom_tortador_connection_settings_SettingCallback_;
-		public unsafe global::TortaDor.Connection.Settings.ISettingsEditor Commit (global::TortaDor.Connection.Settings.ISettingCallback p0)
+		public unsafe global::TortaDor.Connection.Settings.ICallbackHandler Commit (global::TortaDor.Connection.Settings.ISettingCallback p0)
 		{
 			if (id_commit_Lcom_tortador_connection_settings_SettingCallback_ == IntPtr.Zero)
-				id_commit_Lcom_tortador_connection_settings_SettingCallback_ = JNIEnv.GetMethodID (class_ref, "commit", "(Lcom/dravovia/sdk/connection/settings/SettingCallback;)Lcom/dravovia/sdk/connection/settings/SettingsEditor;");
+				id_commit_Lcom_tortador_connection_settings_SettingCallback_ = JNIEnv.GetMethodID (class_ref, "commit", "(Lcom/dravovia/sdk/connection/settings/SettingCallback;)Lcom/dravovia/sdk/connection/settings/CallbackHandler;");
 			// This local reference is owned here. The finally block deletes it even if the Java
 			// call throws.
 			IntPtr native_p0 = JNIEnv.ToLocalJniHandle (p0);
@@ -106,9 +106,9 @@ namespace TortaDor.Connection.Settings {
 				JValue *__args = stackalloc JValue [1];
 				__args [0] = new JValue (native_p0);
 				// TransferLocalRef gives the returned local reference to the managed wrapper, so
-				// it is not deleted here. The Java signature returns the editor, which lets calls
-				// be chained.
-				return global::Java.Lang.Object.GetObject<global::TortaDor.Connection.Settings.ISettingsEditor> (JNIEnv.CallObjectMethod  (Handle, id_commit_Lcom_tortador_connection_settings_SettingCallback_, __args), JniHandleOwnership.TransferLocalRef);
+				// it is not deleted here. The Java signature returns the handler that can drop the
+				// pending callback.
+				return global::Java.Lang.Object.GetObject<global::TortaDor.Connection.Settings.ICallbackHandler> (JNIEnv.CallObjectMethod  (Handle, id_commit_Lcom_tortador_connection_settings_SettingCallback_, __args), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 			}

@@ -1,14 +1,6 @@
 using System;
 using Android.App;
 using Android.Runtime;
-using Android.Content;
-using Android.Content.PM;
-using Android.Graphics;
-using Android.Support.V4.App;
-using Android.Support.V4.Content;
-using Android.Widget;
-using TabbedApp.Droid;
-using Java.Lang;
 
 namespace TabbedApp.Droid
 {

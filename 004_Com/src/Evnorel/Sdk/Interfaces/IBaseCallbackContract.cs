@@ -2,10 +2,7 @@ using System;
 using Android.App;
 using Android.OS;
 using Android.Runtime;
-using Android.Text;
-using Android.Text.Style;
 using Android.Views;
-using Android.Views.InputMethods;
 using Android.Webkit;
 using Android.Widget;
 using Java.Lang;
@@ -16,7 +13,7 @@ namespace Com.Evnorel.Sdk.Interfaces
     /// Interface class 'BaseCallbackContract'
     /// </summary>
     [Register("com/evnorel/sdk/interfaces/BaseCallbackContract", "", "Com.Evnorel.Sdk.Interfaces.IBaseCallbackContractInvoker")]
-    public interface IBaseCallbackContract : Android.Runtime.IJavaObject, IDisposable
+    public interface IBaseCallbackContract : global::Android.Runtime.IJavaObject, IDisposable
     {
 
         /// <summary>
@@ -24,7 +21,7 @@ namespace Com.Evnorel.Sdk.Interfaces
         /// If the assembly is renamed, Java cannot dispatch these callbacks to managed code.
         /// </summary>
         [Register("goBack", "(Landroid/webkit/WebView;)V", "GetGoBack_Landroid_webkit_WebView_Handler:Com.Evnorel.Sdk.Interfaces.IBaseCallbackContractInvoker, evnoRel.Android.Binding")]
-        void GoBack(Android.Webkit.WebView p0);
+        void GoBack(global::Android.Webkit.WebView p0);
 
 
         [Register("loadPage", "(Ljava/lang/String;)V", "GetLoadPage_Ljava_lang_String_Handler:Com.Evnorel.Sdk.Interfaces.IBaseCallbackContractInvoker, evnoRel.Android.Binding")]
@@ -44,7 +41,7 @@ namespace Com.Evnorel.Sdk.Interfaces
         /// Java invokes the callback.
         /// </summary>
         [Register("stopLoading", "(Landroid/webkit/WebView;)V", "GetStopLoading_Landroid_webkit_WebView_Handler:Com.Evnorel.Sdk.Interfaces.IBaseCallbackContractInvoker, evnoRel.Android.Binding")]
-        void StopLoading(Android.Webkit.WebView p0);
+        void StopLoading(global::Android.Webkit.WebView p0);
 
     }
 }

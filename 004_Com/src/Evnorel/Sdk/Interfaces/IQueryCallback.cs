@@ -1,10 +1,7 @@
 using Android.App;
 using Android.OS;
 using Android.Runtime;
-using Android.Text;
-using Android.Text.Style;
 using Android.Views;
-using Android.Views.InputMethods;
 using Android.Webkit;
 using Android.Widget;
 using Com.Evnorel.Sdk.Response;

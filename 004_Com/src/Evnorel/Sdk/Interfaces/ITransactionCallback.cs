@@ -2,10 +2,7 @@ using System;
 using Android.App;
 using Android.OS;
 using Android.Runtime;
-using Android.Text;
-using Android.Text.Style;
 using Android.Views;
-using Android.Views.InputMethods;
 using Android.Webkit;
 using Android.Widget;
 using Java.Lang;
@@ -17,7 +14,7 @@ namespace Com.Evnorel.Sdk.Interfaces
     /// </summary>
     [Register("com/evnorel/sdk/interfaces/TransactionCallback", "", "Com.Evnorel.Sdk.Interfaces.ITransactionCallbackInvoker")]
     [global::Java.Interop.JavaTypeParameters(new string[] { "T" })]
-    public interface ITransactionCallback : Android.Runtime.IJavaObject, System.IDisposable
+    public interface ITransactionCallback : global::Android.Runtime.IJavaObject, System.IDisposable
     {
         // Errors arrive as Java.Lang.Exception, not as a managed exception, so callers must handle
         // them as Java exceptions.

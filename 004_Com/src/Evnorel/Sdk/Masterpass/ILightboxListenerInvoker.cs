@@ -1,15 +1,12 @@
 using System;
 using Android.App;
 using Android.Content;
-using Android.Graphics;
-using Android.Media;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Webkit;
 using Java.Interop;
 using Java.Lang;
-using Java.Net;
 using Java.Util;
 using Java.Util.Concurrent;
 

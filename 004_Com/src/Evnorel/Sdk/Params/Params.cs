@@ -2,9 +2,6 @@ using System;
 using Android.Runtime;
 using Android.OS;
 using Android.Views;
-using Android.Views.InputMethods;
-using Android.Provider;
-using Android.Text;
 using Android.Webkit;
 
 namespace Com.Evnorel.Sdk.Params

@@ -6,7 +6,7 @@ namespace Com.Evnorel.Sdk.Popup
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.evnorel.sdk.popup']/interface[@name='PopupView']"
 	[Register ("com/evnorel/sdk/popup/PopupView", "", "Com.Evnorel.Sdk.Popup.IPopupViewInvoker")]
-	public interface IPopupView : IJavaObject
+	public partial interface IPopupView : IJavaObject
 	{
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evnorel.sdk.popup']/interface[@name='PopupView']/method[@name='goBack' and count(parameter)=1 and parameter[1][@type='android.webkit.WebView']]"

@@ -10,7 +10,7 @@ namespace Com.Evnorel.Sdk.Popup
     {
         // Metadata.xml XPath class reference: path="/api/package[@name='com.evnorel.sdk.popup']/class[@name='PopupActivity']/constructor[@name='PopupActivity' and count(parameter)=0]"
         [global::Android.Runtime.Register(".ctor", "()V", "")]
-        public PopupActivity() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe PopupActivity() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // When the Java side created this activity and is now building its managed peer, the
             // handle is already set, so no second Java object is made.

@@ -1,6 +1,5 @@
 using System;
 using Android.Content;
-using Android.Graphics;
 using Android.OS;
 using Android.Runtime;
 using Android.Webkit;
@@ -85,7 +84,7 @@ namespace Com.Evnorel.Sdk.Popup
 		static void n_StartPopupActivity_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_url)
 		{
 			global::Com.Evnorel.Sdk.Popup.PopupClient __this = global::Java.Lang.Object.GetObject<global::Com.Evnorel.Sdk.Popup.PopupClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string url = Android.Runtime.JNIEnv.GetString (native_url, JniHandleOwnership.DoNotTransfer);
+			string url = global::Android.Runtime.JNIEnv.GetString (native_url, JniHandleOwnership.DoNotTransfer);
 			__this.StartPopupActivity (url);
 		}
 #pragma warning restore 0169
@@ -139,14 +138,14 @@ namespace Com.Evnorel.Sdk.Popup
 		{
 			// NewString returns a local reference. The finally block frees it even when the Java
 			// call throws, so repeated calls do not fill the local reference table.
-			IntPtr native_url = Android.Runtime.JNIEnv.NewString (url);
+			IntPtr native_url = global::Android.Runtime.JNIEnv.NewString (url);
 			const string __id = "startPopupActivity.(Ljava/lang/String;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_url);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
-				Android.Runtime.JNIEnv.DeleteLocalRef (native_url);
+				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_url);
 			}
 		}
 	}

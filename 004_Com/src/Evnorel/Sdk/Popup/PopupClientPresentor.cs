@@ -1,5 +1,4 @@
 using System;
-using Android.Graphics;
 using Android.Runtime;
 using Android.Webkit;
 using Android.OS;
@@ -56,7 +55,7 @@ namespace Com.Evnorel.Sdk.Popup
 		static void n_OnPageStarted_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_url)
 		{
 			global::Com.Evnorel.Sdk.Popup.PopupClientPresentor __this = global::Java.Lang.Object.GetObject<global::Com.Evnorel.Sdk.Popup.PopupClientPresentor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string url = Android.Runtime.JNIEnv.GetString (native_url, JniHandleOwnership.DoNotTransfer);
+			string url = global::Android.Runtime.JNIEnv.GetString (native_url, JniHandleOwnership.DoNotTransfer);
 			__this.OnPageStarted (url);
 		}
 #pragma warning restore 0169
@@ -112,7 +111,7 @@ namespace Com.Evnorel.Sdk.Popup
 		{
 			// This local reference must be deleted in finally, whether or not the Java call
 			// throws.
-			IntPtr native_url = Android.Runtime.JNIEnv.NewString (url);
+			IntPtr native_url = global::Android.Runtime.JNIEnv.NewString (url);
 			const string __id = "onPageStarted.(Ljava/lang/String;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
@@ -121,7 +120,7 @@ namespace Com.Evnorel.Sdk.Popup
 				// there is no recursion into the override.
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
-				Android.Runtime.JNIEnv.DeleteLocalRef (native_url);
+				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_url);
 			}
 		}
 

@@ -1,0 +1,19 @@
+using Xamarin.Forms;
+
+namespace TabbedApp
+{
+    /// <summary>
+    /// The Forms application: the tab bar at the root of a navigation stack that Navi points to.
+    /// </summary>
+    public class App : Application
+    {
+        public static NavigationPage Navi;
+
+        public static valritec.Services.IBeaconService BeaconService;
+
+        public App()
+        {
+            MainPage = Navi = new NavigationPage(new MainTabsPage());
+        }
+    }
+}

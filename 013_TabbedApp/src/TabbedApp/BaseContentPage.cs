@@ -1,0 +1,43 @@
+using System;
+using System.Linq;
+using System.Net;
+using Xamarin.Forms;
+
+namespace TabbedApp
+{
+    /// <summary>
+    /// Base of the app's pages: tab icons and the launch commands (a scanned barcode, an mbzmod: link).
+    /// </summary>
+    public class BaseContentPage : ContentPage
+    {
+        public string SelectedIcon { get; set; }
+        public string DefaultIcon { get; set; }
+
+        /// <summary>
+        /// An mbzmod: link runs as one; a web address opens in the in-app browser.
+        /// </summary>
+        public void execBarcodeCmd(INavigation navigation, string strCmd)
+        {
+            if (strCmd.StartsWith("mbzmod:", StringComparison.OrdinalIgnoreCase))
+                mbzmodRun(strCmd);
+            else if (strCmd.StartsWith("http://") || strCmd.StartsWith("https://"))
+                navigation.PushAsync(new UriWebPage(strCmd, true));
+        }
+
+        /// <summary>
+        /// mbzmod:NT?pid=..&amp;modid=..&amp;tableid=..&amp;tablenm=..&amp;branchid=..: NT pushes the page that pid names.
+        /// </summary>
+        public async void mbzmodRun(string strCmd)
+        {
+            int q = strCmd.IndexOf('?');
+            if (q < 0)
+                return;
+            var args = strCmd.Substring(q + 1).Split('&').Select(p => p.Split(new[] { '=' }, 2))
+                .ToDictionary(p => p[0].ToLower(), p => p.Length > 1 ? WebUtility.UrlDecode(p[1]) : "");
+            Page pg = null;
+            // pid → page: the table-order pages (MSGPL01, MTOP01) join here with their issue.
+            if (pg != null)
+                await Navigation.PushAsync(pg);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using Xamarin.Forms;
+
+namespace TabbedApp
+{
+    public class ColorProgressBar : ProgressBar
+    {
+        public Color BarColor { get => ProgressColor; set => ProgressColor = value; }
+    }
+}

@@ -1,0 +1,27 @@
+using Xamarin.Forms;
+
+namespace TabbedApp
+{
+    /// <summary>
+    /// Module type → page. A type whose page is not in the build gives null.
+    /// </summary>
+    public class ContentPageFactory
+    {
+        private INavigation _navigation;
+
+        public ContentPageFactory(INavigation navigation)
+        {
+            _navigation = navigation;
+        }
+
+        public BaseContentPage GeneratePage(MenuItem mi)
+        {
+            switch (mi.ModType)
+            {
+                case enum_ModuleType.Website:
+                    return new UriWebPage(mi.strUrl, mi.Ti);
+            }
+            return null;
+        }
+    }
+}

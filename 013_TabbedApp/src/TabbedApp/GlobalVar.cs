@@ -1,0 +1,17 @@
+namespace TabbedApp
+{
+    /// <summary>
+    /// The app's settings. Those the login module also reads are kept in Tortarex.GlobalVar, so
+    /// both see one value.
+    /// </summary>
+    public static class GlobalVar
+    {
+        public static string AppName = "";
+        public static string APPVer = "";
+
+        public static string TortarexAPIURL { get => Tortarex.GlobalVar.TortarexAPIURL; set => Tortarex.GlobalVar.TortarexAPIURL = value; }
+        public static string LanguageName { get => Tortarex.GlobalVar.LanguageName; set => Tortarex.GlobalVar.LanguageName = value; }
+        public static long APPID { get => Tortarex.GlobalVar.APPID; set => Tortarex.GlobalVar.APPID = value; }
+        public static double ScreenWidth { get => Tortarex.GlobalVar.ScreenWidth; set => Tortarex.GlobalVar.ScreenWidth = value; }
+    }
+}

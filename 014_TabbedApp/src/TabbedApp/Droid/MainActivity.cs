@@ -1,0 +1,31 @@
+using System;
+using Android.App;
+using Android.OS;
+using Xamarin.Forms.Platform.Android;
+
+namespace TabbedApp.Droid
+{
+    [Activity(Label = "TabbedApp", MainLauncher = true)]
+    public class MainActivity : FormsAppCompatActivity
+    {
+        public static MainActivity Instance;
+        public static Activity PrimaryActivity;
+
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            Instance = this;
+            PrimaryActivity = this;
+
+            Xamarin.Forms.Forms.Init(this, bundle);
+
+            GlobalVar.documentsPath = FilesDir.AbsolutePath;
+            // Settings come from the environment (the AndroidEnvironment file); the code's own values stay otherwise.
+            GlobalVar.TortarexAPIURL = Environment.GetEnvironmentVariable("TORTAREX_API_URL") ?? GlobalVar.TortarexAPIURL;
+            GlobalVar.APPID = long.TryParse(Environment.GetEnvironmentVariable("TABBEDAPP_APPID"), out long id) ? id : GlobalVar.APPID;
+            GlobalVar.AppName = Environment.GetEnvironmentVariable("TABBEDAPP_APPNAME") ?? GlobalVar.AppName;
+
+            LoadApplication(new App());
+        }
+    }
+}

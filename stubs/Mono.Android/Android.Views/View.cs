@@ -1,0 +1,13 @@
+// Stand-in for Android.Views.View: the base of the host's views.
+using System;
+using Android.Runtime;
+
+namespace Android.Views
+{
+	[Register ("android/view/View", DoNotGenerateAcw = true)]
+	public partial class View : Java.Lang.Object
+	{
+		public View () { }
+		public View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}

@@ -1,0 +1,119 @@
+// Stand-in for the Android Platform of Xamarin.Forms and the activity's page host. It shows the app's MainPage, then
+// the modal pages pushed on it and the pages pushed in a NavigationPage: as Android's platform does, it creates the
+// registered renderer of each element of a shown page (and of each element added later), which runs the renderer's
+// OnElementChanged, and sends Appearing/Disappearing. An alert is kept in Alerts and answered with AlertAnswer
+// (accept when true), as a user would press.
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+using Android.Content;
+using Xamarin.Forms.Internals;
+
+namespace Xamarin.Forms.Platform.Android
+{
+	public class Platform : NavigationProxy
+	{
+		static readonly ConditionalWeakTable<VisualElement, IVisualElementRenderer> renderers = new ConditionalWeakTable<VisualElement, IVisualElementRenderer> ();
+		static readonly object alertSubscriber = new object ();
+
+		public static readonly List<AlertArguments> Alerts = new List<AlertArguments> ();
+		public static bool AlertAnswer = true;
+		public static Platform Current { get; private set; }
+
+		static Platform ()
+		{
+			MessagingCenter.Subscribe<Page, AlertArguments> (alertSubscriber, "Xamarin.SendAlert", (page, alert) => {
+				Alerts.Add (alert);
+				alert.SetResult (alert.Accept != null && AlertAnswer);
+			});
+		}
+
+		readonly Context context;
+
+		internal Platform (Context context, Page root)
+		{
+			this.context = context;
+			Current = this;
+			((NavigationProxy) root.Navigation).Inner = this;
+			Show (root);
+		}
+
+		/// <summary>
+		/// The page on the screen: the top modal page, else the main page; inside a NavigationPage or a MultiPage, its
+		/// current page.
+		/// </summary>
+		public Page ShownPage
+		{
+			get {
+				var page = ModalStack.LastOrDefault () ?? Application.Current.MainPage;
+				while (page is IPageContainer<Page> container && container.CurrentPage != null)
+					page = container.CurrentPage;
+				return page;
+			}
+		}
+
+		public static IVisualElementRenderer GetRenderer (VisualElement element) => renderers.TryGetValue (element, out var renderer) ? renderer : null;
+
+		public static IVisualElementRenderer CreateRendererWithContext (VisualElement element, Context context)
+		{
+			var renderer = Registrar.Registered.GetHandlerForObject<IVisualElementRenderer> (element, context) ?? new DefaultRenderer (context);
+			element.IsPlatformEnabled = true;
+			renderer.SetElement (element);
+			return renderer;
+		}
+
+		void Show (Page page)
+		{
+			Render (page);
+			page.DescendantAdded += (sender, e) => Render (e.Element);
+			page.SendAppearing ();
+		}
+
+		void Render (Element element)
+		{
+			foreach (var visual in new [] { element }.Concat (element.Descendants ()).OfType<VisualElement> ()) {
+				if (GetRenderer (visual) != null)
+					continue;
+				var renderer = CreateRendererWithContext (visual, context);
+				renderers.Add (visual, renderer);
+				if (visual.Parent is VisualElement parent)
+					GetRenderer (parent)?.ViewGroup.AddView (renderer.View);
+				if (visual is NavigationPage navigation)
+					Follow (navigation);
+			}
+		}
+
+		void Follow (NavigationPage navigation)
+		{
+			navigation.PushRequested += (sender, e) => {
+				navigation.CurrentPage?.SendDisappearing ();
+				Show (e.Page);
+			};
+			navigation.PopRequested += (sender, e) => {
+				e.Page.SendDisappearing ();
+				navigation.Navigation.NavigationStack.Reverse ().Skip (1).FirstOrDefault ()?.SendAppearing ();
+			};
+			navigation.PopToRootRequested += (sender, e) => {
+				navigation.CurrentPage.SendDisappearing ();
+				navigation.RootPage.SendAppearing ();
+			};
+		}
+
+		protected override async Task OnPushModal (Page modal, bool animated)
+		{
+			ShownPage.SendDisappearing ();
+			((NavigationProxy) modal.Navigation).Inner = this;
+			await base.OnPushModal (modal, animated);
+			Show (modal);
+		}
+
+		protected override async Task<Page> OnPopModal (bool animated)
+		{
+			var modal = await base.OnPopModal (animated);
+			modal.SendDisappearing ();
+			ShownPage.SendAppearing ();
+			return modal;
+		}
+	}
+}
