@@ -8,6 +8,7 @@ using Android.Widget;
 using LoginModule;
 using LoginModule.Droid;
 using LoginModule.Droid.CustomControls.Button;
+using Logintemp.Droid;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Button = Xamarin.Forms.Button;

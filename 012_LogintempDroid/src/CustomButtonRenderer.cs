@@ -2,7 +2,6 @@ using System;
 using Android.Content;
 using Android.Widget;
 using Android.Graphics.Drawables;
-using Android.Support.V4.Content;
 using LoginModule;
 using Logintemp;
 using Logintemp.Droid;

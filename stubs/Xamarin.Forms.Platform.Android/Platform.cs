@@ -63,6 +63,9 @@ namespace Xamarin.Forms.Platform.Android
 			return renderer;
 		}
 
+		[System.Obsolete ("Use CreateRendererWithContext.")]
+		public static IVisualElementRenderer CreateRenderer (VisualElement element) => CreateRendererWithContext (element, Forms.Context);
+
 		void Show (Page page)
 		{
 			Render (page);

@@ -10,7 +10,7 @@ using AViewGroup = Android.Views.ViewGroup;
 
 namespace Xamarin.Forms.Platform.Android
 {
-	public interface IVisualElementRenderer : IRegisterable
+	public interface IVisualElementRenderer : IRegisterable, IDisposable
 	{
 		VisualElement Element { get; }
 		AView View { get; }

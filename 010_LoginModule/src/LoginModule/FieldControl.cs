@@ -23,6 +23,12 @@ namespace LoginModule
             Content = new StackLayout { Orientation = StackOrientation.Horizontal, Children = { _label, _entry } };
         }
 
+        public string Text
+        {
+            get { return (string)GetValue(TextProperty); }
+            set { SetValue(TextProperty, value); }
+        }
+
         public string LabelText { set { _label.Text = value; } }
         public double LabelWidth { set { _label.WidthRequest = value; } }
         public string Placeholder { set { _entry.Placeholder = value; } }

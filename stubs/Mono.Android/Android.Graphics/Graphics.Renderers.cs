@@ -22,6 +22,7 @@ namespace Android.Graphics
 
 		public static Color Transparent => new Color (0, 0, 0, 0);
 		public static Color White => new Color (255, 255, 255, 255);
+		public static Color Orange => new Color (255, 165, 0, 255);
 	}
 }
 

@@ -28,6 +28,10 @@ namespace Android.Views
 			PaddingBottom = bottom;
 		}
 
+		public event EventHandler<TouchEventArgs> Touch;
+
+		public void SetBackgroundColor (Graphics.Color color) => Background = new ColorDrawable { Color = color };
+
 		public virtual bool OnTouchEvent (MotionEvent e) => false;
 
 		public class TouchEventArgs : EventArgs
@@ -52,6 +56,8 @@ namespace Android.Views
 		public void AddView (View child) => children.Add (child);
 
 		protected virtual void OnLayout (bool changed, int l, int t, int r, int b) { }
+
+		public virtual bool OnInterceptTouchEvent (MotionEvent ev) => false;
 
 		public partial class LayoutParams : Java.Lang.Object
 		{
@@ -78,6 +84,7 @@ namespace Android.Views
 	public partial class GestureDetector : Java.Lang.Object
 	{
 		public GestureDetector (IOnGestureListener listener) { }
+		public GestureDetector (Context context, IOnGestureListener listener) { }
 
 		public bool OnTouchEvent (MotionEvent e) => false;
 

@@ -1,0 +1,118 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using CalneRen;
+using LoginModule;
+using TabbedApp.Tests.Login;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+using static TabbedApp.Tests.Login.LoginRun;
+
+namespace TabbedApp.Tests
+{
+    using Platform = Xamarin.Forms.Platform.Android.Platform; // not 013's namespace Platform
+    public class LoginTests
+    {
+        static LoginRun OpenLoginPage()
+        {
+            var run = new LoginRun();
+            run.Click("Login now!");
+            Until(() => run.Shown is LoginPage);
+            // The logo and the register button come from the server.
+            Until(() => ((LoginPageViewModel)run.Shown.BindingContext).RegisterButtonVisible);
+            return run;
+        }
+
+        [Fact]
+        public void Sign_in_shows_the_error_for_a_wrong_password_and_closes_with_the_token_for_the_right_one()
+        {
+            using var run = OpenLoginPage();
+            run.Type(0, "60123456789");
+            run.Type(1, "wrong");
+            run.Click("Login");
+            Until(() => Platform.Alerts.Count == 1);
+            Assert.Equal("Wrong mobile number or password", Platform.Alerts[0].Message);
+            Assert.IsType<LoginPage>(run.Shown);
+
+            run.Type(1, "secret12");
+            run.Click("Login");
+            Until(() => run.Shown is MainPage);
+            Assert.Equal("60123456789", run.Server.Sessions[Tortarex.GlobalVar.GUIDMMSS]);
+        }
+
+        [Fact]
+        public void Shown_login_page_gets_the_renderers_of_the_program()
+        {
+            using var run = OpenLoginPage();
+
+            Assert.IsType<Logintemp.Droid.CustomButtonRenderer>(Platform.GetRenderer(run.Find<CustomButton>()));
+            var frame = (Logintemp.Droid.CustomFrameRenderer)Platform.GetRenderer(run.Find<CustomFrame>());
+            Assert.Equal(3, ((Android.Graphics.Drawables.GradientDrawable)frame.Background).CornerRadius);
+        }
+
+        [Fact]
+        public void Forgot_password_asks_first_and_clears_the_number_once_sent()
+        {
+            using var run = OpenLoginPage();
+            run.Click("Forgot password?");
+            Until(() => run.Shown is ForgotPasswordPage);
+            run.Type(0, "60123456789");
+            run.Click("Next");
+            Until(() => run.Find<Entry>().Text == "");
+            Assert.Equal("We will send your forgotton password to you", Platform.Alerts.Single().Title);
+        }
+
+        [Fact]
+        public void Register_sends_a_code_and_the_new_account_signs_in()
+        {
+            using var run = OpenLoginPage();
+            run.Click("Register");
+            Until(() => run.Shown is RegisterPage);
+            run.Type(0, "60199999999");
+            run.Click("Next");
+            Until(() => run.Shown is ConfirmationPage);
+            Assert.False(run.Find<CustomButton>(b => b.Text == "Another code").IsEnabled);
+
+            run.Type(0, run.Server.Codes["60199999999"]);
+            run.Type(1, "newpass1");
+            run.Click("Confirm");
+            Until(() => run.Shown is LoginPage);
+            Assert.Equal("Thank you! Register successful", Platform.Alerts.Single().Title);
+
+            run.Type(0, "60199999999");
+            run.Type(1, "newpass1");
+            run.Click("Login");
+            Until(() => run.Shown is MainPage);
+        }
+
+        [Fact]
+        public void Register_with_a_known_number_offers_to_find_the_password()
+        {
+            using var run = OpenLoginPage();
+            run.Click("Register");
+            run.Type(0, "60123456789");
+            run.Click("Next");
+            Until(() => run.Shown is ForgotPasswordPage);
+            Assert.Equal("60123456789", run.Find<Entry>().Text);
+            Assert.Equal("Find the password", Platform.Alerts.Single().Accept);
+        }
+
+        [Fact]
+        public async Task Web_login_gives_the_token_of_the_success_address()
+        {
+            using var run = OpenLoginPage();
+            Tortarex.GlobalVar.FBLoginURL = run.Server.Url + "/fb";
+            Tortarex.GlobalVar.LoginSuccessUrl = "/fb/done";
+            var result = new TaskCompletionSource<string>();
+            await run.Shown.Navigation.PushAsync(new webViewPage(result));
+            var web = run.Find<CustomWebView>();
+            Assert.Equal(run.Server.Url + "/fb?did=&aid=0", web.Uri.AbsoluteUri);
+
+            web.SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, null, run.Server.Url + "/fb?did=", WebNavigationResult.Success));
+            Assert.False(result.Task.IsCompleted);
+            web.SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, null, run.Server.Url + "/fb/done?x=1&guidmmss=tok#_=_", WebNavigationResult.Success));
+            Assert.Equal("tok", await result.Task);
+        }
+    }
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Xamarin.Forms;
+using Xunit;
+using static TabbedApp.Tests.Login.LoginRun;
+
+namespace TabbedApp.Tests
+{
+    public class TabBarTests : IDisposable
+    {
+        public void Dispose() => GlobalVar.APPID = 0; // the login module's tests read the code's own app id
+        static string Files => Droid.GlobalVar.documentsPath;
+
+        /// <summary>
+        /// Starts the app as stubs/Host does, for the app id given, and returns its tab bar.
+        /// </summary>
+        static TabbedPage Start(TortarexServer.Server server, string appId, bool clearFiles = false)
+        {
+            Environment.SetEnvironmentVariable("TORTAREX_API_URL", server.Url);
+            Environment.SetEnvironmentVariable("TABBEDAPP_APPID", appId);
+            var application = new Droid.MainApplication(IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer);
+            if (clearFiles)
+                foreach (var file in Directory.GetFiles(application.FilesDir.AbsolutePath))
+                    File.Delete(file);
+            application.OnCreate();
+            Android.App.Activity.Launch<Droid.MainActivity>();
+            return (TabbedPage)App.Navi.RootPage;
+        }
+
+        [Fact]
+        public void ShowsTheServersTabsInOrderWithTheirIcons()
+        {
+            using var server = new TortarexServer.Server();
+            var tabs = Start(server, "1", clearFiles: true);
+            Until(() => tabs.Children.Count == 3 && Directory.GetFiles(Files, "tab*.png").Length == 6); // icons saved
+            Assert.Equal(new[] { "首页", "优惠", "联系" }, tabs.Children.Select(p => p.Title));
+            Assert.Equal(new[] { "tab1s.png", "tab2.png", "tab3.png" }, tabs.Children.Select(p => ((FileImageSource)p.IconImageSource).File));
+        }
+
+        [Fact]
+        public void MoreThanFiveTabsIsRefusedAndTheShownTabsStay()
+        {
+            using var server = new TortarexServer.Server();
+            var tabs = Start(server, "1", clearFiles: true);
+            Until(() => tabs.Children.Count == 3);
+            tabs = Start(server, "2"); // six tabs; the cached three come first
+            Until(() => tabs.Children.Count == 3);
+            Thread.Sleep(600);
+            Assert.Equal(3, tabs.Children.Count);
+            Assert.False(File.Exists(Path.Combine(Files, "tab4.png")));
+        }
+
+        [Fact]
+        public void CacheSystemGivesTheCachedReplyThenTheFreshOne()
+        {
+            using var server = new TortarexServer.Server();
+            Start(server, "1", clearFiles: true);
+            File.WriteAllText(Path.Combine(Files, "cache_k.json"), "cached");
+            var got = new List<(string data, bool fromCache)>();
+            CacheSystem.Current.OnDataArrived = (key, data, fromCache) => got.Add((data, fromCache));
+            CacheSystem.Current.LoadAsync2("k", server.Url + "/menuV2/GetTabShortcut?id=1&culture=en", false).Wait();
+            Assert.Equal(("cached", true), got[0]);
+            Assert.False(got[1].fromCache);
+            Assert.Contains("\"Ti\":\"Home\"", got[1].data);
+            Assert.Equal(got[1].data, File.ReadAllText(Path.Combine(Files, "cache_k.json")));
+        }
+    }
+}
