@@ -42,11 +42,19 @@ namespace Xamarin.Forms.Platform.Android
 		public Color GetNamedColor (string name) => Color.Default;
 		public IResourceDictionary GetSystemResources () => new ResourceDictionary ();
 
-		public Ticker CreateTicker () => throw new NotSupportedException ();
+		public Ticker CreateTicker () => new TimerTicker ();
 		public string GetHash (string input) => throw new NotSupportedException ();
 		public string GetMD5Hash (string input) => throw new NotSupportedException ();
 		public IIsolatedStorageFile GetUserStoreForApplication () => throw new NotSupportedException ();
 		public void OpenUriAction (Uri uri) => throw new NotSupportedException ();
 		public void QuitApplication () => throw new NotSupportedException ();
+
+		// Animation frames every 16 ms, as Android's choreographer gives them.
+		class TimerTicker : Ticker
+		{
+			Timer _timer;
+			protected override void EnableTimer () => _timer = new Timer (_ => SendSignals (), null, 0, 16);
+			protected override void DisableTimer () => _timer?.Dispose ();
+		}
 	}
 }

@@ -256,7 +256,7 @@ namespace LoginModule
                     buttonLogin.IsVisible = false;
                     buttonLogin.IsEnabled = false;
                 }
-                else
+                else if (Tortarex.GlobalVar.FBLoginURL != null)
                 {
                     buttonLogin.IsVisible = true;
                     buttonLogin.IsEnabled = true;

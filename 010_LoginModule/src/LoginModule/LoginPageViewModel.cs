@@ -28,10 +28,10 @@ namespace LoginModule
         /// </summary>
         public async void LoadAsync(long appid)
         {
-            string json = await GlobalJSon.GetJSonDataSimpleAsync(_loginService.GetLoginDetail(appid));
-            if (json == null)
-                return;
-            var res = Newtonsoft.Json.JsonConvert.DeserializeObject<GetLogin_Response>(json);
+            GetLogin_Response res;
+            res = Newtonsoft.Json.JsonConvert.DeserializeObject<GetLogin_Response>(
+                    await GlobalJSon.GetJSonDataSimpleAsync(
+                    _loginService.GetLoginDetail(appid)));
             if (res.status == enum_Status.Success)
             {            
                     setData(res);

@@ -79,9 +79,9 @@ namespace LoginModule
                                 }
                             }
                         }
-                        else if (conf != null)
+                        else
                         {
-                            // Reached when the code was sent.
+                            // Reached when the call returns null or a non-zero status.
                             await Navigation.PushAsync(new ConfirmationPage(ViewModelLocator.Instance.GetConfirmationPageViewModel(Username)));
                         }
                     }
