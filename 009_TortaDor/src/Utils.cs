@@ -103,12 +103,6 @@ namespace TortaDor {
 			public static global::TortaDor.Utils.Proximity Near {
 				get { return GetField ("NEAR", ref NEAR_jfieldId); }
 			}
-
-			static IntPtr UNKNOWN_jfieldId;
-			[Register ("UNKNOWN")]
-			public static global::TortaDor.Utils.Proximity Unknown {
-				get { return GetField ("UNKNOWN", ref UNKNOWN_jfieldId); }
-			}
 		}
 	}
 }

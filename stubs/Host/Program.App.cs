@@ -1,5 +1,5 @@
 // The app's start (no argument): Android makes the application, then launches the main activity; the tab bar shown
-// is printed once the tabs have come, one tab title a line.
+// is printed once the tabs have come, the tab titles with " | " between them.
 using System;
 using System.Linq;
 using System.Threading;

@@ -1,6 +1,4 @@
 using System;
-using System.Linq;
-using System.Net;
 using Xamarin.Forms;
 
 namespace TabbedApp
@@ -26,18 +24,10 @@ namespace TabbedApp
 
         /// <summary>
         /// mbzmod:NT?pid=..&amp;modid=..&amp;tableid=..&amp;tablenm=..&amp;branchid=..: NT pushes the page that pid names.
+        /// No such page is in the build yet: the table-order pages (MSGPL01, MTOP01) join here with their issue.
         /// </summary>
-        public async void mbzmodRun(string strCmd)
+        public void mbzmodRun(string strCmd)
         {
-            int q = strCmd.IndexOf('?');
-            if (q < 0)
-                return;
-            var args = strCmd.Substring(q + 1).Split('&').Select(p => p.Split(new[] { '=' }, 2))
-                .ToDictionary(p => p[0].ToLower(), p => p.Length > 1 ? WebUtility.UrlDecode(p[1]) : "");
-            Page pg = null;
-            // pid → page: the table-order pages (MSGPL01, MTOP01) join here with their issue.
-            if (pg != null)
-                await Navigation.PushAsync(pg);
         }
     }
 }

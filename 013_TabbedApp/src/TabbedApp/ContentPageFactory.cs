@@ -7,11 +7,8 @@ namespace TabbedApp
     /// </summary>
     public class ContentPageFactory
     {
-        private INavigation _navigation;
-
         public ContentPageFactory(INavigation navigation)
         {
-            _navigation = navigation;
         }
 
         public BaseContentPage GeneratePage(MenuItem mi)

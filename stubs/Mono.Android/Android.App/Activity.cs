@@ -7,7 +7,7 @@ using Android.Runtime;
 
 namespace Android.App
 {
-	public enum Result { Canceled = 0, FirstUser = 1, Ok = -1 }
+	public enum Result { Ok = -1 }
 
 	[Register ("android/app/Activity", DoNotGenerateAcw = true)]
 	public partial class Activity : Context

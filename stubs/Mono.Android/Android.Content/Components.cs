@@ -17,7 +17,6 @@ namespace Android.Content
 	[Register ("android/content/BroadcastReceiver", DoNotGenerateAcw = true)]
 	public abstract partial class BroadcastReceiver : Java.Lang.Object
 	{
-		protected BroadcastReceiver () { }
 		protected BroadcastReceiver (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		public abstract void OnReceive (Context context, Intent intent);
 	}
@@ -28,7 +27,6 @@ namespace Android.App
 	[Register ("android/app/Service", DoNotGenerateAcw = true)]
 	public abstract partial class Service : Android.Content.Context
 	{
-		protected Service () { }
 		protected Service (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		public abstract Android.OS.IBinder OnBind (Android.Content.Intent intent);
 	}

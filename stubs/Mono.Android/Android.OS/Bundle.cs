@@ -9,7 +9,6 @@ namespace Android.OS
 	{
 		readonly Dictionary<string, object> map = new Dictionary<string, object> ();
 
-		public ICollection<string> KeySet () => map.Keys;
 		public void PutString (string key, string value) => map [key] = value;
 		public string GetString (string key) => map.TryGetValue (key, out var v) ? v as string : null;
 

@@ -5,7 +5,7 @@ using Android.Runtime;
 namespace Android.OS
 {
 	[Flags]
-	public enum ParcelableWriteFlags { None = 0, ReturnValue = 1 }
+	public enum ParcelableWriteFlags { None = 0 }
 
 	[Register ("android/os/Parcel", DoNotGenerateAcw = true)]
 	public sealed partial class Parcel : Java.Lang.Object { }

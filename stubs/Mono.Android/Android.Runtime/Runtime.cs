@@ -16,7 +16,6 @@ namespace Android.Runtime
 		public string Signature { get; set; }
 		public string Connector { get; set; }
 		public bool DoNotGenerateAcw { get; set; }
-		public int ApiSince { get; set; }
 	}
 
 	[AttributeUsage (AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
@@ -35,13 +34,9 @@ namespace Android.Runtime
 	{
 		[FieldOffset (0)] long value;
 		public JValue (bool value) { this.value = value ? 1 : 0; }
-		public JValue (sbyte value) { this.value = value; }
-		public JValue (char value) { this.value = value; }
-		public JValue (short value) { this.value = value; }
 		public JValue (int value) { this.value = value; }
 		public JValue (long value) { this.value = value; }
 		public JValue (float value) { this.value = BitConverter.SingleToInt32Bits (value); }
-		public JValue (double value) { this.value = BitConverter.DoubleToInt64Bits (value); }
 		public JValue (IntPtr value) { this.value = value.ToInt64 (); }
 		public JValue (IJavaObject value) { this.value = value == null ? 0 : value.Handle.ToInt64 (); }
 	}

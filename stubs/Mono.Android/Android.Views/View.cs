@@ -1,5 +1,4 @@
 // Stand-in for Android.Views.View: the base of the host's views.
-using System;
 using Android.Runtime;
 
 namespace Android.Views
@@ -8,6 +7,5 @@ namespace Android.Views
 	public partial class View : Java.Lang.Object
 	{
 		public View () { }
-		public View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }

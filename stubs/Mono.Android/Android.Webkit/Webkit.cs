@@ -5,22 +5,17 @@ using Android.Runtime;
 namespace Android.Webkit
 {
 	[Register ("android/webkit/WebView", DoNotGenerateAcw = true)]
-	public partial class WebView : Android.Views.View
-	{
-		public WebView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-	}
+	public partial class WebView : Android.Views.View { }
 
 	[Register ("android/webkit/WebChromeClient", DoNotGenerateAcw = true)]
 	public partial class WebChromeClient : Java.Lang.Object
 	{
-		public WebChromeClient () { }
 		protected WebChromeClient (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("android/webkit/WebViewClient", DoNotGenerateAcw = true)]
 	public partial class WebViewClient : Java.Lang.Object
 	{
-		public WebViewClient () { }
 		protected WebViewClient (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 

@@ -3,7 +3,7 @@ using Android.Content;
 
 namespace Android.Widget
 {
-	public enum ToastLength { Short = 0, Long = 1 }
+	public enum ToastLength { Short = 0 }
 
 	public partial class Toast : Java.Lang.Object
 	{

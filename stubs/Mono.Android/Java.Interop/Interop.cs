@@ -14,13 +14,8 @@ namespace Java.Interop
 	{
 		[FieldOffset (0)] long value;
 		public JniArgumentValue (bool value) { this.value = value ? 1 : 0; }
-		public JniArgumentValue (sbyte value) { this.value = value; }
 		public JniArgumentValue (char value) { this.value = value; }
-		public JniArgumentValue (short value) { this.value = value; }
 		public JniArgumentValue (int value) { this.value = value; }
-		public JniArgumentValue (long value) { this.value = value; }
-		public JniArgumentValue (float value) { this.value = BitConverter.SingleToInt32Bits (value); }
-		public JniArgumentValue (double value) { this.value = BitConverter.DoubleToInt64Bits (value); }
 		public JniArgumentValue (IntPtr value) { this.value = value.ToInt64 (); }
 	}
 
@@ -111,8 +106,7 @@ namespace Java.Interop
 	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method)]
 	public sealed class JavaTypeParametersAttribute : Attribute
 	{
-		public JavaTypeParametersAttribute (string[] typeParameters) { TypeParameters = typeParameters; }
-		public string[] TypeParameters { get; }
+		public JavaTypeParametersAttribute (string[] typeParameters) { }
 	}
 
 	public static class EventHelper

@@ -8,7 +8,6 @@ namespace Java.Lang
 	[Register ("java/lang/Throwable", DoNotGenerateAcw = true)]
 	public partial class Throwable : System.Exception, IJavaObject, IJavaPeerable
 	{
-		public Throwable () { }
 		public Throwable (string message) : base (message) { }
 		public Throwable (IntPtr handle, JniHandleOwnership transfer) { Handle = handle; }
 		public IntPtr Handle { get; }
@@ -18,8 +17,6 @@ namespace Java.Lang
 	[Register ("java/lang/Exception", DoNotGenerateAcw = true)]
 	public partial class Exception : Throwable
 	{
-		public Exception () { }
-		public Exception (string message) : base (message) { }
 		public Exception (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 

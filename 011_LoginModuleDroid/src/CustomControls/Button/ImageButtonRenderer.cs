@@ -10,7 +10,7 @@ using Android.Animation;
 using Java.Lang;
 using Xamarin.Forms.Platform.Android;
 
-[assembly: Xamarin.Forms.ExportRenderer(typeof(LoginModule.Droid.CustomControls.Button.ImageButton),
+[assembly: Xamarin.Forms.ExportRenderer(typeof(LoginModule.ImageButton),
 typeof(LoginModule.Droid.CustomControls.Button.ImageButtonRenderer))]
 namespace LoginModule.Droid.CustomControls.Button
 {
