@@ -1,5 +1,6 @@
-// The Host: does Android's part and no more. It starts the back-end stand-in on 127.0.0.1 and points the app at it
-// (the setting TORTAREX_API_URL), starts a program as Android's launcher would (its main activity's OnCreate), then
+// The Host: does Android's part and no more. It starts the back-end stand-in and the smart-home server stand-in on
+// 127.0.0.1 and points the app at them (the settings TORTAREX_API_URL, CLOUDHOME_SERVER_IP/PORT and
+// CLOUDHOME_DEVICE_IP/PORT), starts a program as Android's launcher would (its main activity's OnCreate), then
 // prints the shown page: its title and the texts of its elements.
 // `dotnet run --project stubs/Host -- <program>` runs Start_<program> (no argument: Start_app). To add a program, add
 // a file Program.<Name>.cs: `partial class Program { static void Start_<name>() { Android.App.Activity.Launch<...>(); } }`.
@@ -16,6 +17,11 @@ partial class Program
     {
         using var server = new TortarexServer.Server();
         Environment.SetEnvironmentVariable("TORTAREX_API_URL", server.Url);
+        using var home = new CloudHomeServer.Server();
+        Environment.SetEnvironmentVariable("CLOUDHOME_SERVER_IP", "127.0.0.1");
+        Environment.SetEnvironmentVariable("CLOUDHOME_SERVER_PORT", home.Port.ToString());
+        Environment.SetEnvironmentVariable("CLOUDHOME_DEVICE_IP", "127.0.0.1");
+        Environment.SetEnvironmentVariable("CLOUDHOME_DEVICE_PORT", home.LanPort.ToString());
         typeof(Program).GetMethod("Start_" + (args.Length > 0 ? args[0] : "app"), BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
         Thread.Sleep(1000);
         Console.WriteLine(Describe(Xamarin.Forms.Platform.Android.Platform.Current.ShownPage));

@@ -8,6 +8,11 @@ namespace TabbedApp
     {
         public static string AppName = "";
         public static string APPVer = "";
+        // The smart-home TCP server, and the device on the phone's network that TestACSignal reaches.
+        public static string CloudHomeServerIp = "";
+        public static int CloudHomeServerPort;
+        public static string DeviceIp = "192.168.0.115";
+        public static int DevicePort = 8118;
 
         public static string TortarexAPIURL { get => Tortarex.GlobalVar.TortarexAPIURL; set => Tortarex.GlobalVar.TortarexAPIURL = value; }
         public static string LanguageName { get => Tortarex.GlobalVar.LanguageName; set => Tortarex.GlobalVar.LanguageName = value; }

@@ -7,10 +7,10 @@ using System.Text;
 using System.Threading;
 using TabbedApp;
 using Esptouch.Android;
-using Android.Net.Wifi;
 using Android.Content;
 using Plugin.CurrentActivity;
-using Android.Content.PM;
+
+[assembly: Xamarin.Forms.Dependency(typeof(CloudHomeServer.MobileClientContext))]
 
 namespace CloudHomeServer
 {
@@ -345,9 +345,8 @@ namespace CloudHomeServer
                 case 20:
                     {
                         int idx = 5;
-                        // Only type 0x02 carries a signal. After it come a count byte and one
-                        // payload byte per element, so there are at most 255 elements, each filled
-                        // from a single byte.
+                        // Only type 0x02 carries a signal. After it come a count byte and two
+                        // bytes per element, high byte first, as SaveACData sends them back.
                         if (data[idx++] != 0x02)
                         {
                             break;
@@ -357,6 +356,7 @@ namespace CloudHomeServer
                         int signalIndex = 0;
                         while (signalCount-- > 0)
                         {
+                            signalData[signalIndex] = data[idx++];
                             signalData[signalIndex] <<= 8;
                             signalData[signalIndex++] |= data[idx++];
                         }
@@ -884,6 +884,24 @@ namespace CloudHomeServer
             var strSSID = "";
 
             doAppLogin(strGUIDMMSS, strSSID);
+            if (trd_QL == null)
+                trd_QL = Task.Run(KeepAlive);
+        }
+
+        /// <summary>
+        /// Until the context is disposed: every 10 seconds a keep-alive while logged in, else a new
+        /// connection if it was lost and a new login.
+        /// </summary>
+        void KeepAlive()
+        {
+            while (!SystemClosed)
+            {
+                Thread.Sleep(10000);
+                if (IsLoginSuccess)
+                    sendQLData();
+                else
+                    checkLogin();
+            }
         }
 
         /// <summary>
@@ -949,7 +967,7 @@ namespace CloudHomeServer
                     this.Client2 = new TcpClient();
                     Client2.Connect(deviceIp, devicePort);
                     this.Stream2 = Client2.GetStream();
-                    this.Stream2.BeginRead(Buffer, 0, Buffer.Length, OnClientRead, this);
+                    this.Stream2.BeginRead(Buffer, 0, Buffer.Length, OnClientRead, this.Stream2);
                 }
                 catch (Exception exDevice)
                 {
@@ -984,7 +1002,7 @@ namespace CloudHomeServer
                         Client.Connect(serverIp, serverPort);
                         this.Stream = Client.GetStream();
 
-                        this.Stream.BeginRead(Buffer, 0, Buffer.Length, OnClientRead, this);
+                        this.Stream.BeginRead(Buffer, 0, Buffer.Length, OnClientRead, this.Stream);
                         break;
                     }
                     catch (Exception ex)
@@ -1037,6 +1055,17 @@ namespace CloudHomeServer
             ResetData();
         }
 
+        /// <summary>
+        /// Closes the connection whose stream this is; one already replaced is left alone.
+        /// </summary>
+        void Disconnect(Stream stream)
+        {
+            if (stream == Stream)
+                Disconnect();
+            else if (stream == Stream2)
+                Disconnect2();
+        }
+
         public void Disconnect2()
         {
             try
@@ -1058,17 +1087,16 @@ namespace CloudHomeServer
         /// Receive loop for a connection. It reads one byte per BeginRead until the two length
         /// bytes are in, then reads the rest of the frame synchronously, dispatches it, and re-arms
         /// itself. It ends by disconnecting, either after more than 10 zero-byte reads in a row or
-        /// on any exception.
+        /// on any exception. The stream read is the state: the server's or the device's.
         /// </summary>
         public void OnClientRead(IAsyncResult ar)
         {
-            MobileClientContext context = ar.AsyncState as MobileClientContext;
-            if (context == null)
-                return;
+            MobileClientContext context = this;
+            Stream stream = (Stream)ar.AsyncState;
 
             try
             {
-                int iCount = context.Stream.EndRead(ar);
+                int iCount = stream.EndRead(ar);
                 if (iCount == 0)
                 {
                     context.ReadStreamZeroCount++;                    
@@ -1099,7 +1127,7 @@ namespace CloudHomeServer
                         while (iLength > 0)
                         {
 
-                            iCount = context.Stream.Read(buffer5, 0, Math.Min(iLength, buffer5.Length));
+                            iCount = stream.Read(buffer5, 0, Math.Min(iLength, buffer5.Length));
                             // If the stream returns nothing, the partial frame stays in Message
                             // and iLength stays positive, so no dispatch happens here. The next
                             // BeginRead keeps appending to the same frame.
@@ -1133,10 +1161,10 @@ namespace CloudHomeServer
                 // peer close, about 100 ms or more of empty reads, instead of spinning on it.
                 Thread.Sleep(10);
                 if (context != null && context.ReadStreamZeroCount <= 10)
-                    context.Stream.BeginRead(context.Buffer, 0, context.Buffer.Length, OnClientRead, context);
+                    stream.BeginRead(context.Buffer, 0, context.Buffer.Length, OnClientRead, stream);
                 else
                 {
-                    context.Disconnect();
+                    Disconnect(stream);
                     context = null;
                 }
             }
@@ -1144,7 +1172,7 @@ namespace CloudHomeServer
             {
                 // Any failure in EndRead, Read or BeginRead drops the connection. The login flag
                 // and the partial frame are reset by Disconnect.
-                context.Disconnect();
+                Disconnect(stream);
                 context = null;
             }
         }
@@ -1605,7 +1633,7 @@ namespace CloudHomeServer
         /// </summary>
         public void sendCommand2Device(string strioTid, int iIndicator, int iSwitchNo, int iValue)
         {
-            if (!IsLoginSuccess || !Client.Connected)
+            if (!IsLoginSuccess || Client == null || !Client.Connected)
             {
                 sendCommand2DeviceOthers(m_GUIDMMSS, strioTid, iIndicator, iSwitchNo, iValue);
                 return;
@@ -1663,7 +1691,7 @@ namespace CloudHomeServer
         /// </summary>
         public void sendCommand2DeviceOthers(string strappGUIDMMSS, string strioTid, int iIndicator, int iSwitchNo, int iValue)
         {
-            if (!Client.Connected)
+            if (Client == null || !Client.Connected)
                 ConnectServer();
 
             byte[] Buffer0 = { 0, 0, 75, 0, 0 };
@@ -2067,7 +2095,7 @@ namespace CloudHomeServer
 		}
         public void TestACSignal(string strioTid)
         {
-            ConnectDevices("192.168.0.115", 8118);
+            ConnectDevices(GlobalVar.DeviceIp, GlobalVar.DevicePort);
             byte[] Buffer0 = { 0, 0, 19, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
@@ -2082,7 +2110,7 @@ namespace CloudHomeServer
             var datas = ms.ToArray();
             datas[0] = 0;
             datas[1] = (byte)(datas.Length - 5);
-            sendData(datas, datas.Length);
+            sendData2(datas, datas.Length);
             ms.Dispose();
             Disconnect2();
         }

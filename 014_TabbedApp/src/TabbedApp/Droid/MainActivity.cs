@@ -24,6 +24,10 @@ namespace TabbedApp.Droid
             GlobalVar.TortarexAPIURL = Environment.GetEnvironmentVariable("TORTAREX_API_URL") ?? GlobalVar.TortarexAPIURL;
             GlobalVar.APPID = long.TryParse(Environment.GetEnvironmentVariable("TABBEDAPP_APPID"), out long id) ? id : GlobalVar.APPID;
             GlobalVar.AppName = Environment.GetEnvironmentVariable("TABBEDAPP_APPNAME") ?? GlobalVar.AppName;
+            global::TabbedApp.GlobalVar.CloudHomeServerIp = Environment.GetEnvironmentVariable("CLOUDHOME_SERVER_IP") ?? global::TabbedApp.GlobalVar.CloudHomeServerIp;
+            global::TabbedApp.GlobalVar.CloudHomeServerPort = int.TryParse(Environment.GetEnvironmentVariable("CLOUDHOME_SERVER_PORT"), out int port) ? port : global::TabbedApp.GlobalVar.CloudHomeServerPort;
+            global::TabbedApp.GlobalVar.DeviceIp = Environment.GetEnvironmentVariable("CLOUDHOME_DEVICE_IP") ?? global::TabbedApp.GlobalVar.DeviceIp;
+            global::TabbedApp.GlobalVar.DevicePort = int.TryParse(Environment.GetEnvironmentVariable("CLOUDHOME_DEVICE_PORT"), out port) ? port : global::TabbedApp.GlobalVar.DevicePort;
 
             LoadApplication(new App());
         }
