@@ -16,7 +16,7 @@ namespace TabbedApp.Tests
 
         static BeaconManager Connected()
         {
-            var context = new Android.App.Application();
+            var context = new global::Android.App.Application();
             Dravovia.Initialize(context, "app", "token");
             var manager = new BeaconManager(context);
             var ready = new Ready();

@@ -48,7 +48,7 @@ namespace TabbedApp.Tests
 
             Assert.IsType<Logintemp.Droid.CustomButtonRenderer>(Platform.GetRenderer(run.Find<CustomButton>()));
             var frame = (Logintemp.Droid.CustomFrameRenderer)Platform.GetRenderer(run.Find<CustomFrame>());
-            Assert.Equal(3, ((Android.Graphics.Drawables.GradientDrawable)frame.Background).CornerRadius);
+            Assert.Equal(3, ((global::Android.Graphics.Drawables.GradientDrawable)frame.Background).CornerRadius);
         }
 
         [Fact]

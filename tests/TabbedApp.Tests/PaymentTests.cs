@@ -36,7 +36,7 @@ namespace TabbedApp.Tests
             Assert.Equal(("SALE", "ANY", "SID", "DEMO1", "ORD1", "0.14", "MYR"),
                 (response.TransactionType, response.PymtMethod, response.ServiceID, response.PaymentID,
                  response.OrderNumber, response.Amount, response.CurrencyCode));
-            Assert.Equal("Payment cancelled", Android.Widget.Toast.LastShown);
+            Assert.Equal("Payment cancelled", global::Android.Widget.Toast.LastShown);
         }
 
         [Fact]

@@ -21,12 +21,12 @@ namespace TabbedApp.Tests
         {
             Environment.SetEnvironmentVariable("TORTAREX_API_URL", server.Url);
             Environment.SetEnvironmentVariable("TABBEDAPP_APPID", appId);
-            var application = new Droid.MainApplication(IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer);
+            var application = new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
             if (clearFiles)
                 foreach (var file in Directory.GetFiles(application.FilesDir.AbsolutePath))
                     File.Delete(file);
             application.OnCreate();
-            Android.App.Activity.Launch<Droid.MainActivity>();
+            global::Android.App.Activity.Launch<Droid.MainActivity>();
             return (TabbedPage)App.Navi.RootPage;
         }
 

@@ -14,6 +14,8 @@ namespace TabbedApp
         public App()
         {
             MainPage = Navi = new NavigationPage(new MainTabsPage());
+            if (GlobalVar.StartUp.LoginNeeded || GlobalVar.StartUp.LoginOnStartUp)
+                NewLoginPage.Show(Navi.Navigation);
         }
     }
 }

@@ -29,5 +29,13 @@ namespace TabbedApp
         public void mbzmodRun(string strCmd)
         {
         }
+
+        /// <summary>
+        /// Asks the user to sign in: the app's login page, modally.
+        /// </summary>
+        public void doLogin()
+        {
+            NewLoginPage.Show(Navigation);
+        }
     }
 }

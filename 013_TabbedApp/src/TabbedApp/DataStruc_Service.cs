@@ -35,6 +35,7 @@ namespace TabbedApp
 		public int FlashScreenDelaySec ;
 		public string WeiXinAppID ;
 		public string FBLoginURL ;
+		public string submitBtnBgColor ;
 	}
 
 	public class DataStruc_StartUp_Req

@@ -13,5 +13,22 @@ namespace TabbedApp
         public static string LanguageName { get => Tortarex.GlobalVar.LanguageName; set => Tortarex.GlobalVar.LanguageName = value; }
         public static long APPID { get => Tortarex.GlobalVar.APPID; set => Tortarex.GlobalVar.APPID = value; }
         public static double ScreenWidth { get => Tortarex.GlobalVar.ScreenWidth; set => Tortarex.GlobalVar.ScreenWidth = value; }
+
+        public static DataStruc_StartUp_Req StartUpReq = new DataStruc_StartUp_Req();
+        static DataStruc_StartUp_Resp startUp = new DataStruc_StartUp_Resp();
+        /// <summary>
+        /// The back end's start-up reply; its web login settings are those the login module's web view reads.
+        /// </summary>
+        public static DataStruc_StartUp_Resp StartUp
+        {
+            get => startUp;
+            set
+            {
+                startUp = value;
+                Tortarex.GlobalVar.FBLoginURL = value.FBLoginURL;
+                Tortarex.GlobalVar.LoginSuccessUrl = value.LoginSuccessURL;
+                Tortarex.GlobalVar.StartUp.loadingText = value.loadingText;
+            }
+        }
     }
 }

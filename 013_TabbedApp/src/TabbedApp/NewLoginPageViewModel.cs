@@ -1,19 +1,13 @@
 using System;
 using System.Threading.Tasks;
-using FFImageLoading.Forms;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
-using ffimageloading = FFImageLoading.Forms;
 using CalneRen;
-using CalneRen.Loading;
 using Platform.Forms;
-using AS = Xamarin.Forms.PlatformConfiguration.iOSSpecific.AutoSizeOption;
 using Newtonsoft.Json;
 using FormsExtension = Translation.Forms.Extension;
-using CalneRen.Alerts;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
-using FreshEssentials;
 using Tortarex;
 
 using LoginModule;
@@ -44,7 +38,7 @@ namespace TabbedApp
 
         public NewLoginPageViewModel(INavigation navi)
         {
-            _navigation = navi;
+            Navigation = _navigation = navi;
             ForgotPassword = FormsExtension.t("Forgot password?");
             RegisterText = FormsExtension.t("Register");
             LoginText = FormsExtension.t("Login");
@@ -59,7 +53,7 @@ namespace TabbedApp
             try
             {
                 GetLogin_Response hInit = Newtonsoft.Json.JsonConvert.DeserializeObject<GetLogin_Response>(jsonData);
-                if (hInit.status == enum_Status.Success)
+                if (hInit.status == Tortarex.enum_Status.Success)
                 {
                     setData(hInit);
                 }
@@ -81,13 +75,13 @@ namespace TabbedApp
         public string Phone
         {
             get { return _phone; }
-            set { _phone = value; RaisePropertyChanged("Phone"); }
+            set { _phone = value; RaisePropertyChanged("Phone"); LoginCommand.ChangeCanExecute(); FBLoginCommand.ChangeCanExecute(); }
         }
 
         public string Password
         {
             get { return _password; }
-            set { _password = value; RaisePropertyChanged("Password"); }
+            set { _password = value; RaisePropertyChanged("Password"); LoginCommand.ChangeCanExecute(); FBLoginCommand.ChangeCanExecute(); }
         }
 
         public string Login
@@ -147,7 +141,7 @@ namespace TabbedApp
             get { return _btncolor; }
             set { _btncolor = value; RaisePropertyChanged("btncolor"); }
         }
-        bool IsValid => !string.IsNullOrWhiteSpace(Login) && !string.IsNullOrWhiteSpace(Password);
+        bool IsValid => !string.IsNullOrWhiteSpace(Phone) && !string.IsNullOrWhiteSpace(Password);
         bool _fbLoginEnabled;
 
         public bool fbLoginEnabled
@@ -200,7 +194,7 @@ namespace TabbedApp
         public Command ForgotPassCommand => _ForgotPassCommand ?? (_ForgotPassCommand = new Command(
                 async () =>
                 {
-                    ForgotPasswordPage resetPassPage = new ForgotPasswordPage();
+                    ForgotPasswordPage resetPassPage = new ForgotPasswordPage(new ForgotPasswordPageViewModel(_loginService));
                     await _navigation.PushAsync(resetPassPage);
                 }));
 
@@ -209,7 +203,7 @@ namespace TabbedApp
         public Command RegisterCommand => _RegisterCommand ?? (_RegisterCommand = new Command(
                 async () =>
                 {
-                    RegisterPage registerPage = new RegisterPage(0);
+                    RegisterPage registerPage = new RegisterPage(new RegisterPageViewModel(_loginService, CC + Phone));
                     await _navigation.PushAsync(registerPage);
                 }));
         Command<string> _fbLoginCommand;

@@ -11,6 +11,7 @@ namespace TabbedApp
     /// Handles push registration and message intents. A shared partial wake lock keeps the CPU
     /// awake from the receiver until handling ends.
     /// </summary>
+    [Service]
     public class MyIntentService : IntentService
     {
         private static PowerManager.WakeLock sWakeLock;

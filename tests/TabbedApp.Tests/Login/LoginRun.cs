@@ -21,7 +21,7 @@ namespace TabbedApp.Tests.Login
             Environment.SetEnvironmentVariable("TORTAREX_API_URL", Server.Url);
             Platform.Alerts.Clear();
             Platform.AlertAnswer = true;
-            Android.App.Activity.Launch<Logintemp.Droid.MainActivity>();
+            global::Android.App.Activity.Launch<Logintemp.Droid.MainActivity>();
         }
 
         public Page Shown => Platform.Current.ShownPage;

@@ -1,9 +1,7 @@
 using Android.App;
 using Android.Content;
-using Android.Content.PM;
 using Android.Graphics;
 using Android.OS;
-using Android.Support.V4.App;
 using Android.Widget;
 using Java.Lang;
 
