@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
 using Xamarin.Forms;
+using LoginModule;
 
 namespace ButtonGroup
 {

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Windows.Input;
 using Xamarin.Forms;
+using CalneRen;
 namespace ButtonGroup
 {
 

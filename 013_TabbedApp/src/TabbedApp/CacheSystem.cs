@@ -16,7 +16,7 @@ namespace TabbedApp
         public Action<string, string, bool> OnDataArrived;
         public Action<string, string, bool> OnTabDataArrived;
 
-        public Task LoadAsync2(string pageKey, string url, bool isCacheOnly) => Load(pageKey, url, isCacheOnly, () => OnDataArrived);
+        public Task LoadAsync2(string pageKey, string url, bool isCacheOnly = false) => Load(pageKey, url, isCacheOnly, () => OnDataArrived);
 
         public Task LoadAsync2Tab(string pageKey, string url, bool isCacheOnly) => Load(pageKey, url, isCacheOnly, () => OnTabDataArrived);
 

@@ -10,6 +10,7 @@ namespace TabbedApp
         public static string APPVer = "";
 
         public static string TortarexAPIURL { get => Tortarex.GlobalVar.TortarexAPIURL; set => Tortarex.GlobalVar.TortarexAPIURL = value; }
+        public static string enc_Passw { get => Tortarex.GlobalVar.enc_Passw; set => Tortarex.GlobalVar.enc_Passw = value; }
         public static string LanguageName { get => Tortarex.GlobalVar.LanguageName; set => Tortarex.GlobalVar.LanguageName = value; }
         public static long APPID { get => Tortarex.GlobalVar.APPID; set => Tortarex.GlobalVar.APPID = value; }
         public static double ScreenWidth { get => Tortarex.GlobalVar.ScreenWidth; set => Tortarex.GlobalVar.ScreenWidth = value; }

@@ -568,6 +568,7 @@ namespace TabbedApp
     {
         Failed = 0,
         Success = 1,
+        NoAction = 2,
     }
 
     /// <summary>

@@ -1,4 +1,3 @@
-using CustomMaps;
 using CalneRen;
 using Newtonsoft.Json;
 using System;

@@ -59,8 +59,8 @@ namespace valritec.Models
 
         public override int GetHashCode()
         {
-            // Uuid and Identifier must both be non-null, or hashing throws.
-            var hashcode = this.Uuid.GetHashCode() + this.Identifier.GetHashCode();
+            // Hashes what Equals compares: Uuid ignoring case, not Identifier.
+            var hashcode = StringComparer.OrdinalIgnoreCase.GetHashCode(this.Uuid);
             if (this.Major != null)
             {
                 hashcode = hashcode + this.Major.Value.GetHashCode();
