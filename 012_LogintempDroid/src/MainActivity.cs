@@ -3,6 +3,7 @@ using Android.App;
 using Android.OS;
 using LoginModule;
 using Xamarin.Forms.Platform.Android;
+using Environment = System.Environment;
 
 namespace Logintemp.Droid
 {

@@ -53,4 +53,12 @@ namespace TabbedApp
 		public long AppId ;
 	    public string ClientID;
 	}
+
+	/// <summary>
+	/// The push token registered for this device (message RegAPNS).
+	/// </summary>
+	public class DataStruc_RegAPNS
+	{
+		public string DeviceUDID , APNSDeviceToken , GUIDMMSS ;
+	}
 }

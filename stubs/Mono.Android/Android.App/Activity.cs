@@ -54,6 +54,6 @@ namespace Android.App
 	{
 		public Application () { }
 		public Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public virtual void OnCreate () { }
+		public virtual void OnCreate () => Context = this;
 	}
 }

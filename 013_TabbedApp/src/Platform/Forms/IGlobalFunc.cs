@@ -10,7 +10,7 @@ namespace Platform.Forms
 
         void Print(WebView viewToPrint);
 
-        void PrintwPreview(WebView viewToPrint);
+        Task<bool> PrintwPreview(WebView viewToPrint);
 
         Task DisplayMessage(string title, string message);
 
@@ -40,7 +40,7 @@ namespace Platform.Forms
 
         string getAppName();
 
-        void getPushNotification();
+        Task<bool> getPushNotification();
 
         bool getCompareOSVer();
 

@@ -19,7 +19,7 @@ namespace Platform.Droid
     {
         protected override string RunInBackground(params Java.Lang.Void[] @params)
         {
-            Context context = Forms.Context.ApplicationContext;
+            Context context = Xamarin.Forms.Forms.Context.ApplicationContext;
             string url = null;
             try
             {
@@ -50,7 +50,7 @@ namespace Platform.Droid
         protected override async void OnPostExecute(string onlineVersion)
         {
             base.OnPostExecute(onlineVersion);
-            Context context = Forms.Context.ApplicationContext;
+            Context context = Xamarin.Forms.Forms.Context.ApplicationContext;
 
             var pref = context.GetSharedPreferences("ProtectedApps", FileCreationMode.Private);
             // Once set, the prompt stays suppressed until the preference is cleared.
@@ -73,9 +73,9 @@ namespace Platform.Droid
                 {
                     var editor = pref.Edit();
                     var tcs = new TaskCompletionSource<string>();
-                    var contx = Forms.Context;
+                    var contx = Xamarin.Forms.Forms.Context;
                     var cb = new Android.Support.V7.Widget.AppCompatCheckBox(contx);
-                    cb.Text = Translation.Droid.Extension.t("Do not show again");
+                    cb.Text = Translation.Forms.Extension.t("Do not show again");
                     // Each toggle writes the preference, so unticking before closing turns
                     // prompting back on.
                     cb.CheckedChange += (object sender, CompoundButton.CheckedChangeEventArgs e) =>
@@ -89,7 +89,7 @@ namespace Platform.Droid
                             + currentVersion + " Latest: " + onlineVersion + ")")
                         .SetView(cb)
                         
-                        .SetPositiveButton(Translation.Droid.Extension.t("OK"), (o, d) =>
+                        .SetPositiveButton(Translation.Forms.Extension.t("OK"), (o, d) =>
                         {
                             var intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse("market://details?id=" + context.PackageName));
                             contx.StartActivity(intent);

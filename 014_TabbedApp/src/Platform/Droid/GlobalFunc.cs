@@ -13,8 +13,6 @@ using Android.Content.PM;
 using Android.Graphics;
 using Android.OS;
 using Android.Print;
-using Java.Math;
-using Java.Security;
 using Java.Util;
 using TabbedApp.Droid;
 using Xamarin.Forms;
@@ -29,8 +27,8 @@ using Xamarin.Forms.Platform.Android;
 using Platform.Forms;
 using Android.Net;
 using Java.IO;
-using System.Diagnostics;
 
+[assembly: Dependency(typeof(Platform.Droid.GlobalFunc))]
 namespace Platform.Droid
 {
     public class GlobalFunc : Activity, IGlobalFunc
@@ -898,7 +896,7 @@ namespace Platform.Droid
                 AlertDialog.Builder builder = new AlertDialog.Builder(contx);
 
                 Android.Widget.EditText userInput = new Android.Widget.EditText(contx);
-                userInput.Hint = Translation.Droid.Extension.t("Please fill in remark");
+                userInput.Hint = Translation.Forms.Extension.t("Please fill in remark");
 
                 var alert = builder.Create();
                 alert.DismissEvent += (sender, e) =>
@@ -1129,8 +1127,8 @@ namespace Platform.Droid
                     {
                         tcs.TrySetResult("");
                     };
-                    alert.SetTitle(Translation.Droid.Extension.t("Application is not currently installed"));
-                    alert.SetMessage(Translation.Droid.Extension.t("Confirm to install now?"));
+                    alert.SetTitle(Translation.Forms.Extension.t("Application is not currently installed"));
+                    alert.SetMessage(Translation.Forms.Extension.t("Confirm to install now?"));
                     alert.SetButton("OK", (s, ev) =>
                     {
                         if (url.Contains("waze"))

@@ -2,6 +2,7 @@ using System;
 using Android.App;
 using Android.OS;
 using Xamarin.Forms.Platform.Android;
+using Environment = System.Environment;
 
 namespace TabbedApp.Droid
 {

@@ -13,7 +13,7 @@ namespace TabbedApp.Platform.Droid
             try
             {
                 return Newtonsoft.Json.JsonConvert.DeserializeObject<Tortarex.DataStruc_GenericResponse>(
-                    getJSonData(Newtonsoft.Json.JsonConvert.SerializeObject(req), enum_WebServiceMsgType.MsgType_SubmitGPSData));
+                    getJSonData(Newtonsoft.Json.JsonConvert.SerializeObject(req), enum_WebServiceMsgType.SaveGPSData));
             }
             catch
             {
@@ -27,7 +27,7 @@ namespace TabbedApp.Platform.Droid
             try
             {
                 return Newtonsoft.Json.JsonConvert.DeserializeObject<Tortarex.DataStruc_GenericResponse>(
-                    getJSonData(Newtonsoft.Json.JsonConvert.SerializeObject(req), enum_WebServiceMsgType.MsgType_RegisterAPNS));
+                    getJSonData(Newtonsoft.Json.JsonConvert.SerializeObject(req), enum_WebServiceMsgType.RegAPNS));
             }
             catch
             {
@@ -53,12 +53,12 @@ namespace TabbedApp.Platform.Droid
                                                                          GlobalVar.enc_Passw))));
 
                 String okhttpResp = restfulservice.MakeRequest();
-                // Backslashes are removed before decrypting; the body is expected to be a quoted
-                // string.
-                okhttpResp = okhttpResp.Replace("\\", string.Empty);
+                // Backslashes are removed and the reply trimmed before decrypting; the body is
+                // expected to be a quoted string.
+                okhttpResp = okhttpResp.Replace("\\", string.Empty).Trim();
                 // Drops the first and last characters, e.g. "\"abc\"" (5 chars) becomes
                 // Substring(1, 3) = abc.
-                return myEncryption.StringCipherAndroid.Decrypt(okhttpResp.Trim().Substring(1, okhttpResp.Length - 2), GlobalVar.enc_Passw);
+                return myEncryption.StringCipherAndroid.Decrypt(okhttpResp.Substring(1, okhttpResp.Length - 2), GlobalVar.enc_Passw);
             }
             catch (Exception ex)
             {
