@@ -119,6 +119,11 @@ namespace Android.Content
 		void Apply ();
 	}
 
+	public abstract partial class BroadcastReceiver
+	{
+		protected BroadcastReceiver () { }
+	}
+
 	public partial class IntentFilter : Java.Lang.Object
 	{
 		public IntentFilter (string action) { Action = action; }

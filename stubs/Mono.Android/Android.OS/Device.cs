@@ -244,3 +244,24 @@ namespace Java.IO
 		public IOException (string message) : base (message) { }
 	}
 }
+
+namespace Java.Lang
+{
+	public sealed partial class Integer
+	{
+		public static int ParseInt (string s) => int.Parse (s);
+		public static explicit operator Integer (int value) => new Integer (value);
+		public static explicit operator int (Integer value) => value.value;
+	}
+
+	/// <summary>
+	/// The device's shell: it has none of the programs the app names, so a command cannot be run.
+	/// </summary>
+	public partial class Runtime : Object
+	{
+		public static Runtime GetRuntime () => new Runtime ();
+		public Process Exec (string command) => throw new Java.IO.IOException ("Cannot run program \"" + command.Split (' ') [0] + "\": error=2, No such file or directory");
+	}
+
+	public abstract partial class Process : Object { }
+}

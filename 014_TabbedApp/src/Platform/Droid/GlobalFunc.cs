@@ -1179,6 +1179,7 @@ namespace Platform.Droid
         public void AlertUserNewVersion()
         {
             var gvc = new GetVersionCode();
+            gvc.Execute();
         }
     }
 }

@@ -26,6 +26,7 @@ namespace TabbedApp.Droid
             GlobalVar.APPID = long.TryParse(Environment.GetEnvironmentVariable("TABBEDAPP_APPID"), out long id) ? id : GlobalVar.APPID;
             GlobalVar.AppName = Environment.GetEnvironmentVariable("TABBEDAPP_APPNAME") ?? GlobalVar.AppName;
 
+            App.BeaconService = new valritec.Droid.Services.BeaconService();
             LoadApplication(new App());
         }
     }

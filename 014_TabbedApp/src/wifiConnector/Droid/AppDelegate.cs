@@ -12,20 +12,16 @@ using Android.OS;
 using Android.Runtime;
 using Android.Util;
 using Android.Widget;
-using CloudHomeServer;
-using Naxam.Controls.Platform.Droid.Controls.ScalableImageView;
 using Naxam.Controls.Platform.Droid.Utils;
-using Naxam.Controls.Platform.Droid.Views;
 using Platform.Forms;
-using Plugin.Permissions;
 using Translation;
-using Translation.Droid;
+using Translation.Forms;
 using wifiConnector.Droid;
-using Basic.Business;
 using Xamarin.Forms;
 using valritec.Services;
 using Plugin.CurrentActivity;
 
+[assembly: Dependency(typeof(wifiConnector.Droid.WifiConnector))]
 namespace wifiConnector.Droid
 {
     public class WifiConnector : IWifiConnector
@@ -442,12 +438,13 @@ namespace valritec.Droid.Services
 
             await tcs.Task;
 
-            return InitStatus.BluetoothOn;
+            return InitStatus.Success;
         }
 
         void _beaconManager_Ranging(object sender, TortaDor.BeaconManager.RangingEventArgs e)
         {
-            _lastDetectedBeaconDT = DateTime.Now;
+            if (e.Beacons.Count > 0)
+                _lastDetectedBeaconDT = DateTime.Now;
 
             Ranged?.Invoke(this, e.Beacons.Select(x => x.FromNative()));
             SecureRanged?.Invoke(this, e.Beacons.Select(x => x.FromNative()));
@@ -494,7 +491,7 @@ namespace valritec.Droid.Services
         {
             foreach (var regions in SecureRegions)
             {
-                _beaconManager.StartRanging(region.ToSecureNative());
+                _beaconManager.StartMonitoring(region.ToSecureNative());
             }
         }
 
@@ -502,7 +499,7 @@ namespace valritec.Droid.Services
         {
             foreach (var regions in SecureRegions)
             {
-                _beaconManager.StopRanging(regions.ToNative());
+                _beaconManager.StopRanging(regions.ToSecureNative());
             }
         }
 
@@ -510,7 +507,7 @@ namespace valritec.Droid.Services
         {
             foreach (var regions in SecureRegions)
             {
-                _beaconManager.StopMonitoring(regions.ToNative());
+                _beaconManager.StopMonitoring(regions.ToSecureNative());
             }
         }
 
