@@ -2,6 +2,7 @@ using System;
 using Android.App;
 using Android.OS;
 using Xamarin.Forms.Platform.Android;
+using Environment = System.Environment;
 
 namespace TabbedApp.Droid
 {
@@ -29,6 +30,7 @@ namespace TabbedApp.Droid
             global::TabbedApp.GlobalVar.DeviceIp = Environment.GetEnvironmentVariable("CLOUDHOME_DEVICE_IP") ?? global::TabbedApp.GlobalVar.DeviceIp;
             global::TabbedApp.GlobalVar.DevicePort = int.TryParse(Environment.GetEnvironmentVariable("CLOUDHOME_DEVICE_PORT"), out port) ? port : global::TabbedApp.GlobalVar.DevicePort;
 
+            App.BeaconService = new valritec.Droid.Services.BeaconService();
             LoadApplication(new App());
         }
     }
