@@ -12,7 +12,7 @@ using Xamarin.Forms.Internals;
 
 namespace Xamarin.Forms.Platform.Android
 {
-	public class Platform : NavigationProxy
+	public class Platform : NavigationProxy, INavigation
 	{
 		static readonly ConditionalWeakTable<VisualElement, IVisualElementRenderer> renderers = new ConditionalWeakTable<VisualElement, IVisualElementRenderer> ();
 		static readonly object alertSubscriber = new object ();
@@ -35,7 +35,7 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			this.context = context;
 			Current = this;
-			((NavigationProxy) root.Navigation).Inner = this;
+			Application.Current.NavigationProxy.Inner = this; // the pages' navigation reaches the platform through the application's
 			Show (root);
 		}
 
@@ -102,6 +102,10 @@ namespace Xamarin.Forms.Platform.Android
 				navigation.RootPage.SendAppearing ();
 			};
 		}
+
+		// As Android's platform, it shows a modal page that the application parented (a push made before it was shown).
+		Task INavigation.PushModalAsync (Page modal) => OnPushModal (modal, true);
+		Task INavigation.PushModalAsync (Page modal, bool animated) => OnPushModal (modal, animated);
 
 		protected override async Task OnPushModal (Page modal, bool animated)
 		{

@@ -3,7 +3,8 @@ using Xamarin.Forms;
 namespace TabbedApp
 {
     /// <summary>
-    /// The Forms application: the tab bar at the root of a navigation stack that Navi points to.
+    /// The Forms application: the tab bar at the root of a navigation stack that Navi points to, with the login page
+    /// over it when the start-up settings ask for login.
     /// </summary>
     public class App : Application
     {

@@ -1,6 +1,7 @@
 using System;
 using Android.App;
 using Android.OS;
+using Newtonsoft.Json;
 using Xamarin.Forms.Platform.Android;
 
 namespace TabbedApp.Droid
@@ -28,6 +29,14 @@ namespace TabbedApp.Droid
             global::TabbedApp.GlobalVar.CloudHomeServerPort = int.TryParse(Environment.GetEnvironmentVariable("CLOUDHOME_SERVER_PORT"), out int port) ? port : global::TabbedApp.GlobalVar.CloudHomeServerPort;
             global::TabbedApp.GlobalVar.DeviceIp = Environment.GetEnvironmentVariable("CLOUDHOME_DEVICE_IP") ?? global::TabbedApp.GlobalVar.DeviceIp;
             global::TabbedApp.GlobalVar.DevicePort = int.TryParse(Environment.GetEnvironmentVariable("CLOUDHOME_DEVICE_PORT"), out port) ? port : global::TabbedApp.GlobalVar.DevicePort;
+
+            // The login module's alerts (its sign-in service) show on the app's pages.
+            LoginModule.DialogService.Instance = new Logintemp.Droid.DialogServiceImpl();
+            // The start-up handshake, before the tab bar loads: the reply says what the app does at start (App).
+            global::TabbedApp.GlobalVar.StartUpReq = new DataStruc_StartUp_Req { OsType = "Android", OsVersion = ((int)Build.VERSION.SdkInt).ToString(), Language = global::TabbedApp.GlobalVar.LanguageName, AppId = GlobalVar.APPID };
+            var startUp = JsonConvert.DeserializeObject<DataStruc_StartUp_Resp>(Tortarex.GlobalJSon.GetJSonDataAsync(JsonConvert.SerializeObject(global::TabbedApp.GlobalVar.StartUpReq), Tortarex.GlobalVar.enum_WebServiceMsgType.StartUp).Result ?? "null");
+            if (startUp?.status == Tortarex.enum_Status.Success)
+                global::TabbedApp.GlobalVar.StartUp = startUp;
 
             LoadApplication(new App());
         }

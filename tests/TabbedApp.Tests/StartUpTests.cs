@@ -1,0 +1,96 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xamarin.Forms;
+using Xunit;
+using static TabbedApp.Tests.Login.LoginRun;
+
+namespace TabbedApp.Tests
+{
+    using Platform = Xamarin.Forms.Platform.Android.Platform; // not 013's namespace Platform
+    /// <summary>
+    /// The start-up handshake and what its reply sets going: the app's login page, push registration, WeChat.
+    /// App 1's seed asks for none of them, app 3's for all.
+    /// </summary>
+    public class StartUpTests : IDisposable
+    {
+        readonly TortarexServer.Server server = new TortarexServer.Server();
+
+        public void Dispose()
+        {
+            server.Dispose();
+            GlobalVar.APPID = 0; // the login module's tests read the code's own app id
+        }
+
+        /// <summary>
+        /// Starts the app as stubs/Host does, for the app id given.
+        /// </summary>
+        TabbedPage Start(string appId)
+        {
+            Environment.SetEnvironmentVariable("TORTAREX_API_URL", server.Url);
+            Environment.SetEnvironmentVariable("TABBEDAPP_APPID", appId);
+            Platform.Alerts.Clear();
+            var application = new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+            // No saved tab bar: its cached and fresh replies would rebuild the tabs at once on two threads here.
+            File.Delete(Path.Combine(application.FilesDir.AbsolutePath, "cache_MainTabbedPage.json"));
+            application.OnCreate();
+            global::Android.App.Activity.Launch<Droid.MainActivity>();
+            return (TabbedPage)App.Navi.RootPage;
+        }
+
+        static Page Shown => Platform.Current.ShownPage;
+
+        static Button Find(Func<NewLoginPageViewModel, Command> command) =>
+            Shown.Descendants().OfType<Button>().First(b => b.Command == command((NewLoginPageViewModel)Shown.BindingContext));
+
+        static void Click(Func<NewLoginPageViewModel, Command> command) => ((IButtonController)Find(command)).SendClicked();
+
+        static void Type(string placeholder, string text) => Shown.Descendants().OfType<Entry>().First(e => e.Placeholder == placeholder).Text = text;
+
+        [Fact]
+        public void A_start_that_asks_for_login_shows_the_login_page_over_the_tab_bar_and_signing_in_closes_it()
+        {
+            var tabs = Start("3");
+            Assert.IsType<NewLoginPage>(Shown);
+            var sent = server.StartUps.Single();
+            Assert.Equal(("StartUpReq", 3L, "Android"), ((string)sent["func"], (long)sent["AppId"], (string)sent["OsType"]));
+            Until(() => tabs.Children.Count == 1); // the tab bar loads under it
+
+            Click(vm => vm.SelectCountryCode);
+            var codes = (ChooseCountryCode)Shown;
+            ((ListView)codes.Content).NotifyRowTapped(0, null); // Malaysia +60
+            Until(() => Shown is NewLoginPage);
+            Assert.Equal("+60", Find(vm => vm.SelectCountryCode).Text);
+            Type("Phone Number", "123456789");
+            Type("Password", "secret12");
+            Click(vm => vm.LoginCommand);
+
+            Until(() => Shown is not NewLoginPage);
+            Assert.Same(tabs.CurrentPage, Shown);
+            Assert.Equal("60123456789", server.Sessions[AppMemory.Current.GUIDMMSS]);
+        }
+
+        [Fact]
+        public void A_wrong_password_keeps_the_login_page_open_with_the_servers_message()
+        {
+            Start("3");
+            Type("Phone Number", "60123456789");
+            Type("Password", "wrong");
+            Click(vm => vm.LoginCommand);
+
+            Until(() => Platform.Alerts.Count == 1);
+            Assert.Equal("Wrong mobile number or password", Platform.Alerts[0].Message);
+            Assert.IsType<NewLoginPage>(Shown);
+        }
+
+        [Fact]
+        public void A_start_that_asks_for_nothing_shows_the_tab_bar_alone()
+        {
+            int registrations = global::Android.App.PushService.RegistrationIds.Count;
+            var tabs = Start("1");
+            Until(() => tabs.Children.Count == 3);
+            Assert.Same(tabs.CurrentPage, Shown);
+            Assert.Equal(registrations, global::Android.App.PushService.RegistrationIds.Count);
+        }
+    }
+}
