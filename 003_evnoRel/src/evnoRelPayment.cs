@@ -9,6 +9,8 @@ using Android.OS;
 using Newtonsoft.Json;
 using Com.Evnorel.Sdk.Params;
 
+[assembly: Dependency(typeof(evnoRel.evnoRelPayment))]
+
 namespace evnoRel
 {
     public class evnoRelPayment : IeGHLPayment

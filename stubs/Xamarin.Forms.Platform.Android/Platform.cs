@@ -1,8 +1,8 @@
 // Stand-in for the Android Platform of Xamarin.Forms and the activity's page host. It shows the app's MainPage, then
 // the modal pages pushed on it and the pages pushed in a NavigationPage: as Android's platform does, it creates the
 // registered renderer of each element of a shown page (and of each element added later), which runs the renderer's
-// OnElementChanged, and sends Appearing/Disappearing. An alert is kept in Alerts and answered with AlertAnswer
-// (accept when true), as a user would press.
+// OnElementChanged, and sends Appearing/Disappearing (also to the tab a tab bar selects). An alert is kept in Alerts
+// and answered with AlertAnswer (accept when true), as a user would press.
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -84,18 +84,33 @@ namespace Xamarin.Forms.Platform.Android
 					GetRenderer (parent)?.ViewGroup.AddView (renderer.View);
 				if (visual is NavigationPage navigation)
 					Follow (navigation);
+				if (visual is MultiPage<Page> tabs)
+					Follow (tabs);
 			}
+		}
+
+		// A tab bar's selected page appears, the one it leaves disappears, as the tab bar renderer does.
+		void Follow (MultiPage<Page> tabs)
+		{
+			var current = tabs.CurrentPage;
+			tabs.CurrentPageChanged += (sender, e) => {
+				current?.SendDisappearing ();
+				current = tabs.CurrentPage;
+				current?.SendAppearing ();
+			};
 		}
 
 		void Follow (NavigationPage navigation)
 		{
+			// The pages: the pushed one is already on top when the push is requested, the popped one still is.
+			var pages = ((INavigationPageController) navigation).Pages;
 			navigation.PushRequested += (sender, e) => {
-				navigation.CurrentPage?.SendDisappearing ();
+				pages.Reverse ().Skip (1).FirstOrDefault ()?.SendDisappearing ();
 				Show (e.Page);
 			};
 			navigation.PopRequested += (sender, e) => {
 				e.Page.SendDisappearing ();
-				navigation.Navigation.NavigationStack.Reverse ().Skip (1).FirstOrDefault ()?.SendAppearing ();
+				pages.Reverse ().Skip (1).FirstOrDefault ()?.SendAppearing ();
 			};
 			navigation.PopToRootRequested += (sender, e) => {
 				navigation.CurrentPage.SendDisappearing ();

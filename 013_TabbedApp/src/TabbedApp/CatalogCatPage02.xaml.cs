@@ -1,5 +1,4 @@
 using Xamarin.Forms;
-using FFImageLoading.Forms;
 
 
 namespace TabbedApp

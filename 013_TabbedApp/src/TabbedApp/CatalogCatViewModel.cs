@@ -2,7 +2,6 @@ using System;
 using System.Net.Http;
 using CalneRen;
 using Newtonsoft.Json;
-using CalneRen.HttpService;
 using Xamarin.Forms;
 using System.Collections.ObjectModel;
 

@@ -14,7 +14,7 @@ namespace TabbedApp
 			InitializeComponent();
 		}
 
-		public static readonly BindableProperty ItemsSourceBindToProperty = BindableProperty.Create("ItemsSourceBindTo", typeof(string), typeof(FormView), default(string), BindingMode.OneWay, default(BindableProperty.ValidateValueDelegate), (bindable, oldValue, newValue) =>
+		public static readonly BindableProperty ItemsSourceBindToProperty = BindableProperty.Create("ItemsSourceBindTo", typeof(string), typeof(CatalogDetailContentView), default(string), BindingMode.OneWay, default(BindableProperty.ValidateValueDelegate), (bindable, oldValue, newValue) =>
 		{
 			if (bindable is CatalogDetailContentView lview)
 			{

@@ -13,7 +13,7 @@ namespace TabbedApp
         public CheckoutPage(long ModId, long TableId, long BranchId)
         {
             InitializeComponent();
-            _vm = new CheckoutPageViewModel(ModId, TableId, BranchId);
+            _vm = new CheckoutPageViewModel(ModId, TableId, BranchId) { Navigation = Navigation };
             BindingContext = _vm;
 
            

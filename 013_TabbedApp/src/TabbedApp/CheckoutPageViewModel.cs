@@ -1,20 +1,8 @@
-using CalneRen.Services;
-using CalneRen.Services.Abstraction;
-using Brivonia.Iris.ODT;
-using Brivonia.Iris.ODT.Models;
-using Brivonia.Iris.Marketplace;
 using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;
-using FFImageLoading.Forms;
-using FFImageLoading.Transformations;
-using Plugin.Settings;
-using Plugin.Settings.Abstractions;
-using Brivonia.Iris.Common;
 using System.Collections.ObjectModel;
 using Newtonsoft.Json;
-using Brivonia.Iris.Feedback;
-using Brivonia.Iris.ODT.Controllers;
 
 namespace TabbedApp
 {

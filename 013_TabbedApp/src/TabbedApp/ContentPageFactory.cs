@@ -15,6 +15,12 @@ namespace TabbedApp
         {
             switch (mi.ModType)
             {
+                case enum_ModuleType.Shopping:
+                    return new CatalogCatPage(mi.ModId, 0);
+                case enum_ModuleType.MainShoppingPage:
+                    return new scCatListPage(mi.ModId, 0);
+                case enum_ModuleType.ProductListingPage:
+                    return new ProductListingPage(mi.ModId, 0, 0);
                 case enum_ModuleType.Website:
                     return new UriWebPage(mi.strUrl, mi.Ti);
             }

@@ -1,9 +1,6 @@
 using System;
-using FFImageLoading.Forms;
-using CalneRen.Base;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
-using FFImageLoading.Transformations;
 
 namespace TabbedApp {
     public partial class ProductListingPage : TabbedApp.ToolBarItemsWithBadgePage

@@ -1,8 +1,6 @@
 using System;
 using Xamarin.Forms;
 using CalneRen.CustomControls;
-using FFImageLoading.Transformations;
-using Services;
 
 namespace TabbedApp
 {

@@ -1,11 +1,4 @@
 using System;
-using Brivonia.BrivoniaService;
-using CalneRen.Custom;
-using CalneRen.Extensions;
-using MediaService;
-using TabbedApp.UI.FreebieClub.Product;
-using TabbedApp.Util;
-using TabbedApp.Util.ExceptionHandling;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

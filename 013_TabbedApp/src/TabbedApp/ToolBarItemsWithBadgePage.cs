@@ -1,9 +1,20 @@
+using Xamarin.Forms;
+
 namespace TabbedApp
 {
     /// <summary>
-    /// Base of the pages with a cart toolbar item; the item comes with those pages.
+    /// Base of the pages with a cart toolbar item: its badge shows the view model's CartCount and a
+    /// tap runs its CartItemCommand.
     /// </summary>
     public class ToolBarItemsWithBadgePage : BaseContentPage
     {
+        protected ToolbarItem badgeitem = new ToolbarItem();
+
+        public ToolBarItemsWithBadgePage()
+        {
+            badgeitem.SetBinding(Xamarin.Forms.MenuItem.TextProperty, "CartCount");
+            badgeitem.SetBinding(Xamarin.Forms.MenuItem.CommandProperty, "CartItemCommand");
+            ToolbarItems.Add(badgeitem);
+        }
     }
 }

@@ -1,5 +1,3 @@
-using FFImageLoading.Forms;
-using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,11 +1,6 @@
 using System;
 using System.Net.Http;
 using Xamarin.Forms;
-using Plugin.Settings;
-using Plugin.Settings.Abstractions;
-using MediaService.Image;
-using ImageCircle.Forms.Plugin.Abstractions;
-using Plugin.Media;
 using TabbedApp.UI.ShoppingCart.ViewModel.CategoryPages;
 
 namespace TabbedApp

@@ -1,7 +1,4 @@
 using CalneRen.CustomControls;
-using Plugin.Settings;
-using Plugin.Share;
-using Plugin.Share.Abstractions;
 using System;
 using Translation.Forms;
 using Xamarin.Forms;

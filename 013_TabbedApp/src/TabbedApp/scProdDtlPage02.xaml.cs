@@ -1,9 +1,5 @@
 using System;
 using System.Collections.Generic;
-using FFImageLoading.Forms;
-using Plugin.Settings;
-using Plugin.Share;
-using Plugin.Share.Abstractions;
 using Translation.Forms;
 using Xamarin.Forms;
 

@@ -1,5 +1,6 @@
 using System;
 using Android.App;
+using Android.Content;
 using Android.OS;
 using Xamarin.Forms.Platform.Android;
 
@@ -30,6 +31,15 @@ namespace TabbedApp.Droid
             global::TabbedApp.GlobalVar.DevicePort = int.TryParse(Environment.GetEnvironmentVariable("CLOUDHOME_DEVICE_PORT"), out port) ? port : global::TabbedApp.GlobalVar.DevicePort;
 
             LoadApplication(new App());
+        }
+
+        /// <summary>
+        /// The payment SDK answers through the activity result: it goes to the payment that started it.
+        /// </summary>
+        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            base.OnActivityResult(requestCode, resultCode, data);
+            (Xamarin.Forms.DependencyService.Get<evnoRel.IeGHLPayment>() as evnoRel.evnoRelPayment)?.OnActivityResult(requestCode, resultCode, data);
         }
     }
 }

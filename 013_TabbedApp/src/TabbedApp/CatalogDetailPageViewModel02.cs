@@ -1,0 +1,54 @@
+using System.Collections.ObjectModel;
+using System.Threading.Tasks;
+using TabbedApp.Enums;
+using Xamarin.Forms;
+
+namespace TabbedApp
+{
+    /// <summary>
+    /// A catalog product shown as items of the detail view: its photo, its info and one item an
+    /// option.
+    /// </summary>
+    public class CatalogDetailPageViewModel02 : ShopViewModel
+    {
+        long _prodId;
+
+        public CatalogDetailPageViewModel02(INavigation navi, long ModId, long ProdId) : base(navi, ModId)
+        {
+            _prodId = ProdId;
+        }
+
+        ObservableCollection<ShoppingCartItem> _Items;
+        public ObservableCollection<ShoppingCartItem> Items
+        {
+            get { return _Items; }
+            set { SetObservableProperty(ref _Items, value, "Items"); }
+        }
+
+        public async Task LoadAsync()
+        {
+            var model = await GetAsync<ProductDetail_Response>(_service.getProductDetailEndPoint(_prodId));
+            if (model == null || model.status != enum_Status.Success)
+                return;
+            var items = new ObservableCollection<ShoppingCartItem>
+            {
+                new ShoppingCartItem { ItemType = SCItemType.DetailPhoto, ProdInfo = model.ProdInfo, Img = model.BaseUrl + model.ProdInfo.Img },
+                new ShoppingCartItem { ItemType = SCItemType.ProductInfo, ProdInfo = model.ProdInfo },
+            };
+            foreach (var opt in model.ProdInfo.Options)
+                items.Add(new ShoppingCartItem { ItemType = SCItemType.ProductOption, ProdInfo = model.ProdInfo, Option = opt });
+            Items = items;
+        }
+    }
+
+    /// <summary>
+    /// One item of a detail list; ItemType picks its template.
+    /// </summary>
+    public class ShoppingCartItem
+    {
+        public SCItemType ItemType { get; set; }
+        public ProdInfo ProdInfo { get; set; }
+        public ProdOption Option { get; set; }
+        public string Img { get; set; }
+    }
+}

@@ -1,0 +1,88 @@
+// Checkout area of the back-end stand-in (seed/checkout.json): Checkout/<Action>?content=<enc request JSON> answers
+// the encrypted reply JSON:
+// - GetPaymentInfo: the module's currency and its two taxes; GetPaymentMethod: the methods offered, the signed-in
+//   user's wallet balance and the online bank's (iPay88) address;
+// - PlaceOrder: the signed-in cart becomes an order (the cart is emptied, the stock taken): cash or card on delivery
+//   "placed"; wallet "paid" from the balance; manual bank-in and online banks "pending payment". With UseWallet the
+//   wallet pays what it can of an order that is not left pending;
+// - UpdtPaymentStatus: a gateway's answer on a pending order; only a confirmed payment would make it paid, which no
+//   gateway here gives: the order stays "pending payment" with the answer kept.
+// iPay88/ePayment/entry.asp is the online bank, billing: it answers every payment as cancelled by the buyer.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace TortarexServer
+{
+    public partial class Server
+    {
+        /// <summary>
+        /// The orders placed: OrderId, User, ModuleId, TableId, BranchId, Items (the cart's), TtlAmt, PaymentType,
+        /// Status, PaymentStatus, DT.
+        /// </summary>
+        public readonly List<JObject> Orders = new List<JObject>();
+        public readonly Dictionary<string, decimal> Wallets = new Dictionary<string, decimal>();
+
+        void AreaCheckout()
+        {
+            var seed = Seed("checkout");
+            foreach (var wallet in (JObject)seed["wallets"])
+                Wallets[wallet.Key] = (decimal)wallet.Value;
+
+            string Reply(object o) => Encrypt(JsonConvert.SerializeObject(o));
+            void Checkout(string action, Func<JObject, string, object> handler) =>
+                Routes["Checkout/" + action] = query =>
+                {
+                    var req = JObject.Parse(Decrypt(query["content"]));
+                    return Reply(Sessions.TryGetValue((string)req["GUIDMMSS"] ?? "", out var user) ? handler(req, user) : Failed("Please login"));
+                };
+
+            Checkout("GetPaymentInfo", (req, user) => seed["paymentInfo"][(string)req["ModuleId"]] is JObject info
+                ? new JObject(info.Properties()) { ["status"] = 1 } : Failed("No payment info"));
+            Checkout("GetPaymentMethod", (req, user) => new
+            {
+                status = 1, Methods = seed["methods"], WalletBalance = Wallets.GetValueOrDefault(user), iPay88Domain = Url + "/iPay88",
+            });
+            Checkout("PlaceOrder", (req, user) =>
+            {
+                var cart = Cart(req);
+                if (cart.Count == 0)
+                    return Failed("Your cart is empty");
+                JObject Product(JToken item) => Products.Cast<JObject>().First(x => (long)x["ProdId"] == (long)item["ProdInfo"]["ProdId"]);
+                foreach (var product in cart.GroupBy(Product))
+                    if ((int)product.Key["Stock"] < product.Sum(i => (int)i["Qty"]))
+                        return Failed(product.Key["ProdNm"] + " is out of stock");
+                int type = (int)req["PaymentType"];
+                decimal amount = (decimal)req["Amount"], balance = Wallets.GetValueOrDefault(user), fromWallet = 0;
+                string status = type switch { 1 => "paid", 4 or 5 => "placed", _ => "pending payment" };
+                if (type == 1 && balance < amount)
+                    return Failed("Insufficient wallet balance");
+                if (type == 1 || (bool)req["UseWallet"] && status != "pending payment")
+                    Wallets[user] = balance - (fromWallet = Math.Min(balance, amount));
+                foreach (var item in cart)
+                    Product(item)["Stock"] = (int)Product(item)["Stock"] - (int)item["Qty"];
+                var order = new JObject
+                {
+                    ["OrderId"] = Orders.Count + 1, ["User"] = user, ["ModuleId"] = req["ModuleId"], ["TableId"] = req["TableId"], ["BranchId"] = req["BranchId"],
+                    ["Items"] = new JArray(cart), ["TtlAmt"] = amount, ["WalletAmt"] = fromWallet, ["PaymentType"] = type, ["Status"] = status, ["DT"] = DateTime.Now,
+                };
+                Orders.Add(order);
+                cart.Clear();
+                return new { status = 1, OrderId = order["OrderId"], Status = status };
+            });
+            Checkout("UpdtPaymentStatus", (req, user) =>
+            {
+                var order = Orders.FirstOrDefault(o => (long)o["OrderId"] == (long)req["Id"] && (string)o["User"] == user);
+                if (order == null)
+                    return Failed("Order not found");
+                if ((string)order["Status"] != "pending payment" || (string)req["TxnStatus"] == "paid")
+                    return Failed("Payment not confirmed");
+                order["PaymentStatus"] = req["TxnStatus"];
+                return Ok();
+            });
+            Routes["iPay88/ePayment/entry.asp"] = query => "Status=0&ErrDesc=Customer Cancel Transaction&RefNo=" + query["RefNo"];
+        }
+    }
+}

@@ -1,0 +1,65 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xamarin.Forms;
+using Xunit;
+using static TabbedApp.Tests.Login.LoginRun;
+
+namespace TabbedApp.Tests.Shop
+{
+    using Platform = Xamarin.Forms.Platform.Android.Platform;
+    /// <summary>
+    /// Starts the app on the shop's app id as stubs/Host does, signed in as the seeded user, and taps through its pages.
+    /// </summary>
+    sealed class ShopRun : IDisposable
+    {
+        public readonly TortarexServer.Server Server = new TortarexServer.Server();
+        public readonly TabbedPage Tabs;
+
+        public ShopRun()
+        {
+            Environment.SetEnvironmentVariable("TORTAREX_API_URL", Server.Url);
+            Environment.SetEnvironmentVariable("TABBEDAPP_APPID", "11");
+            Platform.Alerts.Clear();
+            Platform.AlertAnswer = true;
+            var application = new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+            foreach (var file in Directory.GetFiles(application.FilesDir.AbsolutePath))
+                File.Delete(file); // one tab reply, not the cached one and the fresh one
+            application.OnCreate();
+            global::Android.App.Activity.Launch<Droid.MainActivity>();
+            Tabs = (TabbedPage)App.Navi.RootPage;
+            Until(() => Tabs.Children.Count == 3);
+            Server.Sessions["token"] = "60123456789";
+            AppMemory.Current.GUIDMMSS = "token";
+        }
+
+        public Page Shown => Platform.Current.ShownPage;
+
+        public T Shows<T>() where T : Page
+        {
+            Until(() => Shown is T);
+            return (T)Shown;
+        }
+
+        public T Find<T>(Func<T, bool> match = null) where T : Element =>
+            Shown.Descendants().OfType<T>().First(e => match == null || match(e));
+
+        public void Click(string text) => Find<Button>(b => b.Text == text).SendClicked();
+
+        /// <summary>
+        /// Taps the row of the list that shows this item, as a user would.
+        /// </summary>
+        public static void Tap(ListView list, object item)
+        {
+            list.SelectedItem = item;
+            list.NotifyRowTapped(list.TemplatedItems.GetGlobalIndexOfItem(item), null);
+        }
+
+        public void Dispose()
+        {
+            AppMemory.Current.GUIDMMSS = "";
+            GlobalVar.APPID = 0; // the login module's tests read the code's own app id
+            Server.Dispose();
+        }
+    }
+}
