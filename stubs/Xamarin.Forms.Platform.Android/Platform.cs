@@ -1,7 +1,7 @@
 // Stand-in for the Android Platform of Xamarin.Forms and the activity's page host. It shows the app's MainPage, then
 // the modal pages pushed on it and the pages pushed in a NavigationPage: as Android's platform does, it creates the
 // registered renderer of each element of a shown page (and of each element added later), which runs the renderer's
-// OnElementChanged, and sends Appearing/Disappearing. An alert is kept in Alerts and answered with AlertAnswer
+// OnElementChanged, and sends Appearing/Disappearing (also to the tab that a TabbedPage selects). An alert is kept in Alerts and answered with AlertAnswer
 // (accept when true), as a user would press.
 using System.Collections.Generic;
 using System.Linq;
@@ -84,6 +84,8 @@ namespace Xamarin.Forms.Platform.Android
 					GetRenderer (parent)?.ViewGroup.AddView (renderer.View);
 				if (visual is NavigationPage navigation)
 					Follow (navigation);
+				if (visual is TabbedPage tabs)
+					Follow (tabs);
 			}
 		}
 
@@ -100,6 +102,17 @@ namespace Xamarin.Forms.Platform.Android
 			navigation.PopToRootRequested += (sender, e) => {
 				navigation.CurrentPage.SendDisappearing ();
 				navigation.RootPage.SendAppearing ();
+			};
+		}
+
+		// as the tab bar's renderer does when a tab is selected
+		void Follow (TabbedPage tabs)
+		{
+			var shown = tabs.CurrentPage;
+			tabs.CurrentPageChanged += (sender, e) => {
+				shown?.SendDisappearing ();
+				shown = tabs.CurrentPage;
+				shown?.SendAppearing ();
 			};
 		}
 

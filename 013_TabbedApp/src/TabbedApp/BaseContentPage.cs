@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Xamarin.Forms;
 
 namespace TabbedApp
@@ -23,11 +24,32 @@ namespace TabbedApp
         }
 
         /// <summary>
-        /// mbzmod:NT?pid=..&amp;modid=..&amp;tableid=..&amp;tablenm=..&amp;branchid=..: NT pushes the page that pid names.
-        /// No such page is in the build yet: the table-order pages (MSGPL01, MTOP01) join here with their issue.
+        /// mbzmod:NT?pid=..&amp;modid=..&amp;tableid=..&amp;tablenm=..&amp;branchid=..: NT pushes the page that pid names,
+        /// MSGPL01 a table's product list, MTOP01 the table-order home of a pre-order table.
         /// </summary>
         public void mbzmodRun(string strCmd)
         {
+            string[] cmd = strCmd.Substring("mbzmod:".Length).Split(new[] { '?' }, 2);
+            if (cmd[0] != "NT" || cmd.Length < 2)
+                return;
+            var args = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            foreach (string pair in cmd[1].Split('&'))
+            {
+                string[] kv = pair.Split(new[] { '=' }, 2);
+                args[kv[0]] = kv.Length > 1 ? Uri.UnescapeDataString(kv[1]) : "";
+            }
+            long Arg(string name) => args.TryGetValue(name, out string value) && long.TryParse(value, out long n) ? n : 0;
+            args.TryGetValue("tablenm", out string tablenm);
+            args.TryGetValue("pid", out string pid);
+            switch (pid)
+            {
+                case "MSGPL01":
+                    Navigation.PushAsync(new ProdListingPage(Arg("modid"), Arg("tableid"), tablenm, Arg("branchid")));
+                    break;
+                case "MTOP01":
+                    Navigation.PushAsync(new TOMainPage(Arg("modid"), Arg("tableid"), tablenm, Arg("branchid")));
+                    break;
+            }
         }
     }
 }

@@ -17,6 +17,8 @@ namespace TabbedApp
             {
                 case enum_ModuleType.Website:
                     return new UriWebPage(mi.strUrl, mi.Ti);
+                case enum_ModuleType.TableOrder:
+                    return new TOBranchListing(mi.ModId, mi.Ti);
             }
             return null;
         }

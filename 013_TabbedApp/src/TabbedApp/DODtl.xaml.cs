@@ -1,8 +1,5 @@
 using System;
-using Ixvilin.Forms;
 using Newtonsoft.Json;
-using Plugin.Geolocator;
-using FFImageLoading.Forms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

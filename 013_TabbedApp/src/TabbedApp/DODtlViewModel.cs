@@ -1,10 +1,6 @@
-using Ixvilin.Forms;
 using System;
 using System.Collections.ObjectModel;
-using Plugin.Geolocator;
-using Plugin.Geolocator.Abstractions;
 using Xamarin.Forms;
-using Ixvilin.Services;
 using Newtonsoft.Json;
 using System.Collections.Concurrent;
 

@@ -1,8 +1,5 @@
 using System.CodeDom.Compiler;
-using Ixvilin.Forms;
-using FFImageLoading.Forms;
 using Newtonsoft.Json;
-using Plugin.Geolocator;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,6 +1,3 @@
-using Ixvilin.Forms;
-using Plugin.Geolocator;
-using FFImageLoading.Forms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

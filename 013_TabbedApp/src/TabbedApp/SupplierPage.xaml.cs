@@ -1,8 +1,6 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using MediaService;
-using Plugin.Media;
 
 using Xamarin;
 using Xamarin.Forms;
