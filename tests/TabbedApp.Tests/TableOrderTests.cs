@@ -19,8 +19,8 @@ namespace TabbedApp.Tests
         {
             Environment.SetEnvironmentVariable("TORTAREX_API_URL", server.Url);
             Environment.SetEnvironmentVariable("TABBEDAPP_APPID", "31");
-            new Droid.MainApplication(IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer).OnCreate();
-            Android.App.Activity.Launch<Droid.MainActivity>();
+            new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer).OnCreate();
+            global::Android.App.Activity.Launch<Droid.MainActivity>();
         }
 
         public void Dispose()

@@ -51,5 +51,13 @@ namespace TabbedApp
                     break;
             }
         }
+
+        /// <summary>
+        /// Asks the user to sign in: the app's login page, modally.
+        /// </summary>
+        public void doLogin()
+        {
+            NewLoginPage.Show(Navigation);
+        }
     }
 }
