@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using Xamarin.Forms;
 using Xunit;
 using static TabbedApp.Tests.Login.LoginRun;
@@ -7,6 +8,7 @@ using static TabbedApp.Tests.Login.LoginRun;
 namespace TabbedApp.Tests
 {
     using Platform = Xamarin.Forms.Platform.Android.Platform;
+    using Player = global::Android.Media.MediaPlayer;
 
     public class TableOrderTests : IDisposable
     {
@@ -25,6 +27,9 @@ namespace TabbedApp.Tests
 
         public void Dispose()
         {
+            while (App.Navi.Navigation.NavigationStack.Count > 1)
+                App.Navi.PopAsync(); // a kitchen board stops polling
+            AppMemory.Current.GUIDMMSS = null;
             GlobalVar.APPID = 0;
             server.Dispose();
         }
@@ -54,6 +59,48 @@ namespace TabbedApp.Tests
             var products = List(Shown.FindByName<View>("Main"));
             Until(() => products.ItemsSource != null);
             Assert.Equal(new[] { "Nasi lemak", "Mee goreng", "Teh tarik" }, products.ItemsSource.Cast<ShoppingCartItem>().Select(p => p.ProdNm));
+        }
+
+        /// <summary>
+        /// Opens the kitchen board of branch 1, department 1, signed in when a token is given.
+        /// </summary>
+        static SupplierPage Board(string token = "staff")
+        {
+            Until(() => Shown is TOBranchListing);
+            AppMemory.Current.GUIDMMSS = token;
+            var board = new SupplierPage(31, 1, 1, "Kitchen");
+            App.Navi.PushAsync(board);
+            return board;
+        }
+
+        static PendingOrder[] Orders(SupplierPage board) => ((SupplierPageViewModel)board.BindingContext).pendingOrderList?.ToArray();
+
+        [Fact]
+        public void KitchenBoardChimesOnceForTheFirstOrdersAndOnceForANewOrderOnTheNextPoll()
+        {
+            lock (Player.Started)
+                Player.Started.Clear();
+            var board = Board();
+            Until(() => Orders(board) != null);
+            Assert.Equal(new long[] { 1 }, Orders(board).Select(o => o.Id)); // its branch and department, not yet done
+            Assert.Equal(" + Fried", Orders(board)[0].Opts);
+            Assert.Equal(new[] { "Ding.mp3" }, Player.Started);
+            server.TableOrders.Add(Newtonsoft.Json.Linq.JObject.FromObject(new { Id = 9, BrchId = 1, Dept = 1, TblNm = "T9", DT = DateTime.Now, Status = 1, Nm = "Mee goreng", Qty = 1 }));
+            for (int i = 0; i < 3 && Orders(board).Length < 2; i++)
+                Until(() => Orders(board).Length == 2); // polled every 10 s
+            Assert.Equal(1, ((SupplierPageViewModel)board.BindingContext).pendingCount);
+            Assert.Equal(2, Player.Started.Count);
+            Thread.Sleep(10500); // the next poll finds the same newest order
+            Assert.Equal(2, Player.Started.Count);
+        }
+
+        [Fact]
+        public void KitchenBoardAsksForLoginWhenNobodyIsSignedIn()
+        {
+            var board = Board(token: null);
+            Until(() => Shown is NewLoginPage);
+            Thread.Sleep(300);
+            Assert.Null(Orders(board));
         }
     }
 }

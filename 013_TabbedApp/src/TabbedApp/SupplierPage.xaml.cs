@@ -105,23 +105,27 @@ namespace TabbedApp
         #region SWIPE LEFT & RIGHT
         private void HandlePending_Clicked(object sender, EventArgs e)
         {
-            if (_vm.pendingClicked.CanExecute(null))
+            // The order of the row whose button was pressed.
+            var item = (sender as BindableObject)?.BindingContext as PendingOrder;
+            if (item != null && _vm.pendingClicked.CanExecute(item))
             {
-                _vm.pendingClicked.Execute(null);
+                _vm.pendingClicked.Execute(item);
             }
         }
         private void HandleDone_Clicked(object sender, EventArgs e)
         {
-            if (_vm.doneClicked.CanExecute(null))
+            // The order of the row whose button was pressed.
+            var item = (sender as BindableObject)?.BindingContext as PendingOrder;
+            if (item != null && _vm.doneClicked.CanExecute(item))
             {
-                _vm.doneClicked.Execute(null);
+                _vm.doneClicked.Execute(item);
             }
         }
         #endregion
         #region DELETE ORDERLIST
         private void DeleteClicked(object sender, EventArgs e)
         {
-            MenuItem mi = sender as MenuItem;
+            Xamarin.Forms.MenuItem mi = sender as Xamarin.Forms.MenuItem;
             if (mi != null)
             {
                 var item = mi.CommandParameter as PendingOrder;
