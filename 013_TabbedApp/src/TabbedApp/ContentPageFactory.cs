@@ -23,6 +23,8 @@ namespace TabbedApp
                     return new ProductListingPage(mi.ModId, 0, 0);
                 case enum_ModuleType.Website:
                     return new UriWebPage(mi.strUrl, mi.Ti);
+                case enum_ModuleType.TableOrder:
+                    return new TOBranchListing(mi.ModId, mi.Ti);
             }
             return null;
         }
