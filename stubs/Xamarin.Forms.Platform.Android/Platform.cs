@@ -1,8 +1,8 @@
 // Stand-in for the Android Platform of Xamarin.Forms and the activity's page host. It shows the app's MainPage, then
-// the modal pages pushed on it and the pages pushed in a NavigationPage: as Android's platform does, it creates the
-// registered renderer of each element of a shown page (and of each element added later), which runs the renderer's
-// OnElementChanged, and sends Appearing/Disappearing. An alert is kept in Alerts and answered with AlertAnswer
-// (accept when true), as a user would press.
+// the modal pages pushed on it, the pages pushed in a NavigationPage and the tab shown in a TabbedPage: as Android's
+// platform does, it creates the registered renderer of each element of a shown page (and of each element added
+// later), which runs the renderer's OnElementChanged, and sends Appearing/Disappearing. An alert is kept in Alerts
+// and answered with AlertAnswer (accept when true), as a user would press.
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -84,6 +84,8 @@ namespace Xamarin.Forms.Platform.Android
 					GetRenderer (parent)?.ViewGroup.AddView (renderer.View);
 				if (visual is NavigationPage navigation)
 					Follow (navigation);
+				if (visual is TabbedPage tabs)
+					Follow (tabs);
 			}
 		}
 
@@ -100,6 +102,18 @@ namespace Xamarin.Forms.Platform.Android
 			navigation.PopToRootRequested += (sender, e) => {
 				navigation.CurrentPage.SendDisappearing ();
 				navigation.RootPage.SendAppearing ();
+			};
+		}
+
+		/// <summary>
+		/// As Android's tab bar does: the tab left disappears, the tab shown (also the first one added) appears.
+		/// </summary>
+		void Follow (TabbedPage tabs)
+		{
+			var shown = tabs.CurrentPage;
+			tabs.CurrentPageChanged += (sender, e) => {
+				shown?.SendDisappearing ();
+				(shown = tabs.CurrentPage)?.SendAppearing ();
 			};
 		}
 

@@ -17,7 +17,7 @@ namespace TabbedApp.Tests
         /// <summary>
         /// Starts the app as stubs/Host does, for the app id given, and returns its tab bar.
         /// </summary>
-        static TabbedPage Start(TortarexServer.Server server, string appId, bool clearFiles = false)
+        internal static TabbedPage Start(TortarexServer.Server server, string appId, bool clearFiles = false)
         {
             Environment.SetEnvironmentVariable("TORTAREX_API_URL", server.Url);
             Environment.SetEnvironmentVariable("TABBEDAPP_APPID", appId);

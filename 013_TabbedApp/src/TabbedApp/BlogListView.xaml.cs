@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace TabbedApp
 {
-	[XamlFilePath("UI/Blog/View/BlogListView.xaml")]
 	public partial class BlogListView : ContentView {
 
 		InfiniteListView _lstView;

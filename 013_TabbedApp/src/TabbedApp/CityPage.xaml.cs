@@ -4,10 +4,10 @@ using Xamarin.Forms;
 using System.Threading.Tasks;
 using Xamarin.Forms.Xaml;
 using System.Collections.ObjectModel;
+using Translation.Forms;
 
 namespace TabbedApp
 {
-	[XamlFilePathAttribute ("UI/Profile/Pickers/CityPicker/CityPage.xaml")]
 	public partial class CityPage : ProfileContentPage
 	{
 		/// <summary>

@@ -17,6 +17,9 @@ namespace TabbedApp
             {
                 case enum_ModuleType.Website:
                     return new UriWebPage(mi.strUrl, mi.Ti);
+                case enum_ModuleType.MyProfilePage:
+                case enum_ModuleType.ProfileUpdate:
+                    return new ProfilePage(new ProfileService()) { Title = mi.Ti };
             }
             return null;
         }

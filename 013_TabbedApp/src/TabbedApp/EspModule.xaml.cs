@@ -1,6 +1,5 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Rg.Plugins.Popup.Services;
 using System.Net.Http;
 using Newtonsoft.Json;
 using Plugin.Settings;

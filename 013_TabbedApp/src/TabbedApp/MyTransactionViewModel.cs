@@ -2,7 +2,6 @@ using System;
 using Platform.Forms;
 using Translation.Forms;
 using Newtonsoft.Json;
-using Xamarin.Forms.GoogleMaps;
 using Xamarin.Forms;
 
 namespace TabbedApp

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using Xamarin.Forms;
-using Plugin.Media;
-using Plugin.Media.Abstractions;
 using Crypto.Forms;
 using System.Threading.Tasks;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;

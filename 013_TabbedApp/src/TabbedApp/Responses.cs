@@ -18,14 +18,19 @@ namespace TabbedApp
     public class Ranking_Response : BaseServerResponse { }
     public class WalletInfo_Response : BaseServerResponse { }
     public class ShareList_Response : BaseServerResponse { }
-    public class Face2FaceTransfer_Response : BaseServerResponse { }
+    public class Face2FaceTransfer_Response : BaseServerResponse { public string url; }
     public class TransactionHistory_Response : BaseServerResponse { }
     public class InstallmentPayment_Response : BaseServerResponse { }
     public class ProductOption { }
 
-    public class DataStruc_UserProfile
+    public class DataStruc_UserProfile : BaseServerResponse
     {
-        public enum enum_Sex { }
-        public enum enum_MaritalStatus { }
+        public enum enum_Sex { Male, Female }
+        public enum enum_MaritalStatus { Single, Married }
+
+        public string imgProfile, NickName, Signature, Phone, Email, HomeState, HomeCity;
+        public System.DateTime dob;
+        public enum_Sex Sex;
+        public enum_MaritalStatus MaritalStatus;
     }
 }

@@ -1,0 +1,9 @@
+namespace TabbedApp
+{
+    /// <summary>
+    /// Base of the profile's pages.
+    /// </summary>
+    public class ProfileContentPage : BaseContentPage
+    {
+    }
+}

@@ -1,0 +1,74 @@
+using System.Linq;
+using System.Threading.Tasks;
+using Xamarin.Forms;
+using Xunit;
+using static TabbedApp.Tests.Login.LoginRun;
+
+namespace TabbedApp.Tests
+{
+    using Platform = Xamarin.Forms.Platform.Android.Platform; // not 013's namespace Platform
+    /// <summary>
+    /// Profile (app id 14: a MyProfilePage and a ProfileUpdate tab), wallet transfer and message template, against the
+    /// back-end stand-in, signed in through the login module's service.
+    /// </summary>
+    public class ProfileWalletTests : System.IDisposable
+    {
+        readonly TortarexServer.Server server = new TortarexServer.Server();
+
+        public void Dispose()
+        {
+            server.Dispose();
+            GlobalVar.APPID = 0;
+        }
+
+        async Task<TabbedPage> StartSignedIn()
+        {
+            var tabs = TabBarTests.Start(server, "14", clearFiles: true);
+            Assert.NotNull(await new LoginModule.LoginService().LoginAsync("60123456789", "secret12"));
+            Until(() => tabs.Children.Count == 2);
+            return tabs;
+        }
+
+        static ProfileViewModel Show(TabbedPage tabs, int tab)
+        {
+            tabs.CurrentPage = tabs.Children[1 - tab];
+            tabs.CurrentPage = tabs.Children[tab];
+            return (ProfileViewModel)tabs.Children[tab].BindingContext;
+        }
+
+        [Fact]
+        public async Task Profile_tab_shows_the_signed_in_users_profile_and_a_saved_nickname_shows_on_reload()
+        {
+            var tabs = await StartSignedIn();
+            var vm = Show(tabs, 0);
+            Until(() => vm.NickName == "Mei");
+            var page = tabs.Children[0];
+            Assert.Equal(new[] { "Mei", "60123456789", "mei@mail.example", "Hello there", "Johor" }, page.Descendants().OfType<Entry>().Select(e => e.Text));
+            Assert.Equal("Kluang", page.Descendants().OfType<Button>().Single().Text);
+            Assert.Contains("Female", page.Descendants().OfType<Label>().Select(l => l.Text));
+
+            var nickname = page.Descendants().OfType<Entry>().First();
+            nickname.Text = "Mei Ling";
+            nickname.SendCompleted();
+            Until(() => (string)server.Profiles["60123456789"]["NickName"] == "Mei Ling");
+            var other = Show(tabs, 1); // the ProfileUpdate tab's page loads anew
+            Until(() => other.NickName == "Mei Ling");
+        }
+
+        [Fact]
+        public async Task Home_city_is_picked_from_the_city_list_and_saved()
+        {
+            var tabs = await StartSignedIn();
+            var vm = Show(tabs, 0);
+            Until(() => vm.HomeCity == "Kluang");
+            ((IButtonController)tabs.Children[0].Descendants().OfType<Button>().Single()).SendClicked();
+            Until(() => Platform.Current.ShownPage is CityPage);
+            var city = (CityPage)Platform.Current.ShownPage;
+            city.Descendants().OfType<ListView>().Single().SelectedItem = "Johor Bahru";
+            ((IButtonController)city.Descendants().OfType<Button>().Single(b => b.Text == "Save")).SendClicked();
+            Until(() => (string)server.Profiles["60123456789"]["HomeCity"] == "Johor Bahru");
+            Assert.Same(tabs, Platform.Current.ShownPage.Parent);
+            Until(() => vm.HomeCity == "Johor Bahru");
+        }
+    }
+}
