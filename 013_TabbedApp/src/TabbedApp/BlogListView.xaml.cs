@@ -17,7 +17,7 @@ namespace TabbedApp
 			BindableProperty.Create (
 				propertyName: "ItemsSourceBindTo",
 				returnType: typeof(string),
-				declaringType: typeof(FormView),
+				declaringType: typeof(BlogListView),
 				defaultValue:null,
 				defaultBindingMode: BindingMode.OneWay,
 				propertyChanged: (bindable, oldValue, newValue) => {
