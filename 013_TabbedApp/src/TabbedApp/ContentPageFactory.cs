@@ -25,6 +25,9 @@ namespace TabbedApp
                     return new UriWebPage(mi.strUrl, mi.Ti);
                 case enum_ModuleType.TableOrder:
                     return new TOBranchListing(mi.ModId, mi.Ti);
+                case enum_ModuleType.MyProfilePage:
+                case enum_ModuleType.ProfileUpdate:
+                    return new ProfilePage(new ProfileService()) { Title = mi.Ti };
             }
             return null;
         }
