@@ -1,8 +1,8 @@
 // Stand-in for the Android Platform of Xamarin.Forms and the activity's page host. It shows the app's MainPage, then
 // the modal pages pushed on it and the pages pushed in a NavigationPage: as Android's platform does, it creates the
 // registered renderer of each element of a shown page (and of each element added later), which runs the renderer's
-// OnElementChanged, and sends Appearing/Disappearing. An alert is kept in Alerts and answered with AlertAnswer
-// (accept when true), as a user would press.
+// OnElementChanged, and sends Appearing/Disappearing (also to the tab shown). An alert is kept in Alerts and answered
+// with AlertAnswer (accept when true), as a user would press.
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -84,7 +84,23 @@ namespace Xamarin.Forms.Platform.Android
 					GetRenderer (parent)?.ViewGroup.AddView (renderer.View);
 				if (visual is NavigationPage navigation)
 					Follow (navigation);
+				if (visual is TabbedPage tabs)
+					Follow (tabs);
 			}
+		}
+
+		/// <summary>
+		/// The tab shown changes (selected, or the first one added): the one left disappears and the one shown appears.
+		/// </summary>
+		void Follow (TabbedPage tabs)
+		{
+			Page current = null;
+			tabs.CurrentPageChanged += (sender, e) => {
+				current?.SendDisappearing ();
+				current = tabs.CurrentPage;
+				if (current != null && ShownPage == current)
+					current.SendAppearing ();
+			};
 		}
 
 		void Follow (NavigationPage navigation)

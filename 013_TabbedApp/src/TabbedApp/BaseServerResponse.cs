@@ -5,6 +5,10 @@ namespace TabbedApp
     public class BaseServerRequest
     {
         public long ModuleId, Id;
+        /// <summary>
+        /// The session of the signed-in user, for whom the back end answers.
+        /// </summary>
+        public string GUIDMMSS = AppMemory.Current.GUIDMMSS;
     }
 
     public class BaseServerResponse

@@ -17,6 +17,8 @@ namespace TabbedApp
             {
                 case enum_ModuleType.Website:
                     return new UriWebPage(mi.strUrl, mi.Ti);
+                case enum_ModuleType.CustomNativeModule:
+                    return new SmartHome.SmartHomePage(mi.ModId) { Title = mi.Ti };
             }
             return null;
         }

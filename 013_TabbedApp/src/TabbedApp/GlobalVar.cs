@@ -36,5 +36,10 @@ namespace TabbedApp
                 Tortarex.GlobalVar.StartUp.loadingText = value.loadingText;
             }
         }
+
+        /// <summary>
+        /// The smart-home property the smart-home screens work on, set when the main smart-home page loads it.
+        /// </summary>
+        public static long PropId;
     }
 }

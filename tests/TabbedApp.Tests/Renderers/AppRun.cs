@@ -15,8 +15,8 @@ namespace TabbedApp.Tests.Renderers
         {
             Environment.SetEnvironmentVariable("TORTAREX_API_URL", Server.Url);
             Environment.SetEnvironmentVariable("TABBEDAPP_APPID", appId);
-            new Droid.MainApplication(IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer).OnCreate();
-            Android.App.Activity.Launch<Droid.MainActivity>();
+            new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer).OnCreate();
+            global::Android.App.Activity.Launch<Droid.MainActivity>();
         }
 
         public TabbedPage Tabs => (TabbedPage)App.Navi.RootPage;

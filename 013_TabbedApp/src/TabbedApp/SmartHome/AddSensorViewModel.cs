@@ -165,7 +165,7 @@ namespace TabbedApp.SmartHome
                                 }
                             };
                             string strUrl = _service.addNewSensorEndPoint(GlobalVar.PropId, txtName, txtiotId, SelectedSensorType, GetNotification, _roomId);
-                            await cachesystem.LoadAsync2(CACHE_PAGEKEY, strUrl, IsFromStart: false);
+                            await cachesystem.LoadAsync2(CACHE_PAGEKEY, strUrl, isCacheOnly: false);
                         }
                         finally
                         {
@@ -265,7 +265,7 @@ namespace TabbedApp.SmartHome
                         {
                             Device.BeginInvokeOnMainThread(async () =>
                             {
-                                await Navigation.PopModalAsync();
+                                await _navigation.PopModalAsync();
                             });
                         }
                     }

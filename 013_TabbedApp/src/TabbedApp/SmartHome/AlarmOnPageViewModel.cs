@@ -224,7 +224,7 @@ namespace TabbedApp.SmartHome
 
             IsRefreshing = true;
             string strUrl = _service.getAONEndPoint(PropID);
-            await cachesystem.LoadAsync2(CACHE_PAGEKEY, strUrl, IsFromStart: false);
+            await cachesystem.LoadAsync2(CACHE_PAGEKEY, strUrl, isCacheOnly: false);
         }
 
         void UpdateShowListView()
@@ -368,8 +368,8 @@ namespace TabbedApp.SmartHome
 
         /// <summary>
         /// The sender must be a Switch bound to a TemplateSwitch, or this throws. For a switch that
-        /// started on, IsChecked is set only by the Toggled handler added here, and each call adds
-        /// another handler. For any other switch it is set at once.
+        /// started on, the first call (the loaded status reaching the switch) leaves IsChecked as
+        /// loaded, and later toggles set it. For any other switch it is set at once.
         /// </summary>
         public void StatusChanged(object sender)
         {
@@ -379,10 +379,7 @@ namespace TabbedApp.SmartHome
             model.StatusTxt = "";
             if (model.InitToggled)
             {
-                switchButton.Toggled += (objSender, toggledEvtArgs) =>
-                {
-                    model.IsChecked = true;
-                };
+                model.InitToggled = false;
             }
             else
             {
@@ -434,7 +431,7 @@ namespace TabbedApp.SmartHome
                         };
 
                         string strUrl = _service.editPropertyAlarmON(PropID, Config);
-                        await cachesystem.LoadAsync2(CACHE_PAGEKEY, strUrl, IsFromStart: false);
+                        await cachesystem.LoadAsync2(CACHE_PAGEKEY, strUrl, isCacheOnly: false);
                     }
                     finally
                     {

@@ -67,7 +67,7 @@ namespace TabbedApp.SmartHome
             set
             {
                 _txtMobileNo = value;
-                RaisePropertyChanged("lengthtext");
+                RaisePropertyChanged("txtMobileNo");
             }
         }
 
@@ -163,7 +163,7 @@ namespace TabbedApp.SmartHome
             set
             {
                 _txtUserMobileNo = value;
-                RaisePropertyChanged("lengthtext");
+                RaisePropertyChanged("txtUserMobileNo");
             }
         }
 
@@ -174,9 +174,9 @@ namespace TabbedApp.SmartHome
 
             _roomId = RoomId;
 
-            roomAuthorizeUser = t("Authorize Room's Users");
+            roomAuthorizeUser = "Authorize Room's Users".t();
             EmptyImg = "noUser.png";
-            EmptyTi = t("Tap to Add Authorize Room User");
+            EmptyTi = "Tap to Add Authorize Room User".t();
 
             AddIcon = "plussign.png";
             btnSubmit = "Submit".t();
@@ -217,7 +217,7 @@ namespace TabbedApp.SmartHome
                     IsBusy = false;
 
                     var ret = JsonConvert.DeserializeObject<GetAuthoriseUserList_response>(strData);
-                    if (ret != null && ret.status == GlobalVar.enum_Status.Success)
+                    if (ret != null && ret.status == enum_Status.Success)
                     {
                         setData(ret);
 
@@ -281,7 +281,7 @@ namespace TabbedApp.SmartHome
                     IsBusy = false;
 
                     var ret = JsonConvert.DeserializeObject<TransferOwnerShipQRCode_Response>(strData);
-                    if (ret != null && ret.status == GlobalVar.enum_Status.Success)
+                    if (ret != null && ret.status == enum_Status.Success)
                     {
                         // With caching disabled, the image is fetched from the URI each time
                         // instead of reused from the image cache.
@@ -394,12 +394,9 @@ namespace TabbedApp.SmartHome
             {
                 return _SubmitUserCommand = _SubmitUserCommand ?? new Command(async () =>
                 {
-                    // A blank or whitespace-only number sets the error flag. While IsError is
-                    // true, the message is shown and no request is sent.
-                    if (String.IsNullOrWhiteSpace(txtUserMobileNo))
-                    {
-                        IsError = true;
-                    }
+                    // A blank or whitespace-only number sets the error flag, and a number clears
+                    // it. While IsError is true, the message is shown and no request is sent.
+                    IsError = String.IsNullOrWhiteSpace(txtUserMobileNo);
 
 
                     if (IsError)
@@ -423,7 +420,7 @@ namespace TabbedApp.SmartHome
                             IsBusy = false;
 
                             var ret = JsonConvert.DeserializeObject<BaseServerResponse>(strData);
-                            if (ret != null && ret.status == GlobalVar.enum_Status.Success)
+                            if (ret != null && ret.status == enum_Status.Success)
                             {
                                 // The success message is awaited before the page is popped, so the
                                 // user sees it before returning to the list.
@@ -507,7 +504,7 @@ namespace TabbedApp.SmartHome
                                     IsBusy = false;
 
                                     var ret = JsonConvert.DeserializeObject<BaseServerResponse>(strData);
-                                    if (ret != null && ret.status == GlobalVar.enum_Status.Success)
+                                    if (ret != null && ret.status == enum_Status.Success)
                                     {
                                         // LoadAsync is async void and is not awaited, so the
                                         // reload runs while the success message is shown. It also
