@@ -28,6 +28,8 @@ namespace TabbedApp
                 case enum_ModuleType.MyProfilePage:
                 case enum_ModuleType.ProfileUpdate:
                     return new ProfilePage(new ProfileService()) { Title = mi.Ti };
+                case enum_ModuleType.CustomNativeModule:
+                    return new SmartHome.SmartHomePage(mi.ModId) { Title = mi.Ti };
             }
             return null;
         }
