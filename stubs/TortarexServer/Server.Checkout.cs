@@ -23,13 +23,13 @@ namespace TortarexServer
         /// Status, PaymentStatus, DT.
         /// </summary>
         public readonly List<JObject> Orders = new List<JObject>();
-        public readonly Dictionary<string, decimal> Wallets = new Dictionary<string, decimal>();
+        public readonly Dictionary<string, decimal> PayWallets = new Dictionary<string, decimal>();
 
         void AreaCheckout()
         {
             var seed = Seed("checkout");
             foreach (var wallet in (JObject)seed["wallets"])
-                Wallets[wallet.Key] = (decimal)wallet.Value;
+                PayWallets[wallet.Key] = (decimal)wallet.Value;
 
             string Reply(object o) => Encrypt(JsonConvert.SerializeObject(o));
             void Checkout(string action, Func<JObject, string, object> handler) =>
@@ -43,7 +43,7 @@ namespace TortarexServer
                 ? new JObject(info.Properties()) { ["status"] = 1 } : Failed("No payment info"));
             Checkout("GetPaymentMethod", (req, user) => new
             {
-                status = 1, Methods = seed["methods"], WalletBalance = Wallets.GetValueOrDefault(user), iPay88Domain = Url + "/iPay88",
+                status = 1, Methods = seed["methods"], WalletBalance = PayWallets.GetValueOrDefault(user), iPay88Domain = Url + "/iPay88",
             });
             Checkout("PlaceOrder", (req, user) =>
             {
@@ -55,12 +55,12 @@ namespace TortarexServer
                     if ((int)product.Key["Stock"] < product.Sum(i => (int)i["Qty"]))
                         return Failed(product.Key["ProdNm"] + " is out of stock");
                 int type = (int)req["PaymentType"];
-                decimal amount = (decimal)req["Amount"], balance = Wallets.GetValueOrDefault(user), fromWallet = 0;
+                decimal amount = (decimal)req["Amount"], balance = PayWallets.GetValueOrDefault(user), fromWallet = 0;
                 string status = type switch { 1 => "paid", 4 or 5 => "placed", _ => "pending payment" };
                 if (type == 1 && balance < amount)
                     return Failed("Insufficient wallet balance");
                 if (type == 1 || (bool)req["UseWallet"] && status != "pending payment")
-                    Wallets[user] = balance - (fromWallet = Math.Min(balance, amount));
+                    PayWallets[user] = balance - (fromWallet = Math.Min(balance, amount));
                 foreach (var item in cart)
                     Product(item)["Stock"] = (int)Product(item)["Stock"] - (int)item["Qty"];
                 var order = new JObject

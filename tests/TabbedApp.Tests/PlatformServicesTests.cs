@@ -26,7 +26,7 @@ namespace TabbedApp.Tests
         {
             Environment.SetEnvironmentVariable("TORTAREX_API_URL", server.Url);
             Environment.SetEnvironmentVariable("TABBEDAPP_APPID", "1");
-            new Droid.MainApplication(IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer).OnCreate();
+            new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer).OnCreate();
             Activity.Launch<Droid.MainActivity>();
             Until(() => ((TabbedPage)App.Navi.RootPage).Children.Count > 0); // started: the tab bar has come
             AlertDialog.Showing.Clear();
@@ -72,8 +72,8 @@ namespace TabbedApp.Tests
             var sheet = ((global::Platform.Droid.GlobalFunc)func).UseActionSheet("Pay with", "Cancel", "Card", "Cash");
             var view = Shown().View;
             Assert.Equal("Pay with", ((TextView)view.FindViewById(Droid.Resource.Id.lbl_Title)).Text);
-            Assert.Equal("Cancel", ((Android.Widget.Button)view.FindViewById(Droid.Resource.Id.btn_Cancel)).Text);
-            var list = (Android.Widget.ListView)view.FindViewById(Droid.Resource.Id.lv_Menu);
+            Assert.Equal("Cancel", ((global::Android.Widget.Button)view.FindViewById(Droid.Resource.Id.btn_Cancel)).Text);
+            var list = (global::Android.Widget.ListView)view.FindViewById(Droid.Resource.Id.lv_Menu);
             Assert.Equal(2, list.Adapter.Count);
             list.PerformItemClick(null, 1, 1);
             Assert.Equal("Cash", sheet.Result);
@@ -87,7 +87,7 @@ namespace TabbedApp.Tests
             func.Print(page);
             var job = ((PrintManager)Xamarin.Forms.Forms.Context.GetSystemService("print")).Jobs.Last();
             Assert.Equal("Receipt Print", job.Name);
-            Assert.Equal("<p>Order 7</p>", ((Android.Webkit.WebView.PrintAdapter)job.Document).Html);
+            Assert.Equal("<p>Order 7</p>", ((global::Android.Webkit.WebView.PrintAdapter)job.Document).Html);
         }
 
         [Fact]
@@ -138,7 +138,7 @@ namespace TabbedApp.Tests
             Assert.Equal(new[] { "Home", "Office" }, wifi.WifiNetList);
             wifi.ConnectToWifi("Office", "secret");
             Assert.Equal("Connected", wifi.successMsg);
-            Assert.Equal("\"Office\"", ((WifiManager)Android.App.Application.Context.GetSystemService("wifi")).ConnectionInfo.SSID);
+            Assert.Equal("\"Office\"", ((WifiManager)global::Android.App.Application.Context.GetSystemService("wifi")).ConnectionInfo.SSID);
         }
 
         [Fact]

@@ -40,15 +40,4 @@ namespace TabbedApp
             Items = items;
         }
     }
-
-    /// <summary>
-    /// One item of a detail list; ItemType picks its template.
-    /// </summary>
-    public class ShoppingCartItem
-    {
-        public SCItemType ItemType { get; set; }
-        public ProdInfo ProdInfo { get; set; }
-        public ProdOption Option { get; set; }
-        public string Img { get; set; }
-    }
 }

@@ -20,7 +20,6 @@ namespace TabbedApp
         public static long APPID { get => Tortarex.GlobalVar.APPID; set => Tortarex.GlobalVar.APPID = value; }
         public static double ScreenWidth { get => Tortarex.GlobalVar.ScreenWidth; set => Tortarex.GlobalVar.ScreenWidth = value; }
         public static string deviceId { get => Tortarex.GlobalVar.DeviceID; set => Tortarex.GlobalVar.DeviceID = value; }
-        public static string enc_Passw => Tortarex.GlobalVar.enc_Passw;
 
         public static DataStruc_StartUp_Req StartUpReq = new DataStruc_StartUp_Req();
         static DataStruc_StartUp_Resp startUp = new DataStruc_StartUp_Resp();

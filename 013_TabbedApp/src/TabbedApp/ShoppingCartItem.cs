@@ -5,7 +5,8 @@ namespace TabbedApp
 {
     /// <summary>
     /// One row of a product page; ItemType picks its template (the TemplateSelectors). A product row
-    /// carries its option rows (ItemType ProductOption: Nm, the Values offered and the Value picked).
+    /// carries its option rows (ItemType ProductOption: Nm, the Values offered and the Value picked);
+    /// a row of a product's detail list carries the product, one of its options or an image.
     /// </summary>
     public class ShoppingCartItem
     {
@@ -17,5 +18,8 @@ namespace TabbedApp
         public string Nm { get; set; }
         public List<string> Values { get; set; }
         public string Value { get; set; }
+        public ProdInfo ProdInfo { get; set; }
+        public ProdOption Option { get; set; }
+        public string Img { get; set; }
     }
 }

@@ -34,28 +34,6 @@ namespace Android.App
 
 		public void StopSelf () { }
 	}
-
-	[Register ("android/app/IntentService", DoNotGenerateAcw = true)]
-	public abstract class IntentService : Service
-	{
-		public override IBinder OnBind (Android.Content.Intent intent) => null;
-
-		public override StartCommandResult OnStartCommand (Android.Content.Intent intent, StartCommandFlags flags, int startId)
-		{
-			Task.Run (() => {
-				OnHandleIntent (intent);
-				StopSelf ();
-			});
-			return StartCommandResult.NotSticky;
-		}
-
-		protected abstract void OnHandleIntent (Android.Content.Intent intent);
-	}
-
-	public partial class Application
-	{
-		public static Android.Content.Context Context { get; private set; }
-	}
 }
 
 namespace Android.Content
@@ -76,27 +54,29 @@ namespace Android.Content
 
 	public abstract partial class BroadcastReceiver
 	{
-		protected BroadcastReceiver () { }
-
 		public void SetResult (Result code, string data, Bundle extras) { }
 	}
 
 	public abstract partial class Context
 	{
-		public Context ApplicationContext => Application.Context;
-
 		public virtual ComponentName StartService (Intent service)
 		{
 			if (service.component == null) {
 				PushService.Start (this, service);
 				return null;
 			}
+			if (service.component.GetCustomAttributes (typeof (RegisterAttribute), false).Cast<RegisterAttribute> ().Any (r => r.DoNotGenerateAcw)) {
+				lock (Started) // a bound SDK's service: Java code, which does not run on this host
+					Started.Add (service);
+				return new ComponentName (PackageName, service.component.FullName);
+			}
 			var started = (Service) Activator.CreateInstance (service.component);
 			started.OnStartCommand (service, 0, 1);
-			return new ComponentName ();
+			return new ComponentName (PackageName, service.component.FullName);
 		}
 
-		public virtual void SendBroadcast (Intent intent)
+		// the receivers the app's manifest declares for the intent's action, after those registered at run time
+		void SendToManifestReceivers (Intent intent)
 		{
 			var receivers = AppDomain.CurrentDomain.GetAssemblies ().SelectMany (a => a.GetTypes ()).Where (t => typeof (BroadcastReceiver).IsAssignableFrom (t) && !t.IsAbstract
 				&& t.GetCustomAttributes (typeof (IntentFilterAttribute), false).Cast<IntentFilterAttribute> ().Any (f => f.Actions.Contains (intent.Action)));
@@ -107,16 +87,7 @@ namespace Android.Content
 
 	public partial class Intent
 	{
-		public Intent (string action) => Action = action;
-
-		public string Action { get; private set; }
 		public string Package { get; private set; }
-
-		public Intent SetAction (string action)
-		{
-			Action = action;
-			return this;
-		}
 
 		public Intent SetClass (Context packageContext, Type cls)
 		{

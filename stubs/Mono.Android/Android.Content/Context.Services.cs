@@ -1,6 +1,6 @@
 // Stand-in for what the app asks of Android through a Context: the system services (one of each a process, made when
-// first asked), starting other apps' activities and services (kept in Context.Started: no other app runs on this
-// host), broadcasts to the receivers registered for their action, the application context and its package (its
+// first asked), starting other apps' activities and the bound SDKs' services (kept in Context.Started: no
+// other app and no Java code runs on this host), broadcasts to the receivers registered for their action, the application context and its package (its
 // name and version are those of the application's assembly, as the manifest gives them on a device), and shared
 // preferences (kept for the process).
 using System;
@@ -30,7 +30,7 @@ namespace Android.Content
 		static readonly Dictionary<string, SharedPreferences> preferences = new Dictionary<string, SharedPreferences> ();
 
 		/// <summary>
-		/// The activities and services started for other apps, in order.
+		/// The activities started for other apps and the SDK services started, in order.
 		/// </summary>
 		public static readonly List<Intent> Started = new List<Intent> ();
 
@@ -55,13 +55,6 @@ namespace Android.Content
 				Started.Add (intent);
 		}
 
-		public virtual ComponentName StartService (Intent service)
-		{
-			lock (Started)
-				Started.Add (service);
-			return new ComponentName (PackageName, service.component?.FullName);
-		}
-
 		public virtual Intent RegisterReceiver (BroadcastReceiver receiver, IntentFilter filter)
 		{
 			lock (receivers)
@@ -76,6 +69,7 @@ namespace Android.Content
 				to = receivers.Where (r => r.filter.Action == intent.Action).Select (r => r.receiver).ToList ();
 			foreach (var receiver in to)
 				receiver.OnReceive (this, intent);
+			SendToManifestReceivers (intent);
 		}
 
 		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode)
