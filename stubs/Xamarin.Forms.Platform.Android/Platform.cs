@@ -105,15 +105,19 @@ namespace Xamarin.Forms.Platform.Android
 			};
 		}
 
-		// as the tab bar's renderer does when a tab is selected
+		// as the tab bar's renderer does when a tab is selected: after the change, as a posted message
 		void Follow (TabbedPage tabs)
 		{
 			var shown = tabs.CurrentPage;
-			tabs.CurrentPageChanged += (sender, e) => {
-				shown?.SendDisappearing ();
-				shown = tabs.CurrentPage;
-				shown?.SendAppearing ();
-			};
+			tabs.CurrentPageChanged += (sender, e) => Task.Run (() => {
+				lock (tabs) {
+					if (shown == tabs.CurrentPage)
+						return;
+					shown?.SendDisappearing ();
+					shown = tabs.CurrentPage;
+					shown?.SendAppearing ();
+				}
+			});
 		}
 
 		protected override async Task OnPushModal (Page modal, bool animated)

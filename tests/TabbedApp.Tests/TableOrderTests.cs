@@ -38,6 +38,11 @@ namespace TabbedApp.Tests
 
         static ListView List(Element parent) => parent.Descendants().OfType<ListView>().First();
 
+        /// <summary>
+        /// The start's tab has loaded its branches (the app's one data slot is free for another page).
+        /// </summary>
+        static void BranchesShown() => Until(() => Shown is TOBranchListing && List(Shown).ItemsSource != null);
+
         static void Tap(ListView list, Func<object, bool> row)
         {
             Until(() => list.ItemsSource?.Cast<object>().Any(row) == true);
@@ -66,7 +71,7 @@ namespace TabbedApp.Tests
         /// </summary>
         static SupplierPage Board(string token = "staff")
         {
-            Until(() => Shown is TOBranchListing);
+            BranchesShown();
             AppMemory.Current.GUIDMMSS = token;
             var board = new SupplierPage(31, 1, 1, "Kitchen");
             App.Navi.PushAsync(board);
@@ -101,6 +106,38 @@ namespace TabbedApp.Tests
             Until(() => Shown is NewLoginPage);
             Thread.Sleep(300);
             Assert.Null(Orders(board));
+        }
+
+        [Fact]
+        public void PreOrderPickOpensTheTableOrderHomeWhoseMenuButtonOpensTheProductList()
+        {
+            BranchesShown();
+            App.Navi.PushAsync(new TOBranchListing02(31, "Pre-order"));
+            Tap(List(Shown), b => ((Branch)b).Nm == "Bangsar");
+            Until(() => Shown is TOMainPage);
+            Assert.Equal("Pre-order pickup", Shown.Title);
+            ((IButtonController)Shown.Descendants().OfType<ImageButton>().Single()).SendClicked();
+            Until(() => Shown is ProdListingPage);
+            Assert.Equal("Pre-order pickup", Shown.Title);
+        }
+
+        [Fact]
+        public void DeliveryBranchOpensItsSlotsAndASlotItsCustomers()
+        {
+            BranchesShown();
+            App.Navi.PushAsync(new DeliveryBranchListing(31, "Deliveries"));
+            var branches = List(Shown);
+            Tap(branches, b => ((Brch)b).Name == "Bangsar");
+            Until(() => Shown is PendingDO);
+            var slots = List(Shown);
+            Until(() => slots.ItemsSource != null);
+            Assert.Equal(new[] { "12:00-13:00 Nasi lemak 3", "18:00-19:00 Mee goreng 1" },
+                slots.ItemsSource.Cast<Slot>().Select(x => x.Tm + " " + x.Meals.Single().Nm + " " + x.Meals.Single().Qty));
+            Tap(slots, x => ((Slot)x).Tm == "12:00-13:00");
+            Until(() => Shown is DODtl);
+            var customers = List(Shown);
+            Until(() => customers.ItemsSource != null);
+            Assert.Equal(new[] { "Aminah", "Wei Ming" }, customers.ItemsSource.Cast<Customer>().Select(c => c.Nm));
         }
     }
 }
