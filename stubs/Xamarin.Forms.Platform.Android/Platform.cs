@@ -89,15 +89,20 @@ namespace Xamarin.Forms.Platform.Android
 			}
 		}
 
-		// A tab bar's selected page appears, the one it leaves disappears, as the tab bar renderer does.
+		// A tab bar's selected page appears, the one it leaves disappears, as the tab bar renderer does: after the change,
+		// as a posted message.
 		void Follow (MultiPage<Page> tabs)
 		{
 			var current = tabs.CurrentPage;
-			tabs.CurrentPageChanged += (sender, e) => {
-				current?.SendDisappearing ();
-				current = tabs.CurrentPage;
-				current?.SendAppearing ();
-			};
+			tabs.CurrentPageChanged += (sender, e) => Task.Run (() => {
+				lock (tabs) {
+					if (current == tabs.CurrentPage)
+						return;
+					current?.SendDisappearing ();
+					current = tabs.CurrentPage;
+					current?.SendAppearing ();
+				}
+			});
 		}
 
 		void Follow (NavigationPage navigation)
