@@ -106,7 +106,8 @@ namespace Xamarin.Forms.Platform.Android
 		void Follow (NavigationPage navigation)
 		{
 			navigation.PushRequested += (sender, e) => {
-				navigation.CurrentPage?.SendDisappearing ();
+				// CurrentPage is the pushed page already: the one below it disappears
+				navigation.Navigation.NavigationStack.Reverse ().Skip (1).FirstOrDefault ()?.SendDisappearing ();
 				Show (e.Page);
 			};
 			navigation.PopRequested += (sender, e) => {

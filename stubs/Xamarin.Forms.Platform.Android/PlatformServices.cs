@@ -1,6 +1,6 @@
 // Stand-in for the Android platform services of Xamarin.Forms: this host has one thread for the UI, so work for the
 // main thread runs at once; the app's assemblies are those beside the program (as an APK holds them); named sizes
-// are Android's defaults; system resources are empty.
+// are Android's defaults; system resources are empty; the isolated storage is a folder of the app's files.
 using System;
 using System.IO;
 using System.Linq;
@@ -45,9 +45,23 @@ namespace Xamarin.Forms.Platform.Android
 		public Ticker CreateTicker () => new TimerTicker ();
 		public string GetHash (string input) => throw new NotSupportedException ();
 		public string GetMD5Hash (string input) => throw new NotSupportedException ();
-		public IIsolatedStorageFile GetUserStoreForApplication () => throw new NotSupportedException ();
+		public IIsolatedStorageFile GetUserStoreForApplication () => new FolderStore (Path.Combine (Forms.Context.FilesDir.AbsolutePath, ".isolated-storage"));
 		public void OpenUriAction (Uri uri) => throw new NotSupportedException ();
 		public void QuitApplication () => throw new NotSupportedException ();
+
+		// The app's isolated storage (where UriImageSource keeps its cache): a folder of the app's files.
+		class FolderStore : IIsolatedStorageFile
+		{
+			readonly string root;
+			public FolderStore (string root) => Directory.CreateDirectory (this.root = root);
+			string Full (string path) => Path.Combine (root, path);
+			public Task CreateDirectoryAsync (string path) => Task.FromResult (Directory.CreateDirectory (Full (path)));
+			public Task<bool> GetDirectoryExistsAsync (string path) => Task.FromResult (Directory.Exists (Full (path)));
+			public Task<bool> GetFileExistsAsync (string path) => Task.FromResult (File.Exists (Full (path)));
+			public Task<DateTimeOffset> GetLastWriteTimeAsync (string path) => Task.FromResult<DateTimeOffset> (File.GetLastWriteTimeUtc (Full (path)));
+			public Task<Stream> OpenFileAsync (string path, FileMode mode, FileAccess access) => Task.FromResult<Stream> (File.Open (Full (path), mode, access));
+			public Task<Stream> OpenFileAsync (string path, FileMode mode, FileAccess access, FileShare share) => Task.FromResult<Stream> (File.Open (Full (path), mode, access, share));
+		}
 
 		// Animation frames every 16 ms, as Android's choreographer gives them.
 		class TimerTicker : Ticker

@@ -31,6 +31,7 @@ namespace TabbedApp.Tests.SmartHome
         {
             Environment.SetEnvironmentVariable("TORTAREX_API_URL", server.Url);
             Environment.SetEnvironmentVariable("TABBEDAPP_APPID", "100");
+            Platform.Alerts.Clear();
             var application = new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
             foreach (var file in Directory.GetFiles(application.FilesDir.AbsolutePath))
                 File.Delete(file);
@@ -68,6 +69,17 @@ namespace TabbedApp.Tests.SmartHome
             Assert.Equal(new[] { "Living Room", "Bedroom" }, vm.RoomList.Select(r => r.Name));
             Assert.Equal(new[] { "Status: On", "Status: Off", "Status: Off" }, vm.RoomList[0].Select(s => s.StatusTxt));
             Assert.Equal("SmartHome/LightOn.png", vm.RoomList[0][0].Photo);
+        }
+        [Fact]
+        public void The_main_page_reloads_when_it_shows_again_after_an_edit_was_saved()
+        {
+            var vm = Start();
+            ((Newtonsoft.Json.Linq.JArray)server.Properties[0]["RoomList"][0]["SwitchList"]).RemoveAt(2); // as the AC page deletes its switch
+            Open<SensorSetupPage>("Sensors");
+            SmartHomeViewModel.IsEditSaved = true;
+            Shown.Navigation.PopAsync();
+            Until(() => vm.RoomList[0].Count == 2);
+            Assert.False(SmartHomeViewModel.IsEditSaved);
         }
     }
 }
