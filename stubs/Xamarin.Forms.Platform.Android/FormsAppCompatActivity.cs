@@ -4,6 +4,8 @@ namespace Xamarin.Forms.Platform.Android
 {
 	public class FormsAppCompatActivity : global::Android.App.Activity
 	{
+		public static int TabLayoutResource { get; set; }
+
 		protected void LoadApplication (Application application)
 		{
 			Application.Current = application;

@@ -81,6 +81,9 @@ namespace Xamarin.Forms.Platform.Android
 	{
 		public ButtonRenderer (Context context) : base (context) { }
 
+		[Obsolete ("Use ButtonRenderer(Context) instead.")]
+		public ButtonRenderer () : base (Forms.Context) { }
+
 		protected override global::Android.Widget.Button CreateNativeControl () => new global::Android.Widget.Button (Context);
 
 		protected override void OnElementChanged (ElementChangedEventArgs<Button> e)
@@ -100,6 +103,9 @@ namespace Xamarin.Forms.Platform.Android
 	public class EntryRenderer : ViewRenderer<Entry, global::Android.Widget.EditText>
 	{
 		public EntryRenderer (Context context) : base (context) { }
+
+		[Obsolete ("Use EntryRenderer(Context) instead.")]
+		public EntryRenderer () : base (Forms.Context) { }
 
 		protected override void OnElementChanged (ElementChangedEventArgs<Entry> e)
 		{

@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 
 namespace TabbedApp
 {
-	public partial class MainTabsPage : TabbedPage
+	public partial class MainTabsPage : CustomTabbedPage
 	{
 		private string CACHE_PAGEKEY = "MainTabbedPage";
 

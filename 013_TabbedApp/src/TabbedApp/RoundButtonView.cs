@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace TabbedApp
+{
+    /// <summary>
+    /// A button whose Android renderer makes its ends fully round.
+    /// </summary>
+    public class RoundButtonView : Button
+    {
+    }
+}
