@@ -1,8 +1,8 @@
 // Stand-in for the Android Platform of Xamarin.Forms and the activity's page host. It shows the app's MainPage, then
 // the modal pages pushed on it and the pages pushed in a NavigationPage: as Android's platform does, it creates the
 // registered renderer of each element of a shown page (and of each element added later), which runs the renderer's
-// OnElementChanged, and sends Appearing/Disappearing. An alert is kept in Alerts and answered with AlertAnswer
-// (accept when true), as a user would press.
+// OnElementChanged, and sends Appearing/Disappearing (also to the tab a tab bar selects). An alert is kept in Alerts
+// and answered with AlertAnswer (accept when true), as a user would press.
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -12,7 +12,7 @@ using Xamarin.Forms.Internals;
 
 namespace Xamarin.Forms.Platform.Android
 {
-	public class Platform : NavigationProxy
+	public class Platform : NavigationProxy, INavigation
 	{
 		static readonly ConditionalWeakTable<VisualElement, IVisualElementRenderer> renderers = new ConditionalWeakTable<VisualElement, IVisualElementRenderer> ();
 		static readonly object alertSubscriber = new object ();
@@ -35,7 +35,7 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			this.context = context;
 			Current = this;
-			((NavigationProxy) root.Navigation).Inner = this;
+			Application.Current.NavigationProxy.Inner = this; // the pages' navigation reaches the platform through the application's
 			Show (root);
 		}
 
@@ -84,24 +84,43 @@ namespace Xamarin.Forms.Platform.Android
 					GetRenderer (parent)?.ViewGroup.AddView (renderer.View);
 				if (visual is NavigationPage navigation)
 					Follow (navigation);
+				if (visual is MultiPage<Page> tabs)
+					Follow (tabs);
 			}
+		}
+
+		// A tab bar's selected page appears, the one it leaves disappears, as the tab bar renderer does.
+		void Follow (MultiPage<Page> tabs)
+		{
+			var current = tabs.CurrentPage;
+			tabs.CurrentPageChanged += (sender, e) => {
+				current?.SendDisappearing ();
+				current = tabs.CurrentPage;
+				current?.SendAppearing ();
+			};
 		}
 
 		void Follow (NavigationPage navigation)
 		{
+			// The pages: the pushed one is already on top when the push is requested, the popped one still is.
+			var pages = ((INavigationPageController) navigation).Pages;
 			navigation.PushRequested += (sender, e) => {
-				navigation.CurrentPage?.SendDisappearing ();
+				pages.Reverse ().Skip (1).FirstOrDefault ()?.SendDisappearing ();
 				Show (e.Page);
 			};
 			navigation.PopRequested += (sender, e) => {
 				e.Page.SendDisappearing ();
-				navigation.Navigation.NavigationStack.Reverse ().Skip (1).FirstOrDefault ()?.SendAppearing ();
+				pages.Reverse ().Skip (1).FirstOrDefault ()?.SendAppearing ();
 			};
 			navigation.PopToRootRequested += (sender, e) => {
 				navigation.CurrentPage.SendDisappearing ();
 				navigation.RootPage.SendAppearing ();
 			};
 		}
+
+		// As Android's platform, it shows a modal page that the application parented (a push made before it was shown).
+		Task INavigation.PushModalAsync (Page modal) => OnPushModal (modal, true);
+		Task INavigation.PushModalAsync (Page modal, bool animated) => OnPushModal (modal, animated);
 
 		protected override async Task OnPushModal (Page modal, bool animated)
 		{
