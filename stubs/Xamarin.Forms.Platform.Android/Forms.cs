@@ -1,6 +1,7 @@
 // Stand-in for Xamarin.Forms.Forms of Xamarin.Forms.Platform.Android: the Android start of Xamarin.Forms. Init sets
 // the platform services and registers the [assembly: ExportRenderer] and [assembly: Dependency] attributes of the
 // app's assemblies through Xamarin.Forms.Internals.Registrar.
+using System.Threading;
 using Android.Content;
 using Android.OS;
 using Xamarin.Forms.Internals;
@@ -17,6 +18,7 @@ namespace Xamarin.Forms
 		{
 			Context = activity;
 			Device.PlatformServices = new PlatformServices ();
+			SynchronizationContext.SetSynchronizationContext (MainLooper.Context);
 			Registrar.RegisterAll (new [] { typeof (ExportRendererAttribute) });
 		}
 	}

@@ -94,15 +94,15 @@ namespace Xamarin.Forms.Platform.Android
 		void Follow (MultiPage<Page> tabs)
 		{
 			var current = tabs.CurrentPage;
-			tabs.CurrentPageChanged += (sender, e) => Task.Run (() => {
-				lock (tabs) {
-					if (current == tabs.CurrentPage)
+			tabs.CurrentPageChanged += (sender, e) => {
+				var shown = tabs.CurrentPage;
+				MainLooper.Context.Post (_ => {
+					if (current == shown)
 						return;
 					current?.SendDisappearing ();
-					current = tabs.CurrentPage;
-					current?.SendAppearing ();
-				}
-			});
+					(current = shown)?.SendAppearing ();
+				}, null);
+			};
 		}
 
 		void Follow (NavigationPage navigation)

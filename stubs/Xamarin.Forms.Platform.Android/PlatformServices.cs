@@ -1,5 +1,5 @@
-// Stand-in for the Android platform services of Xamarin.Forms: this host has one thread for the UI, so work for the
-// main thread runs at once; the app's assemblies are those beside the program (as an APK holds them); named sizes
+// Stand-in for the Android platform services of Xamarin.Forms: work for the main thread runs at once, and what the
+// app's code awaits on the main thread resumes through MainLooper, one piece at a time, as on Android's main looper; the app's assemblies are those beside the program (as an APK holds them); named sizes
 // are Android's defaults; system resources are empty; the isolated storage is a folder of the app's files.
 using System;
 using System.IO;
@@ -70,5 +70,44 @@ namespace Xamarin.Forms.Platform.Android
 			protected override void EnableTimer () => _timer = new Timer (_ => SendSignals (), null, 0, 16);
 			protected override void DisableTimer () => _timer?.Dispose ();
 		}
+	}
+}
+
+namespace Xamarin.Forms.Platform.Android
+{
+	/// <summary>
+	/// The main thread's looper: the synchronization context that Forms.Init sets on the thread that starts the app.
+	/// What is posted to it runs in order on the looper's thread, one piece at a time and with this context current, so
+	/// awaits made there resume through it too.
+	/// </summary>
+	public sealed class MainLooper : SynchronizationContext
+	{
+		public static readonly MainLooper Context = new MainLooper ();
+		static readonly object ui = new object ();
+		readonly System.Collections.Concurrent.BlockingCollection<(SendOrPostCallback, object)> queue = new System.Collections.Concurrent.BlockingCollection<(SendOrPostCallback, object)> ();
+
+		MainLooper ()
+		{
+			new Thread (() => {
+				foreach (var (d, state) in queue.GetConsumingEnumerable ())
+					Send (d, state);
+			}) { IsBackground = true, Name = "main looper" }.Start ();
+		}
+
+		public override void Post (SendOrPostCallback d, object state) => queue.Add ((d, state));
+
+		public override void Send (SendOrPostCallback d, object state)
+		{
+			var previous = Current;
+			SetSynchronizationContext (this);
+			try {
+				lock (ui)
+					d (state);
+			} finally {
+				SetSynchronizationContext (previous);
+			}
+		}
+
+		public override SynchronizationContext CreateCopy () => this;
 	}
 }

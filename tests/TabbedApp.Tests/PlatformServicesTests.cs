@@ -37,7 +37,8 @@ namespace TabbedApp.Tests
         {
             Environment.SetEnvironmentVariable("WIFI_NETWORKS", null);
             Environment.SetEnvironmentVariable("PLAY_STORE_URL", null);
-            GlobalVar.APPID = 0; // the login module's tests read the code's own app id
+            GlobalVar.APPID = 0; // the login module's tests read the code's own app id and device id
+            GlobalVar.deviceId = "";
             server.Dispose();
         }
 

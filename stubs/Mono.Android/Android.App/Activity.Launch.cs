@@ -1,12 +1,21 @@
-// Stand-in for Android's launcher: it makes the main activity and runs its OnCreate.
+// Stand-in for Android's launcher: it makes the main activity and runs its OnCreate, as on the main thread: what the
+// activity sets as the thread's synchronization context (its main looper) is current for OnCreate alone, and the
+// caller's comes back after it.
+using System.Threading;
+
 namespace Android.App
 {
 	public partial class Activity
 	{
 		public static T Launch<T> () where T : Activity, new ()
 		{
+			var caller = SynchronizationContext.Current;
 			var activity = new T ();
-			activity.OnCreate (null);
+			try {
+				activity.OnCreate (null);
+			} finally {
+				SynchronizationContext.SetSynchronizationContext (caller);
+			}
 			return activity;
 		}
 	}

@@ -43,7 +43,7 @@ namespace TabbedApp.Tests.SmartHome
             tabs.CurrentPage = tabs.Children[1]; // the user taps the other tab, then the smart-home tab again
             tabs.CurrentPage = tabs.Children[0];
             var vm = (SmartHomeViewModel)tabs.Children[0].BindingContext;
-            Until(() => vm.Prop != null);
+            Until(() => vm.RoomList != null); // set last by the load
             return vm;
         }
 
