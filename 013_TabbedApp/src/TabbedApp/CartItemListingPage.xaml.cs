@@ -1,7 +1,4 @@
 using System;
-using Ixvilin.Forms;
-using Plugin.Geolocator;
-using FFImageLoading.Forms;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

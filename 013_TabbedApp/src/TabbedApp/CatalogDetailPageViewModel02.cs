@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Threading.Tasks;
 using TabbedApp.Enums;
 using Xamarin.Forms;
@@ -6,8 +7,7 @@ using Xamarin.Forms;
 namespace TabbedApp
 {
     /// <summary>
-    /// A catalog product shown as items of the detail view: its photo, its info and one item an
-    /// option.
+    /// A catalog product shown as items of the detail view: its info and one item an option.
     /// </summary>
     public class CatalogDetailPageViewModel02 : ShopViewModel
     {
@@ -30,13 +30,13 @@ namespace TabbedApp
             var model = await GetAsync<ProductDetail_Response>(_service.getProductDetailEndPoint(_prodId));
             if (model == null || model.status != enum_Status.Success)
                 return;
+            var p = model.ProdInfo;
             var items = new ObservableCollection<ShoppingCartItem>
             {
-                new ShoppingCartItem { ItemType = SCItemType.DetailPhoto, ProdInfo = model.ProdInfo, Img = model.BaseUrl + model.ProdInfo.Img },
-                new ShoppingCartItem { ItemType = SCItemType.ProductInfo, ProdInfo = model.ProdInfo },
+                new ShoppingCartItem { ItemType = SCItemType.ProductInfo, ProdId = p.ProdId, ProdNm = p.ProdNm, Price = p.Price },
             };
-            foreach (var opt in model.ProdInfo.Options)
-                items.Add(new ShoppingCartItem { ItemType = SCItemType.ProductOption, ProdInfo = model.ProdInfo, Option = opt });
+            foreach (var opt in p.Options)
+                items.Add(new ShoppingCartItem { ItemType = SCItemType.ProductOption, ProdId = p.ProdId, Nm = opt.Nm, Values = opt.Choices.Select(c => c.Nm).ToList() });
             Items = items;
         }
     }

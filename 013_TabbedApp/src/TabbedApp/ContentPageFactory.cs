@@ -16,11 +16,11 @@ namespace TabbedApp
             switch (mi.ModType)
             {
                 case enum_ModuleType.Shopping:
-                    return new CatalogCatPage(mi.ModId, 0);
+                    return new CatalogCatPage(mi.ModId, 0) { Title = mi.Ti };
                 case enum_ModuleType.MainShoppingPage:
-                    return new scCatListPage(mi.ModId, 0);
+                    return new scCatListPage(mi.ModId, 0) { Title = mi.Ti };
                 case enum_ModuleType.ProductListingPage:
-                    return new ProductListingPage(mi.ModId, 0, 0);
+                    return new ProductListingPage(mi.ModId, 0, 0) { Title = mi.Ti };
                 case enum_ModuleType.Website:
                     return new UriWebPage(mi.strUrl, mi.Ti);
                 case enum_ModuleType.TableOrder:

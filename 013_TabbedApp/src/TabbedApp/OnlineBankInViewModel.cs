@@ -55,8 +55,8 @@ namespace TabbedApp
                 }
                 string reply = await new HttpClient().GetStringAsync(string.Format("{0}/ePayment/entry.asp?RefNo={1}&Amount={2}", _iPay88Domain, order.OrderId, _totalPrice));
                 var status = System.Web.HttpUtility.ParseQueryString(reply);
-                TxnStatus = status["Status"] == "1" ? "Paid" : status["ErrDesc"];
                 await Tortarex.GlobalJSon.GetJSonDataSimpleAsync(_service.updtPaymentStatusEndPoint(order.OrderId, status["Status"] == "1" ? "paid" : "cancelled"));
+                TxnStatus = status["Status"] == "1" ? "Paid" : status["ErrDesc"];
             }
             finally
             {

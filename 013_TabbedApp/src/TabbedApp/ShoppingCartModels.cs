@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
@@ -161,5 +162,37 @@ namespace TabbedApp
         public decimal Amount;
         public long TableId, BranchId;
         public dtAddress Address;
+    }
+}
+
+namespace TabbedApp
+{
+    public class OrderTrans
+    {
+        public long Id { get; set; }
+        public DateTime DT { get; set; }
+        public decimal TtlAmt { get; set; }
+        public string Status { get; set; }
+    }
+
+    public class OrderHistory_Response : BaseServerResponse
+    {
+        public ObservableCollection<OrderTrans> OrderTransList;
+    }
+
+    public class HistoryItem
+    {
+        public string ProdNm { get; set; }
+        public string SelectedOptions { get; set; }
+        public int Qty { get; set; }
+        public decimal Price { get; set; }
+        public decimal XCharges { get; set; }
+        public string Status02 { get; set; }
+    }
+
+    public class OrderHistoryDetail_Response : BaseServerResponse
+    {
+        public ObservableCollection<HistoryItem> ItemList;
+        public string Status;
     }
 }

@@ -41,6 +41,11 @@ namespace TabbedApp
             return CheckoutEndPoint("GetPaymentInfo", new Checkout_Request());
         }
 
+        public string getShipmentInfoEndPoint()
+        {
+            return CheckoutEndPoint("GetShipmentInfo", new Checkout_Request());
+        }
+
         public string getPaymentMethodEndPoint()
         {
             return CheckoutEndPoint("GetPaymentMethod", new Checkout_Request());

@@ -11,7 +11,7 @@ namespace TabbedApp
         public int Page, PageSize;
         public enum_TableOrderStatus Status;
         public DateTime Dt;
-        public string TimeSlot, Opt;
+        public string TimeSlot, Opt, GUIDMMSS;
     }
 
     /// <summary>
@@ -29,6 +29,7 @@ namespace TabbedApp
 
         private string EndPoint(string action, TableOrderRequest serverRequest)
         {
+            serverRequest.GUIDMMSS = AppMemory.Current.GUIDMMSS;
             string jsonSerializeData = JsonConvert.SerializeObject(serverRequest);
 
             return string.Format("{0}/TableOrder/{1}?content={2}", GlobalVar.TortarexAPIURL, action, WebUtility.UrlEncode(StringCipher.Encrypt(jsonSerializeData, Tortarex.GlobalVar.enc_Passw)));

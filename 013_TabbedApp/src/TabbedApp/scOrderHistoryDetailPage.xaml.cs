@@ -5,8 +5,6 @@ using Newtonsoft.Json;
 using Xamarin;
 using Xamarin.Forms;
 
-using CalneRen;
-using Brivonia.DataModel.Enums;
 
 using System.Runtime.CompilerServices;
 
@@ -318,6 +316,26 @@ namespace TabbedApp
                 this._ProductIdText = value;
                 base.RaisePropertyChanged("ProductIdText");
             }
+        }
+    }
+
+    /// <summary>
+    /// One product of an order history; LoadData shows the product given.
+    /// </summary>
+    public partial class scOrderHistoryDetailPage : BaseContentPage
+    {
+        scOrderHistoryDetailPageViewModel _vm;
+
+        public scOrderHistoryDetailPage(scOrderHistoryDetailPageViewModel vm)
+        {
+            InitializeComponent();
+            _vm = vm;
+            BindingContext = _vm;
+        }
+
+        internal void LoadData(ProductInfoSimple model)
+        {
+            _vm.Init(model);
         }
     }
 }

@@ -5,8 +5,6 @@ using Newtonsoft.Json;
 using Xamarin;
 using Xamarin.Forms;
 
-using CalneRen;
-using Brivonia.DataModel.Enums;
 
 using System.Runtime.CompilerServices;
 

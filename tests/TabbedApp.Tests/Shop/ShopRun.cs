@@ -47,6 +47,25 @@ namespace TabbedApp.Tests.Shop
         public void Click(string text) => Find<Button>(b => b.Text == text).SendClicked();
 
         /// <summary>
+        /// Puts a product in the signed-in cart of a module through the app's own shop service.
+        /// </summary>
+        public void AddToCart(long modId, long prodId, int qty, string options) =>
+            Assert.Contains("\"status\":1", Tortarex.GlobalJSon.GetJSonDataSimpleAsync(new ShoppingCartService(modId).addToCartEndPoint(prodId, qty, options)).Result);
+
+        /// <summary>
+        /// Opens the cart from the tab's cart badge: the checkout, once its totals are in.
+        /// </summary>
+        public CheckoutPage Checkout(int tab)
+        {
+            Tabs.CurrentPage = Tabs.Children[tab];
+            Until(() => Tabs.CurrentPage.ToolbarItems.Single().Text != null);
+            Tabs.CurrentPage.ToolbarItems.Single().Command.Execute(null);
+            var checkout = Shows<CheckoutPage>();
+            Until(() => ((CheckoutPageViewModel)checkout.BindingContext).Currency != null);
+            return checkout;
+        }
+
+        /// <summary>
         /// Taps the row of the list that shows this item, as a user would.
         /// </summary>
         public static void Tap(ListView list, object item)

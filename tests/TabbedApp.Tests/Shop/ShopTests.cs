@@ -91,5 +91,40 @@ namespace TabbedApp.Tests.Shop
             detail.Navigation.PopAsync();
             Until(() => listing.ToolbarItems.Single().Text == "2"); // the list's badge reads the cart back
         }
+
+        static scProdDtlPage02 OpenDetail(ShopRun run, string product)
+        {
+            run.Tabs.CurrentPage = run.Tabs.Children[2];
+            run.Shows<ProductListingPage>();
+            var list = run.Find<CalneRen.CustomControls.InfiniteListView>(l => l.ItemsSource is System.Collections.ObjectModel.ObservableCollection<ProductInfoSimple>);
+            Until(() => Names(list).Length == 6);
+            Tap(list, list.ItemsSource.Cast<ProductInfoSimple>().Single(p => p.ProdNm == product));
+            var detail = run.Shows<scProdDtlPage02>();
+            Until(() => run.Find<Label>().Text == product);
+            return detail;
+        }
+
+        [Fact]
+        public void A_sold_out_product_or_more_than_the_stock_gives_the_out_of_stock_message_and_adds_nothing()
+        {
+            using var run = new ShopRun();
+            global::Android.App.AlertDialog.Showing.Clear();
+            OpenDetail(run, "Chino Pants"); // stock 0
+            run.Click("Add to cart");
+            Until(() => global::Android.App.AlertDialog.Showing.Any());
+            Assert.Equal("This product is temporarily out of stock.", global::Android.App.AlertDialog.Showing.Single().Message);
+            Assert.False(run.Find<StackLayout>(s => s.StyleId == "OptDtl").IsVisible);
+            global::Android.App.AlertDialog.Showing.Single().Press("OK");
+
+            App.Navi.PopAsync();
+            OpenDetail(run, "Linen Shirt"); // stock 5
+            run.Click("Add to cart");
+            run.Find<Entry>(e => e.Keyboard == Keyboard.Numeric).Text = "6";
+            run.Click("Add");
+            Until(() => global::Android.App.AlertDialog.Showing.Any());
+            Assert.Equal("This product is temporarily out of stock.", global::Android.App.AlertDialog.Showing.Single().Message);
+            global::Android.App.AlertDialog.Showing.Single().Press("OK");
+            Assert.Empty(run.Server.Carts["60123456789/43"]);
+        }
     }
 }

@@ -1,0 +1,111 @@
+using System.Linq;
+using Xamarin.Forms;
+using Xunit;
+using static TabbedApp.Tests.Login.LoginRun;
+using static TabbedApp.Tests.Shop.ShopRun;
+
+namespace TabbedApp.Tests.Shop
+{
+    using Platform = Xamarin.Forms.Platform.Android.Platform;
+
+    public class CheckoutTests
+    {
+        [Fact]
+        public void Checkout_works_out_an_inclusive_and_an_exclusive_tax()
+        {
+            using var run = new ShopRun();
+            run.AddToCart(42, 101, 2, "Size:L");
+            var vm = (CheckoutPageViewModel)run.Checkout(1).BindingContext; // GST 6% inclusive, service 10% exclusive
+            Assert.Equal((129.80m, 0m), (vm.TtlCartPrice, vm.ShippingFee));
+            Assert.Equal(("Incl.", 129.80m / 1.06m * 0.06m), (vm.TaxType, vm.final_ttl));
+            Assert.Equal(("Excl.", 12.98m), (vm.TaxType2, vm.final_ttl2));
+            Assert.Equal(142.78m, vm.Prce);
+
+            App.Navi.PopAsync();
+            run.AddToCart(43, 201, 1, "Size:44");
+            vm = (CheckoutPageViewModel)run.Checkout(2).BindingContext; // SST 6% exclusive, no second tax
+            Assert.Equal((130.00m, "Excl.", 7.80m, ""), (vm.TtlCartPrice, vm.TaxType, vm.final_ttl, vm.TaxNm2));
+            Assert.Equal(137.80m, vm.Prce);
+        }
+
+        static PaymentPage ProceedToPay(ShopRun run, int tab)
+        {
+            run.Checkout(tab);
+            run.Click("Proceed to Pay");
+            var payment = run.Shows<PaymentPage>();
+            Until(() => ((PaymentPageViewModel)payment.BindingContext).Methods != null);
+            return payment;
+        }
+
+        static void Pay(ShopRun run, string method)
+        {
+            var methods = run.Find<ListView>(l => l.ItemsSource is System.Collections.ObjectModel.ObservableCollection<PaymentMethod>);
+            methods.SelectedItem = methods.ItemsSource.Cast<PaymentMethod>().Single(m => m.Nm == method);
+        }
+
+        [Fact]
+        public void Cash_on_delivery_places_the_order_empties_the_cart_and_shows_it_in_the_history()
+        {
+            using var run = new ShopRun();
+            run.AddToCart(43, 101, 2, "Size:M");
+            ProceedToPay(run, 2);
+            Pay(run, "Cash on delivery");
+
+            var history = run.Shows<ProductOrderHistory>();
+            var orders = run.Find<ListView>();
+            Until(() => orders.ItemsSource?.Cast<OrderTrans>().Count() == 1);
+            var order = orders.ItemsSource.Cast<OrderTrans>().Single();
+            Assert.Equal(("placed", 126.988m), (order.Status, order.TtlAmt)); // 119.80 and 6% SST
+            Assert.Empty(run.Server.Carts["60123456789/43"]);
+
+            Tap(orders, order);
+            run.Shows<ProductOrderHistoryDetails>();
+            var items = run.Find<ListView>();
+            Until(() => items.ItemsSource != null);
+            var item = items.ItemsSource.Cast<HistoryItem>().Single();
+            Assert.Equal(("Oxford Shirt", "Size:M", 2, "placed"), (item.ProdNm, item.SelectedOptions, item.Qty, item.Status02));
+        }
+
+        [Fact]
+        public void An_online_bank_payment_ends_cancelled_and_the_order_stays_unpaid()
+        {
+            using var run = new ShopRun();
+            run.AddToCart(43, 202, 1, "");
+            ProceedToPay(run, 2);
+            Pay(run, "Credit card (iPay88)");
+
+            run.Shows<OnlineBankIn>();
+            Until(() => run.Shown.Descendants().OfType<Label>().Any(l => l.Text == "Customer Cancel Transaction"));
+            var order = run.Server.Orders.Single();
+            Assert.Equal(("pending payment", "cancelled"), ((string)order["Status"], (string)order["PaymentStatus"]));
+        }
+
+        [Fact]
+        public void Ticking_the_wallet_takes_its_balance_off_the_amount_and_wallet_pay_needs_enough()
+        {
+            using var run = new ShopRun();
+            run.AddToCart(43, 201, 1, "Size:40"); // 120.00 and 6% SST: 127.20
+            var payment = ProceedToPay(run, 2);
+            Assert.Equal(100.00m, ((PaymentPageViewModel)payment.BindingContext).WalletBalance);
+            run.Find<CustomCheckBox>().IsChecked = true;
+            Assert.Equal(27.20m, payment.Balance_Amt);
+
+            Pay(run, "Wallet");
+            Until(() => Platform.Alerts.Any());
+            Assert.Equal("Insufficient wallet balance", Platform.Alerts.Last().Message);
+            Assert.Empty(run.Server.Orders);
+        }
+
+        [Fact]
+        public void The_eGHL_sale_page_shows_the_SDKs_cancelled_answer()
+        {
+            using var run = new ShopRun();
+            var page = new evnoRelOnlineBankIn();
+            App.Navi.PushAsync(page);
+            run.Click("Pay");
+            Until(() => Platform.Alerts.Any());
+            Assert.Contains("TxnStatus", Platform.Alerts.Last().Message);
+            Assert.Equal("Payment cancelled", global::Android.Widget.Toast.LastShown);
+        }
+    }
+}
