@@ -30,10 +30,11 @@ namespace TabbedApp
                 
                 this.IsFirstTime = false;
                 await _vm.LoadAsyncCartList();
+                await _vm.LoadAsyncShipmentInfo();
                 await _vm.LoadAsyncPaymentInfo();
 
 
-                // Checked only after both loads have been awaited, so TaxRate reflects the loaded
+                // Checked only after the loads have been awaited, so TaxRate reflects the loaded
                 // payment info. A rate of exactly 0 collapses the tax row.
                 if(_vm.TaxRate==0)
                 {

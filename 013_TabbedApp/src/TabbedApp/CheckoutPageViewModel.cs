@@ -553,6 +553,28 @@ namespace TabbedApp
            
             return true;
         }
+        /// <summary>
+        /// The delivery fee, loaded before the payment info so that the totals include it.
+        /// </summary>
+        public async Task LoadAsyncShipmentInfo()
+        {
+            string CACHE_PAGEKEY = "ShipmentInfo_" + _modId;
+            if (IsBusy == true)
+                return;
+            IsBusy = true;
+            CacheSystem cache = CacheSystem.Current;
+            cache.OnDataArrived = delegate (string pageKey, string strData, bool IsFromCache)
+            {
+                if (pageKey != CACHE_PAGEKEY)
+                    return;
+                IsBusy = false;
+                var model = JsonConvert.DeserializeObject<ShipmentInfo_Response>(strData);
+                if (model != null && model.status == enum_Status.Success)
+                    setData3(model);
+            };
+            await cache.LoadAsync2(CACHE_PAGEKEY, _service.getShipmentInfoEndPoint(), false);
+        }
+
         private void setData3(ShipmentInfo_Response model)
         {
             ShippingFee = model.Fees;
@@ -633,7 +655,7 @@ namespace TabbedApp
                         TaxRate = Math.Truncate(model.TaxRate);
                     }
                     TaxType = "Incl.";
-                    decimal tax = TtlCartPrice / (1 + (TaxRate / 100)) * (TaxRate / 100);
+                    decimal tax = TtlCartPrice / (1 + (model.TaxRate / 100)) * (model.TaxRate / 100);
                     // Adds final_ttl2, which is 0 unless Tax2 was exclusive.
                     Prce = ShippingFee + TtlCartPrice + final_ttl2;
                     final_ttl = tax;

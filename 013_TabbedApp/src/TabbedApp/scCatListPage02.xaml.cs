@@ -24,6 +24,7 @@ namespace TabbedApp
         public scCatListPage02(long ModId, long CatId)
         {
             InitializeComponent();
+            _modId = ModId;
 
             lv.AllowsSelection = false;
 

@@ -16,16 +16,16 @@ namespace TabbedApp.Tests.Shop
             using var run = new ShopRun();
             run.AddToCart(42, 101, 2, "Size:L");
             var vm = (CheckoutPageViewModel)run.Checkout(1).BindingContext; // GST 6% inclusive, service 10% exclusive
-            Assert.Equal((129.80m, 0m), (vm.TtlCartPrice, vm.ShippingFee));
-            Assert.Equal(("Incl.", 129.80m / 1.06m * 0.06m), (vm.TaxType, vm.final_ttl));
-            Assert.Equal(("Excl.", 12.98m), (vm.TaxType2, vm.final_ttl2));
-            Assert.Equal(142.78m, vm.Prce);
+            Assert.Equal((129.80m, 5.00m), (vm.TtlCartPrice, vm.ShippingFee));
+            Assert.Equal(("Incl.", 129.80m / 1.06m * 0.06m), (vm.TaxType, vm.final_ttl)); // in the goods' price
+            Assert.Equal(("Excl.", 13.48m), (vm.TaxType2, vm.final_ttl2)); // on goods and shipping
+            Assert.Equal(148.28m, vm.Prce);
 
             App.Navi.PopAsync();
             run.AddToCart(43, 201, 1, "Size:44");
             vm = (CheckoutPageViewModel)run.Checkout(2).BindingContext; // SST 6% exclusive, no second tax
-            Assert.Equal((130.00m, "Excl.", 7.80m, ""), (vm.TtlCartPrice, vm.TaxType, vm.final_ttl, vm.TaxNm2));
-            Assert.Equal(137.80m, vm.Prce);
+            Assert.Equal((130.00m, 10.00m, "Excl.", 8.40m, ""), (vm.TtlCartPrice, vm.ShippingFee, vm.TaxType, vm.final_ttl, vm.TaxNm2));
+            Assert.Equal(148.40m, vm.Prce);
         }
 
         static PaymentPage ProceedToPay(ShopRun run, int tab)
@@ -55,7 +55,7 @@ namespace TabbedApp.Tests.Shop
             var orders = run.Find<ListView>();
             Until(() => orders.ItemsSource?.Cast<OrderTrans>().Count() == 1);
             var order = orders.ItemsSource.Cast<OrderTrans>().Single();
-            Assert.Equal(("placed", 126.988m), (order.Status, order.TtlAmt)); // 119.80 and 6% SST
+            Assert.Equal(("placed", 137.588m), (order.Status, order.TtlAmt)); // 119.80, 10.00 shipping and 6% SST
             Assert.Empty(run.Server.Carts["60123456789/43"]);
 
             Tap(orders, order);
@@ -84,11 +84,11 @@ namespace TabbedApp.Tests.Shop
         public void Ticking_the_wallet_takes_its_balance_off_the_amount_and_wallet_pay_needs_enough()
         {
             using var run = new ShopRun();
-            run.AddToCart(43, 201, 1, "Size:40"); // 120.00 and 6% SST: 127.20
+            run.AddToCart(43, 201, 1, "Size:40"); // 120.00, 10.00 shipping and 6% SST: 137.80
             var payment = ProceedToPay(run, 2);
             Assert.Equal(100.00m, ((PaymentPageViewModel)payment.BindingContext).WalletBalance);
             run.Find<CustomCheckBox>().IsChecked = true;
-            Assert.Equal(27.20m, payment.Balance_Amt);
+            Assert.Equal(37.80m, payment.Balance_Amt);
 
             Pay(run, "Wallet");
             Until(() => Platform.Alerts.Any());
