@@ -9,7 +9,8 @@ namespace TabbedApp.Tests.Shop
 {
     using Platform = Xamarin.Forms.Platform.Android.Platform;
     /// <summary>
-    /// Starts the app on the shop's app id as stubs/Host does, signed in as the seeded user, and taps through its pages.
+    /// Starts the app on the shop's app id as stubs/Host does, signs in as the seeded user on the login page the start
+    /// shows, and taps through its pages.
     /// </summary>
     sealed class ShopRun : IDisposable
     {
@@ -28,9 +29,11 @@ namespace TabbedApp.Tests.Shop
             application.OnCreate();
             global::Android.App.Activity.Launch<Droid.MainActivity>();
             Tabs = (TabbedPage)App.Navi.RootPage;
-            Until(() => Tabs.Children.Count == 3);
-            Server.Sessions["token"] = "60123456789";
-            AppMemory.Current.GUIDMMSS = "token";
+            var login = Shows<NewLoginPage>(); // the shop's start asks for the login
+            login.Descendants().OfType<Entry>().First(e => e.Placeholder == "Phone Number").Text = "60123456789";
+            login.Descendants().OfType<Entry>().First(e => e.Placeholder == "Password").Text = "secret12";
+            ((IButtonController)login.Descendants().OfType<Button>().First(b => b.Command == ((NewLoginPageViewModel)login.BindingContext).LoginCommand)).SendClicked();
+            Until(() => Tabs.Children.Count == 3 && Shown is not NewLoginPage);
         }
 
         public Page Shown => Platform.Current.ShownPage;
@@ -78,6 +81,7 @@ namespace TabbedApp.Tests.Shop
         {
             AppMemory.Current.GUIDMMSS = "";
             GlobalVar.APPID = 0; // the login module's tests read the code's own app id
+            GlobalVar.StartUp = new DataStruc_StartUp_Resp(); // the next start refused by the back end keeps none of this one's
             Server.Dispose();
         }
     }
