@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using Xamarin.Forms;
@@ -21,7 +22,10 @@ namespace TabbedApp.Tests
         {
             Environment.SetEnvironmentVariable("TORTAREX_API_URL", server.Url);
             Environment.SetEnvironmentVariable("TABBEDAPP_APPID", "31");
-            new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer).OnCreate();
+            var application = new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+            foreach (var file in Directory.GetFiles(application.FilesDir.AbsolutePath))
+                File.Delete(file); // no cached reply comes before the server's
+            application.OnCreate();
             global::Android.App.Activity.Launch<Droid.MainActivity>();
         }
 
