@@ -4,14 +4,15 @@ using Android.Content;
 namespace PNClientApp
 {
     /// <summary>
-    /// Asks the device's push service to register this app. Its answer comes back as the REGISTRATION
-    /// broadcast, which MyIntentService stores and posts to the back end (RegAPNS).
+    /// Asks the device's push service to register the app. The push service answers with the REGISTRATION broadcast,
+    /// which MyGCMBroadcastReceiver hands to MyIntentService: it keeps the registration id and posts it (RegAPNS).
     /// </summary>
+    [Service(Exported = false)]
     public class RegistrationIntentService : IntentService
     {
         protected override void OnHandleIntent(Intent intent)
         {
-            StartService(new Intent("com.google.android.c2dm.intent.REGISTER"));
+            StartService(new Intent("com.google.android.c2dm.intent.REGISTER").SetPackage("com.google.android.gsf"));
         }
     }
 }

@@ -1,8 +1,8 @@
 // Stand-in for what the app asks of Android through a Context: the system services (one of each a process, made when
-// first asked), starting other apps' activities and services (kept in Context.Started: no other app runs on this
-// host), broadcasts to the receivers registered for their action, the application context and its package (its
-// name and version are those of the application's assembly, as the manifest gives them on a device), and shared
-// preferences (kept for the process).
+// first asked), starting other apps' activities (kept in Context.Started: no other app runs on this host), receivers
+// registered for a broadcast's action (Services.cs sends it to them), the application's package (its name and version
+// are those of the application's assembly, as the manifest gives them on a device), and shared preferences (kept for
+// the process).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -30,7 +30,7 @@ namespace Android.Content
 		static readonly Dictionary<string, SharedPreferences> preferences = new Dictionary<string, SharedPreferences> ();
 
 		/// <summary>
-		/// The activities and services started for other apps, in order.
+		/// The activities started in other apps, in order.
 		/// </summary>
 		public static readonly List<Intent> Started = new List<Intent> ();
 
@@ -43,9 +43,7 @@ namespace Android.Content
 			}
 		}
 
-		public virtual Context ApplicationContext => Android.App.Application.Context ?? this;
-
-		public virtual string PackageName => ApplicationContext.GetType ().Assembly.GetName ().Name.ToLowerInvariant ();
+		public virtual string PackageName => (ApplicationContext ?? this).GetType ().Assembly.GetName ().Name.ToLowerInvariant ();
 
 		public virtual PackageManager PackageManager { get; } = new PackageManager ();
 
@@ -55,13 +53,6 @@ namespace Android.Content
 				Started.Add (intent);
 		}
 
-		public virtual ComponentName StartService (Intent service)
-		{
-			lock (Started)
-				Started.Add (service);
-			return new ComponentName (PackageName, service.component?.FullName);
-		}
-
 		public virtual Intent RegisterReceiver (BroadcastReceiver receiver, IntentFilter filter)
 		{
 			lock (receivers)
@@ -69,7 +60,8 @@ namespace Android.Content
 			return null;
 		}
 
-		public virtual void SendBroadcast (Intent intent)
+		// The receivers registered for the broadcast's action get it too.
+		void SendToRegistered (Intent intent)
 		{
 			List<BroadcastReceiver> to;
 			lock (receivers)
@@ -119,11 +111,6 @@ namespace Android.Content
 		void Apply ();
 	}
 
-	public abstract partial class BroadcastReceiver
-	{
-		protected BroadcastReceiver () { }
-	}
-
 	public partial class IntentFilter : Java.Lang.Object
 	{
 		public IntentFilter (string action) { Action = action; }
@@ -132,6 +119,8 @@ namespace Android.Content
 
 	public sealed partial class ComponentName
 	{
+		internal ComponentName () { }
+
 		public ComponentName (string pkg, string cls)
 		{
 			PackageName = pkg;
@@ -203,15 +192,4 @@ namespace Android.Content.PM
 	}
 
 	public partial class ResolveInfo : Java.Lang.Object { }
-}
-
-namespace Android.App
-{
-	public partial class Application
-	{
-		/// <summary>
-		/// The application of this process, once it is created.
-		/// </summary>
-		public static Android.Content.Context Context { get; private set; }
-	}
 }
