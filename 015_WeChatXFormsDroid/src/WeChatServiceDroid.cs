@@ -9,6 +9,7 @@ using Com.Tencent.MM.Sdk.Modelmsg;
 using Android.Graphics;
 using System.IO;
 using Com.Tencent.MM.Sdk.Modelbase;
+[assembly: Xamarin.Forms.Dependency(typeof(WeChatXForms.Droid.WeChatServiceDroid))]
 namespace WeChatXForms.Droid
 {
     /// <summary>

@@ -84,6 +84,13 @@ namespace TabbedApp.Tests
         }
 
         [Fact]
+        public void The_start_up_reply_registers_its_WeChat_app_id()
+        {
+            Start("3");
+            Assert.Equal("wx3c7a1f0e5d2b9c84", Com.Tencent.MM.Sdk.Openapi.WXAPI.RegisteredAppId);
+        }
+
+        [Fact]
         public void A_start_that_asks_for_nothing_shows_the_tab_bar_alone()
         {
             int registrations = global::Android.App.PushService.RegistrationIds.Count;

@@ -37,6 +37,8 @@ namespace TabbedApp.Droid
             var startUp = JsonConvert.DeserializeObject<DataStruc_StartUp_Resp>(Tortarex.GlobalJSon.GetJSonDataAsync(JsonConvert.SerializeObject(global::TabbedApp.GlobalVar.StartUpReq), Tortarex.GlobalVar.enum_WebServiceMsgType.StartUp).Result ?? "null");
             if (startUp?.status == Tortarex.enum_Status.Success)
                 global::TabbedApp.GlobalVar.StartUp = startUp;
+            if (!string.IsNullOrEmpty(global::TabbedApp.GlobalVar.StartUp.WeiXinAppID))
+                Xamarin.Forms.DependencyService.Get<WeChatXForms.IWeChatService>().RegisterAsync(global::TabbedApp.GlobalVar.StartUp.WeiXinAppID);
 
             LoadApplication(new App());
         }

@@ -1,0 +1,29 @@
+// Stand-in for Android.Graphics.Bitmap and BitmapFactory: a bitmap keeps the encoded image it was decoded from, and
+// Compress writes that image out.
+using System.IO;
+
+namespace Android.Graphics
+{
+	public sealed partial class Bitmap : Java.Lang.Object
+	{
+		public enum CompressFormat { Jpeg, Png, Webp }
+
+		internal byte [] encoded;
+
+		public bool Compress (CompressFormat format, int quality, Stream stream)
+		{
+			stream.Write (encoded, 0, encoded.Length);
+			return true;
+		}
+	}
+
+	public static partial class BitmapFactory
+	{
+		public static Bitmap DecodeStream (Stream stream)
+		{
+			var bytes = new MemoryStream ();
+			stream.CopyTo (bytes);
+			return bytes.Length == 0 ? null : new Bitmap { encoded = bytes.ToArray () };
+		}
+	}
+}

@@ -1,0 +1,89 @@
+// Stand-in for the WeChat Open SDK binding (not served): the members 015 calls. The WeChat app that the SDK talks to is
+// outside code; here it is plain: an app registers its WeChat app id with it (RegisterApp) and each request sent after
+// that (SendReq) is kept in Received, as the WeChat app would get it. A request sent before registering is refused.
+using System.Collections.Generic;
+using Android.Content;
+using Com.Tencent.MM.Sdk.Modelbase;
+
+namespace Com.Tencent.MM.Sdk.Modelbase
+{
+    public abstract class BaseReq
+    {
+        public string Transaction { get; set; }
+    }
+}
+
+namespace Com.Tencent.MM.Sdk.Modelmsg
+{
+    public interface IMediaObject { }
+
+    public class WXWebpageObject : IMediaObject
+    {
+        public WXWebpageObject(string url) => WebpageUrl = url;
+        public string WebpageUrl { get; }
+    }
+
+    public class WXTextObject : IMediaObject
+    {
+        public WXTextObject(string text) => Text = text;
+        public string Text { get; }
+    }
+
+    public class WXMediaMessage
+    {
+        public WXMediaMessage() { }
+        public WXMediaMessage(IMediaObject mediaObject) => MediaObject = mediaObject;
+        public IMediaObject MediaObject { get; set; }
+        public string Title { get; set; }
+        public string Description { get; set; }
+    }
+
+    public class SendMessageToWX
+    {
+        public class Req : BaseReq
+        {
+            public WXMediaMessage Message { get; set; }
+            public int Scene { get; set; }
+        }
+    }
+}
+
+namespace Com.Tencent.MM.Sdk.Openapi
+{
+    public interface IWXAPI
+    {
+        bool RegisterApp(string appId);
+        bool SendReq(BaseReq req);
+    }
+
+    public static class WXAPIFactory
+    {
+        public static IWXAPI CreateWXAPI(Context context, string appId) => new WXAPI { appId = appId };
+    }
+
+    /// <summary>
+    /// The WeChat app's side: the app id registered with it and the requests it got.
+    /// </summary>
+    public class WXAPI : IWXAPI
+    {
+        internal string appId;
+
+        public static string RegisteredAppId { get; private set; }
+        public static readonly List<BaseReq> Received = new List<BaseReq>();
+
+        public bool RegisterApp(string appId)
+        {
+            RegisteredAppId = this.appId = appId ?? this.appId;
+            return !string.IsNullOrEmpty(RegisteredAppId);
+        }
+
+        public bool SendReq(BaseReq req)
+        {
+            if (string.IsNullOrEmpty(appId) || appId != RegisteredAppId)
+                return false;
+            lock (Received)
+                Received.Add(req);
+            return true;
+        }
+    }
+}
