@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
+using Android.App;
 using Xamarin.Forms;
 using Xunit;
 using static TabbedApp.Tests.Login.LoginRun;
@@ -69,6 +70,51 @@ namespace TabbedApp.Tests
             Until(() => (string)server.Profiles["60123456789"]["HomeCity"] == "Johor Bahru");
             Assert.Same(tabs, Platform.Current.ShownPage.Parent);
             Until(() => vm.HomeCity == "Johor Bahru");
+        }
+
+        static void Click(string text) =>
+            ((IButtonController)Platform.Current.ShownPage.Descendants().OfType<Button>().Single(b => b.Text == text)).SendClicked();
+
+        static void Type(int field, string text) => Platform.Current.ShownPage.Descendants().OfType<Entry>().ElementAt(field).Text = text;
+
+        [Fact]
+        public async Task Transfer_by_login_id_moves_the_amount_on_the_server_and_an_amount_of_0_is_refused()
+        {
+            await StartSignedIn();
+            AlertDialog.Showing.Clear();
+            var vm = new MyTransactionViewModel(App.Navi.Navigation, new WalletService(), 51, 1, "", 0);
+            await App.Navi.PushAsync(new Page_MyTransaction(vm));
+            Click("Login ID Transfer");
+            Until(() => Platform.Current.ShownPage is Page_Transaction);
+            Type(0, "0");
+            Type(1, "60187654321");
+            Click("Transfer");
+            Until(() => AlertDialog.Showing.Count == 1);
+            Assert.Equal("Amount cannot be 0", AlertDialog.Showing[0].Title);
+            AlertDialog.Showing[0].Press("OK");
+
+            Type(0, "30");
+            Click("Transfer");
+            Until(() => AlertDialog.Showing.Count == 1);
+            Assert.Equal("Transfer Successful!!", AlertDialog.Showing[0].Title);
+            Assert.Equal(70m, server.Wallets["60123456789"][1]);
+            Assert.Equal(50m, server.Wallets["60187654321"][1]);
+        }
+
+        [Fact]
+        public async Task Saving_a_message_template_keeps_it_on_the_server_and_closes_the_page()
+        {
+            await StartSignedIn();
+            AlertDialog.Showing.Clear();
+            await App.Navi.PushAsync(new PNTemplatePage("52"));
+            Type(0, "Opening hours");
+            Platform.Current.ShownPage.Descendants().OfType<Editor>().Single().Text = "We open at 9 tomorrow.";
+            Click("Save");
+            Until(() => AlertDialog.Showing.Count == 1);
+            Assert.Equal(("Opening hours", "We open at 9 tomorrow."), server.Templates[52].Single());
+            Assert.Equal("Saved successfully.", AlertDialog.Showing[0].Title);
+            AlertDialog.Showing[0].Press("OK");
+            Until(() => Platform.Current.ShownPage is not PNTemplatePage);
         }
     }
 }
