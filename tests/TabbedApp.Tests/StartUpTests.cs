@@ -20,6 +20,7 @@ namespace TabbedApp.Tests
         {
             server.Dispose();
             GlobalVar.APPID = 0; // the login module's tests read the code's own app id
+            GlobalVar.StartUp = new DataStruc_StartUp_Resp(); // a start that the server refuses keeps the process's reply
         }
 
         /// <summary>

@@ -10,6 +10,8 @@ namespace Android.Graphics
 
 		internal byte [] encoded;
 
+		public Bitmap (byte [] encoded) { this.encoded = encoded; }
+
 		public bool Compress (CompressFormat format, int quality, Stream stream)
 		{
 			stream.Write (encoded, 0, encoded.Length);
@@ -23,7 +25,7 @@ namespace Android.Graphics
 		{
 			var bytes = new MemoryStream ();
 			stream.CopyTo (bytes);
-			return bytes.Length == 0 ? null : new Bitmap { encoded = bytes.ToArray () };
+			return bytes.Length == 0 ? null : new Bitmap (bytes.ToArray ());
 		}
 	}
 }

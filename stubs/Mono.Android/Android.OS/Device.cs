@@ -159,30 +159,6 @@ namespace Java.IO
 	}
 }
 
-namespace Android.Graphics
-{
-	/// <summary>
-	/// An image: its encoded bytes, written out as they are.
-	/// </summary>
-	public sealed partial class Bitmap : Java.Lang.Object
-	{
-		readonly byte [] bytes;
-
-		public Bitmap (byte [] bytes) { this.bytes = bytes; }
-
-		public bool Compress (CompressFormat format, int quality, Stream stream)
-		{
-			stream.Write (bytes, 0, bytes.Length);
-			return true;
-		}
-
-		public sealed partial class CompressFormat : Java.Lang.Object
-		{
-			public static readonly CompressFormat Png = new CompressFormat ();
-		}
-	}
-}
-
 namespace Android.App
 {
 	[Flags]
