@@ -1,8 +1,8 @@
 // Stand-in for what the app asks of Android through a Context: the system services (one of each a process, made when
-// first asked), starting other apps' activities (kept in Context.Started: no other app runs on this host), receivers
-// registered for a broadcast's action (Services.cs sends it to them), the application's package (its name and version
-// are those of the application's assembly, as the manifest gives them on a device), and shared preferences (kept for
-// the process).
+// first asked), starting other apps' activities and the bound SDKs' services (kept in Context.Started: no
+// other app and no Java code runs on this host), broadcasts to the receivers registered for their action, the application context and its package (its
+// name and version are those of the application's assembly, as the manifest gives them on a device), and shared
+// preferences (kept for the process).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -30,7 +30,7 @@ namespace Android.Content
 		static readonly Dictionary<string, SharedPreferences> preferences = new Dictionary<string, SharedPreferences> ();
 
 		/// <summary>
-		/// The activities started in other apps, in order.
+		/// The activities started for other apps and the SDK services started, in order.
 		/// </summary>
 		public static readonly List<Intent> Started = new List<Intent> ();
 
@@ -43,7 +43,9 @@ namespace Android.Content
 			}
 		}
 
-		public virtual string PackageName => (ApplicationContext ?? this).GetType ().Assembly.GetName ().Name.ToLowerInvariant ();
+		public virtual Context ApplicationContext => Android.App.Application.Context ?? this;
+
+		public virtual string PackageName => ApplicationContext.GetType ().Assembly.GetName ().Name.ToLowerInvariant ();
 
 		public virtual PackageManager PackageManager { get; } = new PackageManager ();
 
@@ -60,14 +62,14 @@ namespace Android.Content
 			return null;
 		}
 
-		// The receivers registered for the broadcast's action get it too.
-		void SendToRegistered (Intent intent)
+		public virtual void SendBroadcast (Intent intent)
 		{
 			List<BroadcastReceiver> to;
 			lock (receivers)
 				to = receivers.Where (r => r.filter.Action == intent.Action).Select (r => r.receiver).ToList ();
 			foreach (var receiver in to)
 				receiver.OnReceive (this, intent);
+			SendToManifestReceivers (intent);
 		}
 
 		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode)
@@ -111,6 +113,11 @@ namespace Android.Content
 		void Apply ();
 	}
 
+	public abstract partial class BroadcastReceiver
+	{
+		protected BroadcastReceiver () { }
+	}
+
 	public partial class IntentFilter : Java.Lang.Object
 	{
 		public IntentFilter (string action) { Action = action; }
@@ -119,8 +126,6 @@ namespace Android.Content
 
 	public sealed partial class ComponentName
 	{
-		internal ComponentName () { }
-
 		public ComponentName (string pkg, string cls)
 		{
 			PackageName = pkg;
@@ -192,4 +197,15 @@ namespace Android.Content.PM
 	}
 
 	public partial class ResolveInfo : Java.Lang.Object { }
+}
+
+namespace Android.App
+{
+	public partial class Application
+	{
+		/// <summary>
+		/// The application of this process, once it is created.
+		/// </summary>
+		public static Android.Content.Context Context { get; private set; }
+	}
 }

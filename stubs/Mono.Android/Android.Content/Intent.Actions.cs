@@ -15,13 +15,16 @@ namespace Android.Content
 			ExtraText = "android.intent.extra.TEXT", ExtraStream = "android.intent.extra.STREAM", ExtraIntent = "android.intent.extra.INTENT",
 			ExtraTitle = "android.intent.extra.TITLE";
 
+		public Intent (string action) { Action = action; }
 		public Intent (string action, Android.Net.Uri uri) : this (action) { Data = uri; }
 
+		public string Action { get; private set; }
 		public Android.Net.Uri Data { get; }
 		public string Type { get; private set; }
 		public ActivityFlags Flags { get; private set; }
 		public ComponentName Component { get; private set; }
 
+		public Intent SetAction (string action) { Action = action; return this; }
 		public Intent SetType (string type) { Type = type; return this; }
 		public Intent AddFlags (ActivityFlags flags) { Flags |= flags; return this; }
 		public Intent SetComponent (ComponentName component) { Component = component; return this; }

@@ -1,6 +1,8 @@
 using System;
 using Android.App;
+using Android.Content;
 using Android.OS;
+using Newtonsoft.Json;
 using Xamarin.Forms.Platform.Android;
 using Environment = System.Environment;
 
@@ -32,7 +34,24 @@ namespace TabbedApp.Droid
             global::TabbedApp.GlobalVar.DevicePort = int.TryParse(Environment.GetEnvironmentVariable("CLOUDHOME_DEVICE_PORT"), out port) ? port : global::TabbedApp.GlobalVar.DevicePort;
 
             App.BeaconService = new valritec.Droid.Services.BeaconService();
+            // The login module's alerts (its sign-in service) show on the app's pages.
+            LoginModule.DialogService.Instance = new Logintemp.Droid.DialogServiceImpl();
+            // The start-up handshake, before the tab bar loads: the reply says what the app does at start (App).
+            global::TabbedApp.GlobalVar.StartUpReq = new DataStruc_StartUp_Req { OsType = "Android", OsVersion = ((int)Build.VERSION.SdkInt).ToString(), Language = global::TabbedApp.GlobalVar.LanguageName, AppId = GlobalVar.APPID };
+            var startUp = JsonConvert.DeserializeObject<DataStruc_StartUp_Resp>(Tortarex.GlobalJSon.GetJSonDataAsync(JsonConvert.SerializeObject(global::TabbedApp.GlobalVar.StartUpReq), Tortarex.GlobalVar.enum_WebServiceMsgType.StartUp).Result ?? "null");
+            if (startUp?.status == Tortarex.enum_Status.Success)
+                global::TabbedApp.GlobalVar.StartUp = startUp;
+
             LoadApplication(new App());
+        }
+
+        /// <summary>
+        /// The payment SDK answers through the activity result: it goes to the payment that started it.
+        /// </summary>
+        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            base.OnActivityResult(requestCode, resultCode, data);
+            (Xamarin.Forms.DependencyService.Get<evnoRel.IeGHLPayment>() as evnoRel.evnoRelPayment)?.OnActivityResult(requestCode, resultCode, data);
         }
     }
 }
