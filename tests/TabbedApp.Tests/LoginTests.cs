@@ -107,7 +107,7 @@ namespace TabbedApp.Tests
             var result = new TaskCompletionSource<string>();
             await run.Shown.Navigation.PushAsync(new webViewPage(result));
             var web = run.Find<CustomWebView>();
-            Assert.Equal(run.Server.Url + "/fb?did=" + Tortarex.GlobalVar.DeviceID + "&aid=0", web.Uri.AbsoluteUri);
+            Assert.Equal(run.Server.Url + "/fb?did=&aid=0", web.Uri.AbsoluteUri);
 
             web.SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, null, run.Server.Url + "/fb?did=", WebNavigationResult.Success));
             Assert.False(result.Task.IsCompleted);
