@@ -1,9 +1,8 @@
 // Java-side stand-in of the beacon SDK (com.dravovia.sdk) for what the app calls through the binding 009:
 // Dravovia.initialize, BeaconManager (constructor, connect, start/stop ranging with its listener, start/stop
-// monitoring), the scanning service (made when the app starts it), Region and SecureRegion. It is a device: connect
-// reports the service ready through the callback into .NET, each scan reports the ranged regions with no beacon in
-// them, and no monitored region is ever entered. Found by the JNI layer through [JavaClass]; callbacks go in through
-// their native methods (Mono.Android JNIEnv.Classic.cs).
+// monitoring), Region and SecureRegion. It is a device: connect reports the service ready through the callback into
+// .NET, each scan reports the ranged regions with no beacon in them, and no monitored region is ever entered. Found by
+// the JNI layer through [JavaClass]; callbacks go in through their native methods (Mono.Android JNIEnv.Classic.cs).
 using System.Collections.Generic;
 using Android.Content;
 using Android.Runtime;
@@ -57,13 +56,6 @@ namespace JavaSdks.Dravovia
 			foreach (var region in ranged.ToArray ())
 				JNIEnv.CallNative (rangingListener, "onBeaconsDiscovered", "(Lcom/dravovia/sdk/Region;Ljava/util/List;)V", region, new List<object> ());
 		}
-	}
-
-	// The SDK's scanning service, which the app starts before it connects.
-	[JavaClass ("com/dravovia/sdk/service/BeaconService")]
-	public sealed class BeaconService
-	{
-		public BeaconService () { }
 	}
 
 	// Regions of one class are equal when identifier, UUID, major and minor are.
