@@ -1,5 +1,6 @@
-// Stand-in for the image source handlers of Xamarin.Forms.Platform.Android: each loads the image of its kind of
-// ImageSource (a file, a stream, an address) into a Bitmap; null when there is none.
+// Stand-in for the image source handlers of Xamarin.Forms.Platform.Android (ImageLoaderSourceHandler, for an address,
+// is in WebViewRenderer.cs): each loads the image of its kind of ImageSource (a file, a stream) into a Bitmap; null when
+// there is none.
 using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
@@ -18,10 +19,7 @@ namespace Xamarin.Forms.Platform.Android
 		public Task<Bitmap> LoadImageAsync (ImageSource imagesource, Context context, CancellationToken cancelationToken = default)
 		{
 			string file = (imagesource as FileImageSource)?.File;
-			if (!File.Exists (file))
-				return Task.FromResult<Bitmap> (null);
-			using var stream = File.OpenRead (file);
-			return Task.FromResult (BitmapFactory.DecodeStream (stream));
+			return Task.FromResult (File.Exists (file) ? new Bitmap (File.ReadAllBytes (file)) : null);
 		}
 	}
 
@@ -30,18 +28,11 @@ namespace Xamarin.Forms.Platform.Android
 		public async Task<Bitmap> LoadImageAsync (ImageSource imagesource, Context context, CancellationToken cancelationToken = default)
 		{
 			using var stream = imagesource is StreamImageSource source ? await source.Stream (cancelationToken) : null;
-			return stream == null ? null : BitmapFactory.DecodeStream (stream);
-		}
-	}
-
-	public sealed class ImageLoaderSourceHandler : IImageSourceHandler
-	{
-		public async Task<Bitmap> LoadImageAsync (ImageSource imagesource, Context context, CancellationToken cancelationToken = default)
-		{
-			if (imagesource is not UriImageSource source)
+			if (stream == null)
 				return null;
-			using var stream = await Device.PlatformServices.GetStreamAsync (source.Uri, cancelationToken);
-			return BitmapFactory.DecodeStream (stream);
+			var bytes = new MemoryStream ();
+			await stream.CopyToAsync (bytes, cancelationToken);
+			return new Bitmap (bytes.ToArray ());
 		}
 	}
 }

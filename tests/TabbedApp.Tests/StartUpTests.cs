@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Xamarin.Forms;
 using Xunit;
 using static TabbedApp.Tests.Login.LoginRun;
@@ -20,6 +21,7 @@ namespace TabbedApp.Tests
         {
             server.Dispose();
             GlobalVar.APPID = 0; // the login module's tests read the code's own app id
+            GlobalVar.StartUp = new DataStruc_StartUp_Resp(); // the next start's app may have no settings
         }
 
         /// <summary>
@@ -53,7 +55,7 @@ namespace TabbedApp.Tests
             var tabs = Start("3");
             Assert.IsType<NewLoginPage>(Shown);
             var sent = server.StartUps.Single();
-            Assert.Equal(("StartUpReq", 3L, "Android"), ((string)sent["func"], (long)sent["AppId"], (string)sent["OsType"]));
+            Assert.Equal(("StartUpReq", 3L, "Android", GlobalVar.deviceId), ((string)sent["func"], (long)sent["AppId"], (string)sent["OsType"], (string)sent["DeviceUDID"]));
             Until(() => tabs.Children.Count == 1); // the tab bar loads under it
 
             Click(vm => vm.SelectCountryCode);
@@ -84,6 +86,16 @@ namespace TabbedApp.Tests
         }
 
         [Fact]
+        public void Push_registration_asked_at_start_reaches_the_back_end_with_the_id()
+        {
+            Start("3");
+            Until(() => server.PushTokens.Count == 1);
+            var (device, token) = server.PushTokens.Single();
+            Assert.Contains(token, global::Android.App.PushService.RegistrationIds);
+            Assert.Equal((GlobalVar.deviceId, token), (device, Droid.GlobalVar.APNSDeviceToken));
+        }
+
+        [Fact]
         public void The_start_up_reply_registers_its_WeChat_app_id()
         {
             Start("3");
@@ -93,11 +105,11 @@ namespace TabbedApp.Tests
         [Fact]
         public void A_start_that_asks_for_nothing_shows_the_tab_bar_alone()
         {
-            int registrations = global::Android.App.PushService.RegistrationIds.Count;
             var tabs = Start("1");
             Until(() => tabs.Children.Count == 3);
             Assert.Same(tabs.CurrentPage, Shown);
-            Assert.Equal(registrations, global::Android.App.PushService.RegistrationIds.Count);
+            Thread.Sleep(300);
+            Assert.Empty(server.PushTokens);
         }
     }
 }

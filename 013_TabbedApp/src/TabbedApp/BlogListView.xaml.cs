@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace TabbedApp
 {
-	[XamlFilePath("UI/Blog/View/BlogListView.xaml")]
 	public partial class BlogListView : ContentView {
 
 		InfiniteListView _lstView;
@@ -18,7 +17,7 @@ namespace TabbedApp
 			BindableProperty.Create (
 				propertyName: "ItemsSourceBindTo",
 				returnType: typeof(string),
-				declaringType: typeof(FormView),
+				declaringType: typeof(BlogListView),
 				defaultValue:null,
 				defaultBindingMode: BindingMode.OneWay,
 				propertyChanged: (bindable, oldValue, newValue) => {

@@ -19,6 +19,7 @@ namespace TabbedApp
         public static string LanguageName { get => Tortarex.GlobalVar.LanguageName; set => Tortarex.GlobalVar.LanguageName = value; }
         public static long APPID { get => Tortarex.GlobalVar.APPID; set => Tortarex.GlobalVar.APPID = value; }
         public static double ScreenWidth { get => Tortarex.GlobalVar.ScreenWidth; set => Tortarex.GlobalVar.ScreenWidth = value; }
+        public static string deviceId { get => Tortarex.GlobalVar.DeviceID; set => Tortarex.GlobalVar.DeviceID = value; }
 
         public static DataStruc_StartUp_Req StartUpReq = new DataStruc_StartUp_Req();
         static DataStruc_StartUp_Resp startUp = new DataStruc_StartUp_Resp();
@@ -36,5 +37,10 @@ namespace TabbedApp
                 Tortarex.GlobalVar.StartUp.loadingText = value.loadingText;
             }
         }
+
+        /// <summary>
+        /// The smart-home property the smart-home screens work on, set when the main smart-home page loads it.
+        /// </summary>
+        public static long PropId;
     }
 }
