@@ -19,6 +19,7 @@ namespace TabbedApp.Tests
 
         public void Dispose()
         {
+            Thread.Sleep(200); // what the shown page still loads reaches this server, not the next test's
             server.Dispose();
             GlobalVar.APPID = 0; // the login module's tests read the code's own app id
             GlobalVar.StartUp = new DataStruc_StartUp_Resp(); // the next start's app may have no settings
@@ -37,6 +38,8 @@ namespace TabbedApp.Tests
             File.Delete(Path.Combine(application.FilesDir.AbsolutePath, "cache_MainTabbedPage.json"));
             application.OnCreate();
             global::Android.App.Activity.Launch<Droid.MainActivity>();
+            if (Shown is NewLoginPage login)
+                Until(() => ((NewLoginPageViewModel)login.BindingContext).Logo != null); // its settings have come
             return (TabbedPage)App.Navi.RootPage;
         }
 
