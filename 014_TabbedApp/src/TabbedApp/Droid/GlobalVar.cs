@@ -18,6 +18,7 @@ namespace TabbedApp.Droid
         public static System.Collections.Hashtable language = new System.Collections.Hashtable();
         public static DataStruc_GPSData gpsdata = new DataStruc_GPSData();
 
+        public static string GUIDMMSS { get => AppMemory.Current.GUIDMMSS; set => AppMemory.Current.GUIDMMSS = value; }
         public static string deviceId { get => global::TabbedApp.GlobalVar.deviceId; set => global::TabbedApp.GlobalVar.deviceId = value; }
         public static string LanguageName { get => global::TabbedApp.GlobalVar.LanguageName; set => global::TabbedApp.GlobalVar.LanguageName = value; }
         public static double screenWidth { get => global::TabbedApp.GlobalVar.ScreenWidth; set => global::TabbedApp.GlobalVar.ScreenWidth = value; }

@@ -4,7 +4,7 @@ using System.Net;
 namespace TabbedApp.Platform.Droid
 {
     /// <summary>
-    /// Both request kinds go through getJSonData. Any failure returns null instead of throwing.
+    /// Each request kind goes through getJSonData. Any failure returns null instead of throwing.
     /// </summary>
     public static class GlobalJsonAndroid
     {
@@ -21,6 +21,19 @@ namespace TabbedApp.Platform.Droid
             }
         }
 
+
+        public static DataStruc_StartUp_Resp getData(DataStruc_StartUp_Req req)
+        {
+            try
+            {
+                return Newtonsoft.Json.JsonConvert.DeserializeObject<DataStruc_StartUp_Resp>(
+                    getJSonData(Newtonsoft.Json.JsonConvert.SerializeObject(req), enum_WebServiceMsgType.StartUp));
+            }
+            catch
+            {
+                return null;
+            }
+        }
 
         public static Tortarex.DataStruc_GenericResponse getData(DataStruc_RegAPNS req)
         {
