@@ -90,19 +90,20 @@ namespace Xamarin.Forms.Platform.Android
 		}
 
 		// A tab bar's selected page appears, the one it leaves disappears, as the tab bar renderer does: after the change,
-		// as a posted message.
+		// as a message posted to the queue of the tab bar's changes.
 		void Follow (MultiPage<Page> tabs)
 		{
 			var current = tabs.CurrentPage;
-			tabs.CurrentPageChanged += (sender, e) => Task.Run (() => {
-				lock (tabs) {
-					if (current == tabs.CurrentPage)
-						return;
-					current?.SendDisappearing ();
-					current = tabs.CurrentPage;
-					current?.SendAppearing ();
-				}
-			});
+			var posted = Task.CompletedTask;
+			tabs.CurrentPageChanged += (sender, e) => {
+				var page = tabs.CurrentPage;
+				lock (tabs)
+					posted = posted.ContinueWith (t => {
+						current?.SendDisappearing ();
+						current = page;
+						page?.SendAppearing ();
+					});
+			};
 		}
 
 		void Follow (NavigationPage navigation)

@@ -21,7 +21,10 @@ namespace TabbedApp.Tests
         {
             Environment.SetEnvironmentVariable("TORTAREX_API_URL", server.Url);
             Environment.SetEnvironmentVariable("TABBEDAPP_APPID", "31");
-            new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer).OnCreate();
+            var application = new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+            foreach (var file in System.IO.Directory.GetFiles(application.FilesDir.AbsolutePath))
+                System.IO.File.Delete(file); // a first start: no tabs kept from another run
+            application.OnCreate();
             global::Android.App.Activity.Launch<Droid.MainActivity>();
         }
 
