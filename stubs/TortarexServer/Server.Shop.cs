@@ -2,7 +2,7 @@
 // products with prices, options and stock) and a cart for each signed-in user and module. Shop/<Action>?content=<enc
 // request JSON>&page=&range= answers the encrypted reply JSON:
 // - GetProductCat: the category tree; GetBrand: the brands of a category's products; GetProductDetail: one product;
-// - GetProductList: a category's products (its sub-categories' too; 0: all), brand and price range filters, sorted
+// - GetProductList: a category's products (its sub-categories' too; 0: all the categories'), brand and price range filters, sorted
 //   by name or price as asked, or by most hits, top sales or latest as ranks (ASC: the first rank first), one page;
 // - GetCartList / AddToCart: the signed-in cart; an addition needs stock for what the cart then holds, and each
 //   option's choice adds its price to the unit price.
@@ -32,8 +32,8 @@ namespace TortarexServer
             Products = (JArray)seed["products"];
 
             IEnumerable<JObject> Tree(JArray cats) => cats.Cast<JObject>().SelectMany(c => new[] { c }.Concat(Tree((JArray)c["SubCategories"] ?? new JArray())));
-            HashSet<long> CatAndSubs(long id) => id == 0 ? null
-                : new HashSet<long>(Tree(new JArray(Tree(categories).Where(c => (long)c["Id"] == id))).Select(c => (long)c["Id"]));
+            HashSet<long> CatAndSubs(long id) =>
+                new HashSet<long>(Tree(id == 0 ? categories : new JArray(Tree(categories).Where(c => (long)c["Id"] == id))).Select(c => (long)c["Id"]));
             IEnumerable<JObject> InCat(long catId)
             {
                 var ids = CatAndSubs(catId);

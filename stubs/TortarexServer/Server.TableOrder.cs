@@ -1,6 +1,7 @@
 // Table-order area of the back-end stand-in (TableOrder/<Action>?content=<enc JSON>): a module's branches with their
-// take-away and pre-order tables, the table product list with options, the order lines of tables kept in TableOrders
-// (the seeded ones plus those placed from a table's cart) that a branch's department works through (pending -> in
+// take-away and pre-order tables, the table product list (the shop catalogue's products of the table menu's category,
+// with options), the order lines of tables kept in TableOrders (the seeded ones plus the items of orders placed from a
+// table's cart, see Server.Checkout.cs) that a branch's department works through (pending -> in
 // progress -> completed, or cancelled with a receipt page served at TableOrder/Receipt?id=..), and the delivery
 // orders of the branches that deliver, by date and time slot, with their customers.
 using System;
@@ -39,9 +40,29 @@ namespace TortarexServer
 
             Area("TakeAway", req => Tables(req, "TakeAway"));
             Area("PreOrder", req => Tables(req, "PreOrder"));
-            Area("GetProductList", req => new { status = 1, BaseUrl = Url + "/", Items = seed["products"] });
+            Area("GetProductList", req => new
+            {
+                status = 1, BaseUrl = Url + "/", Items = Products.Where(p => (long)p["CatId"] == (long)seed["CatId"]).Select(p => new { ItemType = 17, ProdInfo = p })
+            });
+            // The items of an order placed for one of the module's tables become its lines, once the order is not left
+            // waiting for an online payment.
+            var taken = new HashSet<long>();
+            void TakePlacedOrders()
+            {
+                foreach (var order in Orders.Where(o => (long)o["ModuleId"] == (long)seed["ModId"] && (long)o["TableId"] != 0
+                    && (string)o["Status"] != "pending payment" && taken.Add((long)o["OrderId"])).ToList())
+                    foreach (var item in order["Items"])
+                        TableOrders.Add(new JObject
+                        {
+                            ["Id"] = TableOrders.Max(o => (long)o["Id"]) + 1, ["BrchId"] = order["BranchId"], ["Dept"] = item["ProdInfo"]["Dept"] ?? 1,
+                            ["TblId"] = order["TableId"], ["TblNm"] = tables.FirstOrDefault(t => (long)t["TblId"] == (long)order["TableId"])?["TblNm"],
+                            ["DT"] = order["DT"], ["Status"] = 1, ["ProdId"] = item["ProdInfo"]["ProdId"], ["Nm"] = item["ProdInfo"]["ProdNm"],
+                            ["Qty"] = item["Qty"], ["Opts"] = item["SelectedOptions"],
+                        });
+            }
             Area("GetPendingOrder", req =>
             {
+                TakePlacedOrders();
                 var orders = TableOrders.Where(o => (long)o["BrchId"] == (long)req["BranchId"] && (long)o["Dept"] == (long)req["DeptId"]
                     && (int)o["Status"] is 1 or 2).OrderBy(o => (DateTime)o["DT"]).ToList();
                 int page = Math.Max(1, (int)req["Page"]), size = Math.Max(1, (int)req["PageSize"]);

@@ -66,7 +66,7 @@ namespace TabbedApp.Tests
             Assert.Equal("Take-away counter", Shown.Title);
             var products = List(Shown.FindByName<View>("Main"));
             Until(() => products.ItemsSource != null);
-            Assert.Equal(new[] { "Nasi lemak", "Mee goreng", "Teh tarik" }, products.ItemsSource.Cast<ShoppingCartItem>().Select(p => p.ProdNm));
+            Assert.Equal(new[] { "Nasi lemak", "Mee goreng", "Teh tarik" }, products.ItemsSource.Cast<ShoppingCartItem>().Select(p => p.ProdInfo.ProdNm));
         }
 
         /// <summary>
@@ -90,13 +90,12 @@ namespace TabbedApp.Tests
                 Player.Started.Clear();
             var board = Board();
             Until(() => Orders(board) != null);
-            Assert.Equal(new long[] { 1 }, Orders(board).Select(o => o.Id)); // its branch and department, not yet done
-            Assert.Equal(" + Fried", Orders(board)[0].Opts);
+            Assert.Equal(new long[] { 1, 4 }, Orders(board).Select(o => o.Id)); // its branch and department, not yet done
             Assert.Equal(new[] { "Ding.mp3" }, Player.Started);
             server.TableOrders.Add(Newtonsoft.Json.Linq.JObject.FromObject(new { Id = 9, BrchId = 1, Dept = 1, TblNm = "T9", DT = DateTime.Now, Status = 1, Nm = "Mee goreng", Qty = 1 }));
-            for (int i = 0; i < 3 && Orders(board).Length < 2; i++)
-                Until(() => Orders(board).Length == 2); // polled every 10 s
-            Assert.Equal(1, ((SupplierPageViewModel)board.BindingContext).pendingCount);
+            for (int i = 0; i < 3 && Orders(board).Length < 3; i++)
+                Until(() => Orders(board).Length == 3); // polled every 10 s
+            Assert.Equal(3, ((SupplierPageViewModel)board.BindingContext).pendingCount);
             Assert.Equal(2, Player.Started.Count);
             Thread.Sleep(10500); // the next poll finds the same newest order
             Assert.Equal(2, Player.Started.Count);
@@ -141,6 +140,40 @@ namespace TabbedApp.Tests
             var customers = List(Shown);
             Until(() => customers.ItemsSource != null);
             Assert.Equal(new[] { "Aminah", "Wei Ming" }, customers.ItemsSource.Cast<Customer>().Select(c => c.Nm));
+        }
+
+        static void Click(string text) => ((IButtonController)Shown.Descendants().OfType<Button>().First(b => b.Text == text)).SendClicked();
+
+        [Fact]
+        public void AnOrderPlacedAtATableGoesToTheKitchenBoardOfItsBranch()
+        {
+            BranchesShown();
+            Assert.NotNull(new LoginModule.LoginService().LoginAsync("60123456789", "secret12").Result);
+            Tap(List(Shown), b => ((Branch)b).Nm == "Bangsar");
+            Until(() => Shown is ProdListingPage);
+            var page = (ProdListingPage)Shown;
+            Tap(List(page.FindByName<View>("Main")), p => ((ShoppingCartItem)p).ProdInfo.ProdNm == "Nasi lemak");
+            var egg = List(page.FindByName<View>("Opt"));
+            Until(() => egg.ItemsSource?.Cast<object>().Count() == 1);
+            var option = egg.ItemsSource.Cast<ShoppingCartItem>().Single().Option;
+            option.Selected = option.Choices.Single(c => c.Nm == "Boiled");
+            Click("Done");
+            var vm = (ProdListingPageViewModel)page.BindingContext;
+            Until(() => vm.CartList?.Count == 1);
+            Click("Checkout");
+            Until(() => Shown is CheckoutPage);
+            Thread.Sleep(500); // the cart and the payment info load
+            Click("Proceed to Pay");
+            Until(() => Shown is PaymentPage);
+            var methods = Shown.FindByName<ListView>("blackScreen");
+            Until(() => methods.ItemsSource != null);
+            methods.SelectedItem = methods.ItemsSource.Cast<PaymentMethod>().Single(m => m.PaymentType == enum_PaymentType.CashOnDeliv);
+            Until(() => Shown is TOBranchListing); // placed: back at the start
+
+            var board = Board(AppMemory.Current.GUIDMMSS);
+            Until(() => Orders(board)?.Length == 3);
+            var line = Orders(board).Last();
+            Assert.Equal(("Nasi lemak", "Take-away counter", "Egg:Boiled", 1), (line.Nm, line.TblNm, line.Opts, line.Qty));
         }
     }
 }

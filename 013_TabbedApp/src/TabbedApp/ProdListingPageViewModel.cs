@@ -1,9 +1,9 @@
-using System.Collections;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Newtonsoft.Json;
+using TabbedApp.Enums;
 using Xamarin.Forms;
 
 namespace TabbedApp
@@ -17,24 +17,20 @@ namespace TabbedApp
     /// A table's product list: the products of the branch, the option panel of the product picked,
     /// the module's cart that Done adds to, and Checkout for this table and branch.
     /// </summary>
-    public class ProdListingPageViewModel : BaseViewModel
+    public class ProdListingPageViewModel : ShopViewModel
     {
-        INavigation _navigation;
-        TableOrderService _service;
-        long _modId;
+        TableOrderService _tableOrderService;
         long _order;
         long _tableId;
         long _branchId;
 
-        public ProdListingPageViewModel(INavigation navi, long ModId, long Order, long TableId, string tablenm, long BranchId)
+        public ProdListingPageViewModel(INavigation navi, long ModId, long Order, long TableId, string tablenm, long BranchId) : base(navi, ModId)
         {
-            _navigation = navi;
-            _modId = ModId;
             _order = Order;
             _tableId = TableId;
             _branchId = BranchId;
             TableNm = tablenm;
-            _service = new TableOrderService(_modId);
+            _tableOrderService = new TableOrderService(_modId);
         }
 
         public string TableNm { get; }
@@ -78,19 +74,6 @@ namespace TabbedApp
             }
         }
 
-        ICollection _CartList;
-        public ICollection CartList
-        {
-            get { return _CartList; }
-            set
-            {
-                if (object.Equals(_CartList, value))
-                    return;
-                _CartList = value;
-                RaisePropertyChanged("CartList");
-            }
-        }
-
         public async void LoadAsync()
         {
             string CACHE_PAGEKEY = "TableProdList_" + _modId + "_" + _branchId;
@@ -100,7 +83,7 @@ namespace TabbedApp
             try
             {
                 var p = CacheSystem.Current;
-                var url = _service.getProductListEndPoint(_modId, _branchId, _tableId);
+                var url = _tableOrderService.getProductListEndPoint(_modId, _branchId, _tableId);
                 p.OnDataArrived = (pageKey, strData, IsFromCache) =>
                 {
                     if (pageKey != CACHE_PAGEKEY)
@@ -122,7 +105,7 @@ namespace TabbedApp
         }
 
         /// <summary>
-        /// Opens the option panel of the product picked, each option at its first value.
+        /// Opens the option panel of the product picked, each option at its first choice.
         /// </summary>
         ICommand _OptionSelectedCommand;
         public ICommand OptionSelectedCommand
@@ -133,15 +116,53 @@ namespace TabbedApp
                 {
                     if (SelectedItem == null)
                         return;
-                    foreach (var opt in SelectedItem.Options ?? Enumerable.Empty<ShoppingCartItem>())
-                        opt.Value = opt.Values?.FirstOrDefault();
-                    Options = new ObservableCollection<ShoppingCartItem>(SelectedItem.Options ?? Enumerable.Empty<ShoppingCartItem>());
+                    foreach (var opt in SelectedItem.ProdInfo.Options)
+                        opt.Selected = opt.Choices.FirstOrDefault();
+                    Options = new ObservableCollection<ShoppingCartItem>(SelectedItem.ProdInfo.Options.Select(opt =>
+                        new ShoppingCartItem { ItemType = SCItemType.ProductOption, ProdInfo = SelectedItem.ProdInfo, Option = opt }));
                 }));
             }
         }
 
-        public async Task LoadAsyncCart()
+        /// <summary>
+        /// Done: one of the product picked, with the options chosen ("Option:Choice", joined by '^'),
+        /// into the cart.
+        /// </summary>
+        Command _AddCartCommand;
+        public Command AddCartCommand
         {
+            get
+            {
+                return _AddCartCommand ?? (_AddCartCommand = new Command(async () =>
+                {
+                    if (SelectedItem == null)
+                        return;
+                    var prod = SelectedItem.ProdInfo;
+                    var res = await GetAsync<BaseServerResponse>(_service.addToCartEndPoint(prod.ProdId, 1, string.Join("^", prod.Options.Select(o => o.Nm + ":" + o.Selected?.Nm))));
+                    if (res == null)
+                        return;
+                    if (res.status != enum_Status.Success)
+                    {
+                        await DependencyService.Get<Platform.Forms.IGlobalFunc>().DisplayMessage(Translation.Forms.Extension.t("Sorry"), res.errMessage, Translation.Forms.Extension.t("OK"));
+                        return;
+                    }
+                    await LoadCartListAsync();
+                }));
+            }
+        }
+
+        public Task LoadAsyncCart() => LoadCartListAsync();
+
+        Command _CheckoutCommand;
+        public Command CheckoutCommand
+        {
+            get
+            {
+                return _CheckoutCommand ?? (_CheckoutCommand = new Command(async () =>
+                {
+                    await Navigation.PushAsync(new CheckoutPage(_modId, _tableId, _branchId));
+                }));
+            }
         }
     }
 }

@@ -14,10 +14,10 @@ namespace TabbedApp
         long _branchId;
 
         /// <summary>
-        /// Static, so one token source is shared by every SupplierPage. Each call to Timersss
-        /// replaces it, and every running loop checks whichever source is current.
+        /// This page's polling: each call to Timersss replaces it, and its loop checks whichever
+        /// source is current.
         /// </summary>
-        static CancellationTokenSource _cts;//set long polling
+        CancellationTokenSource _cts;//set long polling
 
 		public SupplierPage(long ModId, long BranchId, long DeptId,String Nm)
 		{
