@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Threading;
+using Newtonsoft.Json.Linq;
 using Xamarin.Forms;
 using Xunit;
 using static TabbedApp.Tests.Login.LoginRun;
@@ -9,6 +10,8 @@ namespace TabbedApp.Tests
 {
     using Platform = Xamarin.Forms.Platform.Android.Platform;
     using Player = global::Android.Media.MediaPlayer;
+    using AlertDialog = global::Android.App.AlertDialog;
+    using PrintManager = global::Android.Print.PrintManager;
 
     public class TableOrderTests : IDisposable
     {
@@ -174,6 +177,54 @@ namespace TabbedApp.Tests
             Until(() => Orders(board)?.Length == 3);
             var line = Orders(board).Last();
             Assert.Equal(("Nasi lemak", "Take-away counter", "Egg:Boiled", 1), (line.Nm, line.TblNm, line.Opts, line.Qty));
+        }
+
+        /// <summary>
+        /// The row of the board's line, as shown.
+        /// </summary>
+        static ViewCell Row(SupplierPage board, long id)
+        {
+            var list = board.FindByName<ListView>("Highlight");
+            return (ViewCell)list.TemplatedItems[list.ItemsSource.Cast<PendingOrder>().ToList().FindIndex(o => o.Id == id)];
+        }
+
+        static void Answer(string button)
+        {
+            Until(() => AlertDialog.Showing.Count > 0);
+            AlertDialog.Showing.Last().Press(button);
+        }
+
+        [Fact]
+        public void TakeAndDoneMoveALineThroughItsStatusesAndCancelPrintsItsReceipt()
+        {
+            var board = Board();
+            Until(() => Orders(board)?.Length == 2);
+            AlertDialog.Showing.Clear();
+            JObject Line(long id) => server.TableOrders.Single(o => (long)o["Id"] == id);
+
+            ((IButtonController)Row(board, 1).View.Descendants().OfType<Button>().First(b => b.Text == "Take")).SendClicked();
+            Answer("YES");
+            Until(() => Orders(board).First().Status == enum_TableOrderStatus.InProgress && (int)Line(1)["Status"] == 2);
+            ((IButtonController)Row(board, 1).View.Descendants().OfType<Button>().First(b => b.Text == "Done")).SendClicked();
+            Answer("YES");
+            Until(() => Orders(board).Length == 1); // completed: off the board
+            Assert.Equal(3, (int)Line(1)["Status"]);
+
+            ((IMenuItemController)Row(board, 4).ContextActions.Single()).Activate();
+            Answer("NO");
+            Thread.Sleep(300);
+            Assert.Equal(1, (int)Line(4)["Status"]);
+            ((IMenuItemController)Row(board, 4).ContextActions.Single()).Activate();
+            Answer("YES");
+            var printer = (PrintManager)Xamarin.Forms.Forms.Context.GetSystemService("print");
+            Until(() => printer.Jobs.Count > 0 && ((global::Android.Webkit.WebView.PrintAdapter)printer.Jobs.Last().Document).Html.Contains("RECEIPT #4 (CANCELLED)"));
+            Assert.Equal("Order 4 cancelled", AlertDialog.Showing.Last().Message);
+
+            ((IMenuItemController)board.ToolbarItems.Single()).Activate();
+            Until(() => Shown is ReceiptListingPage);
+            var receipts = List(Shown);
+            Until(() => receipts.ItemsSource != null);
+            Assert.Equal(new long[] { 4, 1 }, receipts.ItemsSource.Cast<Receipt>().Select(r => r.Id));
         }
     }
 }
