@@ -20,6 +20,7 @@ namespace TabbedApp.Tests
         {
             server.Dispose();
             GlobalVar.APPID = 0;
+            AppMemory.Current.GUIDMMSS = ""; // signed out for the next test
         }
 
         async Task<TabbedPage> StartSignedIn()
@@ -30,9 +31,11 @@ namespace TabbedApp.Tests
             return tabs;
         }
 
+        /// <summary>
+        /// Selects the tab; its page loads the profile as it appears. The second tab has not appeared before.
+        /// </summary>
         static ProfileViewModel Show(TabbedPage tabs, int tab)
         {
-            tabs.CurrentPage = tabs.Children[1 - tab];
             tabs.CurrentPage = tabs.Children[tab];
             return (ProfileViewModel)tabs.Children[tab].BindingContext;
         }
@@ -41,9 +44,9 @@ namespace TabbedApp.Tests
         public async Task Profile_tab_shows_the_signed_in_users_profile_and_a_saved_nickname_shows_on_reload()
         {
             var tabs = await StartSignedIn();
-            var vm = Show(tabs, 0);
-            Until(() => vm.NickName == "Mei");
-            var page = tabs.Children[0];
+            var vm = Show(tabs, 1);
+            Until(() => vm.HomeCity == "Kluang"); // the last value the load sets
+            var page = tabs.Children[1];
             Assert.Equal(new[] { "Mei", "60123456789", "mei@mail.example", "Hello there", "Johor" }, page.Descendants().OfType<Entry>().Select(e => e.Text));
             Assert.Equal("Kluang", page.Descendants().OfType<Button>().Single().Text);
             Assert.Contains("Female", page.Descendants().OfType<Label>().Select(l => l.Text));
@@ -52,7 +55,7 @@ namespace TabbedApp.Tests
             nickname.Text = "Mei Ling";
             nickname.SendCompleted();
             Until(() => (string)server.Profiles["60123456789"]["NickName"] == "Mei Ling");
-            var other = Show(tabs, 1); // the ProfileUpdate tab's page loads anew
+            var other = Show(tabs, 0); // the other tab's page loads anew
             Until(() => other.NickName == "Mei Ling");
         }
 
@@ -60,9 +63,9 @@ namespace TabbedApp.Tests
         public async Task Home_city_is_picked_from_the_city_list_and_saved()
         {
             var tabs = await StartSignedIn();
-            var vm = Show(tabs, 0);
+            var vm = Show(tabs, 1);
             Until(() => vm.HomeCity == "Kluang");
-            ((IButtonController)tabs.Children[0].Descendants().OfType<Button>().Single()).SendClicked();
+            ((IButtonController)tabs.Children[1].Descendants().OfType<Button>().Single()).SendClicked();
             Until(() => Platform.Current.ShownPage is CityPage);
             var city = (CityPage)Platform.Current.ShownPage;
             city.Descendants().OfType<ListView>().Single().SelectedItem = "Johor Bahru";
