@@ -52,7 +52,7 @@ namespace TabbedApp.Tests.SmartHome
             Until(() => left);
             tabs.CurrentPage = tabs.Children[0];
             var vm = (SmartHomeViewModel)tabs.Children[0].BindingContext;
-            Until(() => vm.Prop != null);
+            Until(() => vm.RoomList != null); // set last by the load
             return vm;
         }
 
