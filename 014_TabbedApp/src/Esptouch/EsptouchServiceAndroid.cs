@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Android.Net.Wifi;
 using Com.Melsarel.Iot.Esptouch.Protocol;
 using Com.Melsarel.Iot.Esptouch.Task;
 using Esptouch.Forms;
@@ -22,9 +23,13 @@ namespace Esptouch.Android
             _context = CrossCurrentActivity.Current.AppContext;
         }
 
+        /// <summary>
+        /// The network the phone's Wi-Fi is connected to (Android quotes the SSID).
+        /// </summary>
         public Task<NetInfo> GetNetInfo()
         {
-            return Task.FromResult(new NetInfo());
+            var info = ((WifiManager)_context.GetSystemService(global::Android.Content.Context.WifiService)).ConnectionInfo;
+            return Task.FromResult(new NetInfo(info.SSID.Trim('"'), info.BSSID));
         }
 
         /// <summary>

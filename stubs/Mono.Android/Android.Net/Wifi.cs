@@ -76,6 +76,8 @@ namespace Android.Net.Wifi
 	{
 		internal WifiInfo (string ssid) { SSID = ssid ?? "<unknown ssid>"; }
 		public string SSID { get; }
+		// Android's value when the access point is not known.
+		public string BSSID => "02:00:00:00:00:00";
 		public override string ToString () => "SSID: " + SSID;
 	}
 }

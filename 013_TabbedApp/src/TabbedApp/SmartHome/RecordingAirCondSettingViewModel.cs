@@ -271,7 +271,7 @@ namespace TabbedApp.SmartHome {
           }else{
             RecordBtnTxt = "Record";
             RecordBtnColor = "#fc3d56";
-            IRStartListen(_strID);
+            IRStopListen(_strID);
             IsRecording = false;
           }
         }));

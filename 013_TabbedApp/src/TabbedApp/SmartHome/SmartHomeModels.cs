@@ -233,6 +233,32 @@ namespace TabbedApp.SmartHome
     {
         public long PropId, MAppId;
     }
+
+    /// <summary>
+    /// How a scheduler entry of a device repeats.
+    /// </summary>
+    public enum Enum_EventType
+    {
+        Daily = 0,
+        Monthly = 1,
+        Yearly = 2,
+        RunOnce = 3,
+    }
+
+    public enum Enum_ActionType
+    {
+        Off = 0,
+        On = 1,
+    }
+
+    /// <summary>
+    /// One scheduler entry of a switch, as the device keeps it (Weekday: bit 0 Sunday to bit 6
+    /// Saturday; Value: the action).
+    /// </summary>
+    public class Schedule
+    {
+        public byte EventType, Weekday, Hour, Minute, Year, Month, Day, DeviceType, SwitchNo, Value;
+    }
 }
 
 namespace TabbedApp.Models

@@ -20,11 +20,17 @@ namespace TabbedApp.SmartHome
         protected override void OnAppearing()
         {
             base.OnAppearing();
+            _vm.Connect();
             if (_vm.Prop == null || SmartHomeViewModel.IsEditSaved)
             {
                 SmartHomeViewModel.IsEditSaved = false;
                 _vm.LoadAsync();
             }
+        }
+
+        void OnItemTapped(object sender, ItemTappedEventArgs e)
+        {
+            _vm.SwitchTapped((TemplateSwitch)e.Item);
         }
     }
 }

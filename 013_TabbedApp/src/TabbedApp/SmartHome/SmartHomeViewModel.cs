@@ -1,5 +1,8 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
+using CloudHomeServer;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 
@@ -20,6 +23,8 @@ namespace TabbedApp.SmartHome
         INavigation _navigation;
         long _modId;
         SmartHomeService _service;
+        IMobileClientContext _context = DependencyService.Get<IMobileClientContext>();
+        bool _connected;
 
         public Property Prop { get; private set; }
 
@@ -45,11 +50,61 @@ namespace TabbedApp.SmartHome
             }
         }
 
+        string _StatusMessage;
+        public string StatusMessage
+        {
+            get { return _StatusMessage; }
+            set
+            {
+                _StatusMessage = value;
+                RaisePropertyChanged("StatusMessage");
+            }
+        }
+
         public SmartHomeViewModel(INavigation navi, long modId)
         {
             _navigation = navi;
             _modId = modId;
             _service = new SmartHomeService();
+            _context.OnSwitchStatus += (context, iotId, switchNo, value) => Device.BeginInvokeOnMainThread(() =>
+            {
+                foreach (var sw in RoomList?.SelectMany(r => r).Where(s => s.iotDeviceId == iotId && s.SwitchNo == switchNo) ?? Enumerable.Empty<TemplateSwitch>())
+                {
+                    sw.Status = value != 0;
+                    sw.StatusTxt = "StatusTxt";
+                    sw.Photo = "Photo";
+                }
+            });
+            _context.OnStatusMessage += (context, message) => Device.BeginInvokeOnMainThread(() => StatusMessage = message);
+            _context.OnErrMessage += (context, message) => Device.BeginInvokeOnMainThread(() => StatusMessage = message);
+        }
+
+        /// <summary>
+        /// Once signed in, connects the smart-home TCP client to the server of the settings and
+        /// logs the app in; the client keeps the connection from then on.
+        /// </summary>
+        public void Connect()
+        {
+            if (_connected || _context.IsLoginSuccess || string.IsNullOrEmpty(AppMemory.Current.GUIDMMSS))
+                return;
+            _connected = true;
+            Task.Run(() =>
+            {
+                _context.ConnectServer(GlobalVar.CloudHomeServerIp, GlobalVar.CloudHomeServerPort);
+                _context.doAppLogin(AppMemory.Current.GUIDMMSS);
+            });
+        }
+
+        /// <summary>
+        /// An IR controller opens its air conditioner's learning page; any other switch is turned
+        /// the other way through the device, and its row follows the status the device reports.
+        /// </summary>
+        public void SwitchTapped(TemplateSwitch sw)
+        {
+            if (sw.Type == enum_SwitchType.IRController)
+                _navigation.PushAsync(new RecordingAirCondSettingPage(sw.Id, sw.iotDeviceId, sw.Name));
+            else
+                _context.sendCommand2Device(sw.iotDeviceId, sw.DeviceType, sw.SwitchNo, sw.Status ? 0 : 1);
         }
 
         public async void LoadAsync()

@@ -281,6 +281,7 @@ namespace TabbedApp.SmartHome
                     _vm.txtMonth = pickerMonth.SelectedItem.ToString();
                     _vm.txtMin = pickerMin.SelectedItem.ToString();
                     _vm.txtHour = pickerHour.SelectedItem.ToString();
+                    _vm.txtYear = EntryYear.Text;
                     if (_vm.SaveCommand.CanExecute(null))
                     {
                         _vm.SaveCommand.Execute(null);
