@@ -1,6 +1,7 @@
 // Stand-in for the Wi-Fi radio (Android.Net.Wifi.WifiManager), a device: a scan finds the networks that the setting
 // WIFI_NETWORKS names (comma-separated SSIDs; none by default) and broadcasts SCAN_RESULTS; a network that is added
-// gets an id, and enabling it connects when the network is in range.
+// gets an id, and enabling it connects when the network is in range. The connection's access point (BSSID) is not
+// known: Android's value for that.
 using System;
 using System.Collections.Generic;
 using System.Linq;

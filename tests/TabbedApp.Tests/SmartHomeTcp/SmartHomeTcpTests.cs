@@ -26,6 +26,7 @@ namespace TabbedApp.Tests.SmartHomeTcp
 
         public void Dispose()
         {
+            global::Android.App.AlertDialog.Showing.Clear();
             home.Dispose();
             server.Dispose();
             GlobalVar.APPID = 0; // the login module's tests read the code's own app id
@@ -153,6 +154,21 @@ namespace TabbedApp.Tests.SmartHomeTcp
         }
 
         [Fact]
+        public void Deleting_the_switch_on_the_AC_page_asks_first_and_the_main_page_shows_it_gone()
+        {
+            var vm = Start();
+            TapRow(2);
+            Until(() => Shown is RecordingAirCondSettingPage);
+            Click("Delete Switch");
+            Until(() => global::Android.App.AlertDialog.Showing.Any(d => d.Title == "Confirm delete the switch?"));
+            global::Android.App.AlertDialog.Showing.Last().Press("YES");
+            Until(() => global::Android.App.AlertDialog.Showing.Any(d => d.Title == "Delete switch successfully."));
+            global::Android.App.AlertDialog.Showing.Last().Press("OK");
+            Until(() => Shown is SmartHomePage && vm.RoomList[0].Count == 2);
+            Assert.DoesNotContain(vm.RoomList[0], s => s.Name == "Aircond Remote");
+        }
+
+        [Fact]
         public void Cancel_on_the_AC_page_stops_the_capture()
         {
             Start();
@@ -163,6 +179,19 @@ namespace TabbedApp.Tests.SmartHomeTcp
             Click("Cancel");
             Until(() => !home["D1000002"].Recording);
             Assert.False(home.PressRemote("D1000002", new ushort[] { 9000 }));
+        }
+
+        [Fact]
+        public void Provisioning_a_device_reads_the_phones_network_and_finds_no_device_in_range()
+        {
+            Start();
+            Environment.SetEnvironmentVariable("WIFI_NETWORKS", "Home");
+            var wifi = (global::Android.Net.Wifi.WifiManager)global::Android.App.Application.Context.GetSystemService(global::Android.Content.Context.WifiService);
+            wifi.EnableNetwork(wifi.AddNetwork(new global::Android.Net.Wifi.WifiConfiguration { Ssid = "\"Home\"" }), true);
+            Environment.SetEnvironmentVariable("WIFI_NETWORKS", null);
+            var esptouch = new Esptouch.Forms.EsptouchService();
+            Assert.Equal("Home", esptouch.GetNetInfo().Result.Ssid);
+            Assert.Empty(esptouch.StartTask("Home", "02:00:00:00:00:00", "secret", true, 1).Result);
         }
 
         [Fact]
