@@ -8,6 +8,7 @@ using Xamarin.Forms.Maps;
 using Xamarin.Forms.Maps.Android;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(CustomMap), typeof(CustomMaps.Droid.CustomMapsRenderer))]
 namespace CustomMaps.Droid
 {
     public class CustomMapsRenderer : MapRenderer
@@ -84,7 +85,7 @@ namespace CustomMaps.Droid
             {
                 if (customPin != null && customPin.Image != null)
                 {
-                    customPin.Image = "icon_gcoding.png";
+                    customPin.Image = "icon_gcoding";
                     var iconId = this.Resources.GetIdentifier(customPin.Image, "drawable", Context.PackageName);
                     // GetIdentifier returns 0 when no drawable has that name, so the default
                     // marker is kept.

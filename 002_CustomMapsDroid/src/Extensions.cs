@@ -6,7 +6,6 @@ using Android.Gms.Maps.Model;
 using Android.Graphics;
 using AView = Android.Views.View;
 using Android.Gms.Maps;
-using ABitmapFactory = Android.Graphics.BitmapFactory;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
 using CancellationTokenSource = System.Threading.CancellationTokenSource;

@@ -16,7 +16,7 @@ namespace Xamarin.Forms
 		public static void Init (Context activity, Bundle bundle)
 		{
 			Context = activity;
-			Device.PlatformServices = new PlatformServices ();
+			Device.PlatformServices = new PlatformServices (activity.GetType ().Assembly);
 			Registrar.RegisterAll (new [] { typeof (ExportRendererAttribute) });
 		}
 	}

@@ -1,7 +1,10 @@
 // Stand-in for the Android platform services of Xamarin.Forms: this host has one thread for the UI, so work for the
-// main thread runs at once; the app's assemblies are those beside the program (as an APK holds them); named sizes
+// main thread runs at once; the app's assemblies are those beside the program, the started program's own (those its
+// assembly references) last and its assembly at the end, so that what it registers wins over another program's
+// beside it (an APK holds only its own); named sizes
 // are Android's defaults; system resources are empty; the isolated storage is a folder of the app's files.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -14,6 +17,11 @@ namespace Xamarin.Forms.Platform.Android
 {
 	public class PlatformServices : IPlatformServices, ISystemResourcesProvider
 	{
+		readonly Assembly program;
+
+		public PlatformServices () { }
+		public PlatformServices (Assembly program) { this.program = program; }
+
 		public bool IsInvokeRequired => false;
 		public string RuntimePlatform => Device.Android;
 		public OSAppTheme RequestedTheme => OSAppTheme.Light;
@@ -24,7 +32,20 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			foreach (var file in Directory.GetFiles (AppContext.BaseDirectory, "*.dll"))
 				try { Assembly.LoadFrom (file); } catch { }
-			return AppDomain.CurrentDomain.GetAssemblies ();
+			var own = new List<Assembly> ();
+			void Add (Assembly assembly)
+			{
+				if (own.Contains (assembly))
+					return;
+				own.Add (assembly);
+				foreach (var name in assembly.GetReferencedAssemblies ())
+					try { Add (Assembly.Load (name)); } catch { }
+				own.Remove (assembly);
+				own.Add (assembly);
+			}
+			if (program != null)
+				Add (program);
+			return AppDomain.CurrentDomain.GetAssemblies ().Except (own).Concat (own).ToArray ();
 		}
 
 		public double GetNamedSize (NamedSize size, Type targetElementType, bool useOldSizes) =>

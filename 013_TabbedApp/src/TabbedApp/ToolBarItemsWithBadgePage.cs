@@ -8,10 +8,11 @@ namespace TabbedApp
     /// </summary>
     public class ToolBarItemsWithBadgePage : BaseContentPage
     {
-        protected ToolbarItem badgeitem = new ToolbarItem();
+        protected ToolBarItemsWithBadge badgeitem = new ToolBarItemsWithBadge();
 
         public ToolBarItemsWithBadgePage()
         {
+            badgeitem.SetBinding(ToolBarItemsWithBadge.BadgeProperty, "CartCount");
             badgeitem.SetBinding(Xamarin.Forms.MenuItem.TextProperty, "CartCount");
             badgeitem.SetBinding(Xamarin.Forms.MenuItem.CommandProperty, "CartItemCommand");
             ToolbarItems.Add(badgeitem);

@@ -39,7 +39,11 @@ namespace Android.Views
 
 		View Make (XElement element, Type ids)
 		{
-			var type = typeof (View).Assembly.GetType ("Android.Widget." + element.Name.LocalName) ?? typeof (View).Assembly.GetType ("Android.Views." + element.Name.LocalName);
+			string name = element.Name.LocalName;
+			// A library's view is named by its Java class, bound under the package's segments capitalised.
+			var type = name.Contains ('.')
+				? AppDomain.CurrentDomain.GetAssemblies ().Select (a => a.GetType (string.Join (".", name.Split ('.').Select (n => char.ToUpperInvariant (n [0]) + n.Substring (1))))).First (t => t != null)
+				: typeof (View).Assembly.GetType ("Android.Widget." + name) ?? typeof (View).Assembly.GetType ("Android.Views." + name);
 			var view = (View) Activator.CreateInstance (type, context);
 			var id = (string) element.Attribute (android + "id");
 			if (id != null)

@@ -1,5 +1,6 @@
 // Stand-in for the drawing and state members of Android's views that the app's renderers use: Draw runs OnDraw, then
-// DispatchDraw, which draws the children of a view group; the values keep what is set on them.
+// DispatchDraw, which draws the children of a view group; the values keep what is set on them; FindViewById<T> is
+// FindViewById cast.
 using Android.Graphics;
 
 namespace Android.Views
@@ -14,6 +15,8 @@ namespace Android.Views
 		public Content.Res.Resources Resources => Context.Resources;
 
 		public void SetWillNotDraw (bool willNotDraw) => WillNotDraw = willNotDraw;
+
+		public T FindViewById<T> (int id) where T : View => (T) FindViewById (id);
 
 		public void GetDrawingRect (Rect outRect) => outRect.Left = outRect.Top = outRect.Right = outRect.Bottom = 0;
 
@@ -51,5 +54,11 @@ namespace Android.Widget
 	{
 		public Android.Text.Method.ITransformationMethod TransformationMethod { get; set; }
 		public bool ShowSoftInputOnFocus { get; set; } = true;
+	}
+
+	public partial class ListView
+	{
+		public Android.Graphics.Drawables.Drawable Divider { get; set; }
+		public int DividerHeight { get; set; }
 	}
 }

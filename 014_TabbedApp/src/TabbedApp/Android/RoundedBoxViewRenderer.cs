@@ -5,6 +5,7 @@ using Android.Graphics.Drawables;
 using Android.Views;
 using Android.Widget;
 using Android.OS;
+using TabbedApp;
 using TabbedApp.Android;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;

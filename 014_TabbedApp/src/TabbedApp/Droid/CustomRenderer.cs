@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Net;
-using evnoRel.Portable;
 using CalneRen.Droid.CustomControls;
 using Android.Content;
 using CustomMaps.Droid;
@@ -15,17 +14,19 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Graphics.Drawables;
 using TabbedApp.Droid;
-using Android.Support.V7.View;
 using Xamarin.Forms.Platform.Android.AppCompat;
 using System.Collections.Generic;
 using Android.Net;
 using Android.Graphics;
 using TabbedApp.Android;
+using LoginModule;
 
 [assembly: Xamarin.Forms.ExportRenderer(typeof(RoundButtonView), typeof(RoundedButtonRenderer))]
 [assembly: ExportRenderer(typeof(CustomFrame), typeof(CustomFrameRenderer))]
 [assembly: ExportRenderer(typeof(Button), typeof(FlatButtonRenderer))]
-[assembly: ExportRenderer(typeof(shoppingCartListView), typeof(shoppingCartListViewRenderer))]
+[assembly: ExportRenderer(typeof(shoppingcartListView), typeof(shoppingCartListViewRenderer))]
+[assembly: ExportRenderer(typeof(myListView02), typeof(myListView02Renderer))]
+[assembly: ExportRenderer(typeof(NavigationPage), typeof(PageWithToolbarItemsRenderer))]
 
 namespace TabbedApp.Droid {
 	public class RoundedButtonRenderer : Xamarin.Forms.Platform.Android.ButtonRenderer {
@@ -128,7 +129,7 @@ namespace TabbedApp.Droid {
             }
 
             if (e.PropertyName == Frame.BorderColorProperty.PropertyName ||
-             e.PropertyName == Frame.BorderWidthProperty.PropertyName) {
+             e.PropertyName == CustomFrame.BorderWidthProperty.PropertyName) {
                 UpdateStroke();
             }
         }

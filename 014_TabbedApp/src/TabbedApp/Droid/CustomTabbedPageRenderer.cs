@@ -52,7 +52,7 @@ namespace TabbedApp.Droid
                 }
             };
         }
-        protected override void DispatchDraw(Android.Graphics.Canvas canvas)
+        protected override void DispatchDraw(global::Android.Graphics.Canvas canvas)
         {
             base.DispatchDraw(canvas);
             // Icons are set once, on the first draw, after tabs exist; later changes come from the

@@ -2,7 +2,7 @@ using Android.Content;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
 
-[assembly: ExportRenderer(typeof(TabbedApp.Entry_Form), typeof(TabbedApp.Droid.FormEntryRenderer))]
+[assembly: ExportRenderer(typeof(TabbedApp.FormEntry), typeof(TabbedApp.Droid.FormEntryRenderer))]
 namespace TabbedApp.Droid
 {
     public class FormEntryRenderer : EntryRenderer

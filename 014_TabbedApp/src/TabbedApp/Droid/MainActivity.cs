@@ -16,11 +16,13 @@ namespace TabbedApp.Droid
 
         protected override void OnCreate(Bundle bundle)
         {
+            TabLayoutResource = Resource.Layout.Tabbar;
             base.OnCreate(bundle);
             Instance = this;
             PrimaryActivity = this;
 
             Xamarin.Forms.Forms.Init(this, bundle);
+            CustomMaps.Droid.CustomMaps.Init(this, bundle);
 
             GlobalVar.documentsPath = FilesDir.AbsolutePath;
             // Settings come from the environment (the AndroidEnvironment file); the code's own values stay otherwise.

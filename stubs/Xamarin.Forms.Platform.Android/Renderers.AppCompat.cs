@@ -1,0 +1,122 @@
+// Stand-in for more renderer bases of Xamarin.Forms.Platform.Android that the app's renderers derive from: the box,
+// list view, tab bar and navigation page renderers. The tab bar renderer holds the pager of the pages (its first
+// child) and the tab layout that FormsAppCompatActivity.TabLayoutResource names, with one tab a page (its title): a
+// tab selected shows its page, and the current page set in Forms selects its tab (a posted message). The navigation page renderer holds
+// the toolbar (_toolbar), whose menu has one item a toolbar item of the current page (its text).
+using System;
+using System.Collections.Specialized;
+using System.Linq;
+using System.Threading.Tasks;
+using System.ComponentModel;
+using Android.Content;
+using Android.Support.Design.Widget;
+using Android.Support.V4.View;
+using Android.Views;
+
+namespace Xamarin.Forms.Platform.Android
+{
+	public class BoxRenderer : VisualElementRenderer<BoxView>
+	{
+		public BoxRenderer (Context context) : base (context) { }
+
+		[Obsolete ("Use BoxRenderer(Context) instead.")]
+		public BoxRenderer () : base (Forms.Context) { }
+	}
+
+	public class ListViewRenderer : ViewRenderer<ListView, global::Android.Widget.ListView>
+	{
+		public ListViewRenderer (Context context) : base (context) { }
+
+		[Obsolete ("Use ListViewRenderer(Context) instead.")]
+		public ListViewRenderer () : base (Forms.Context) { }
+
+		protected override void OnElementChanged (ElementChangedEventArgs<ListView> e)
+		{
+			if (Control == null && e.NewElement != null)
+				SetNativeControl (new global::Android.Widget.ListView (Context));
+		}
+	}
+}
+
+namespace Xamarin.Forms.Platform.Android.AppCompat
+{
+	public class TabbedPageRenderer : VisualElementRenderer<TabbedPage>
+	{
+		Page [] pages = new Page [0];
+		ViewPager pager;
+		TabLayout tabs;
+		Task posted = Task.CompletedTask;
+
+		public TabbedPageRenderer (Context context) : base (context) { }
+
+		[Obsolete ("Use TabbedPageRenderer(Context) instead.")]
+		public TabbedPageRenderer () : base (Forms.Context) { }
+
+		protected override void OnElementChanged (ElementChangedEventArgs<TabbedPage> e)
+		{
+			if (e.NewElement == null || pager != null)
+				return;
+			pager = new ViewPager (Context);
+			AddView (pager);
+			tabs = (TabLayout) LayoutInflater.FromContext (Context).Inflate (FormsAppCompatActivity.TabLayoutResource, null);
+			AddView (tabs);
+			tabs.TabSelected += (s, a) => pager.SetCurrentItem (a.Tab.Position, false);
+			pager.PageSelected += (s, a) => Element.CurrentPage = pages [a.Position];
+			((INotifyCollectionChanged) Element.Children).CollectionChanged += (s, a) => Post (UpdateTabs);
+			UpdateTabs ();
+		}
+
+		// Changes of the pages reach the tabs as posted messages, one after the other, as on Android's UI thread; the
+		// app may change the pages from two threads at once (no UI thread here), so they are read until a read is whole.
+		void Post (Action action)
+		{
+			lock (tabs)
+				posted = posted.ContinueWith (t => action ());
+		}
+
+		// The tabs are made anew, as the pager's adapter does.
+		void UpdateTabs ()
+		{
+			while (true)
+				try { pages = Element.Children.ToArray (); break; } catch (Exception) { }
+			tabs.RemoveAllTabs ();
+			foreach (var page in pages)
+				tabs.AddTab (tabs.NewTab ().SetText (page.Title));
+		}
+
+		protected override void OnElementPropertyChanged (object sender, PropertyChangedEventArgs e)
+		{
+			if (e.PropertyName == nameof (TabbedPage.CurrentPage))
+				Post (() => tabs.GetTabAt (Array.IndexOf (pages, Element.CurrentPage))?.Select ());
+		}
+	}
+
+	public class NavigationPageRenderer : VisualElementRenderer<NavigationPage>
+	{
+		global::Android.Support.V7.Widget.Toolbar _toolbar;
+
+		public NavigationPageRenderer (Context context) : base (context) { }
+
+		protected override void OnElementChanged (ElementChangedEventArgs<NavigationPage> e)
+		{
+			if (_toolbar == null) {
+				_toolbar = new global::Android.Support.V7.Widget.Toolbar (Context);
+				AddView (_toolbar);
+			}
+			UpdateMenu ();
+		}
+
+		protected override void OnElementPropertyChanged (object sender, PropertyChangedEventArgs e)
+		{
+			if (e.PropertyName == nameof (NavigationPage.CurrentPage))
+				UpdateMenu ();
+		}
+
+		void UpdateMenu ()
+		{
+			_toolbar.Menu.Clear ();
+			foreach (var item in Element.CurrentPage?.ToolbarItems ?? new ToolbarItem [0])
+				_toolbar.Menu.Add (item.Text);
+		}
+	}
+}
