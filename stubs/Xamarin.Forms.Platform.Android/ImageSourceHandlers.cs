@@ -1,7 +1,7 @@
-// Stand-in for the image source handlers of Xamarin.Forms.Platform.Android (ImageLoaderSourceHandler, for an address,
-// is in WebViewRenderer.cs): each loads the image of its kind of ImageSource (a file, a stream) into a Bitmap; null when
-// there is none.
+// Stand-in for the image source handlers of Xamarin.Forms.Platform.Android: each loads the image of its kind of
+// ImageSource (a file, a stream, an address) into a Bitmap; null when there is none, or when its address can't be loaded.
 using System.IO;
+using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.Content;
@@ -33,6 +33,20 @@ namespace Xamarin.Forms.Platform.Android
 			var bytes = new MemoryStream ();
 			await stream.CopyToAsync (bytes, cancelationToken);
 			return new Bitmap (bytes.ToArray ());
+		}
+	}
+
+	public sealed class ImageLoaderSourceHandler : IImageSourceHandler
+	{
+		public async Task<Bitmap> LoadImageAsync (ImageSource imagesource, Context context, CancellationToken cancelationToken = default)
+		{
+			if (imagesource is not UriImageSource uri)
+				return null;
+			try {
+				return new Bitmap (await new HttpClient ().GetByteArrayAsync (uri.Uri, cancelationToken));
+			} catch (HttpRequestException) {
+				return null;
+			}
 		}
 	}
 }

@@ -67,7 +67,7 @@ namespace TabbedApp.Tests
             Assert.Equal("Take-away counter", Shown.Title);
             var products = List(Shown.FindByName<View>("Main"));
             Until(() => products.ItemsSource != null);
-            Assert.Equal(new[] { "Nasi lemak", "Mee goreng", "Teh tarik" }, products.ItemsSource.Cast<ShoppingCartItem>().Select(p => p.ProdNm));
+            Assert.Equal(new[] { "Nasi lemak", "Mee goreng", "Teh tarik" }, products.ItemsSource.Cast<ShoppingCartItem>().Select(p => p.ProdInfo.ProdNm));
         }
 
         /// <summary>

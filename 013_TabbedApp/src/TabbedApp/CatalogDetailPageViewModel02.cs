@@ -33,10 +33,10 @@ namespace TabbedApp
             var p = model.ProdInfo;
             var items = new ObservableCollection<ShoppingCartItem>
             {
-                new ShoppingCartItem { ItemType = SCItemType.ProductInfo, ProdId = p.ProdId, ProdNm = p.ProdNm, Price = p.Price },
+                new ShoppingCartItem { ItemType = SCItemType.ProductInfo, ProdInfo = p },
             };
             foreach (var opt in p.Options)
-                items.Add(new ShoppingCartItem { ItemType = SCItemType.ProductOption, ProdId = p.ProdId, Nm = opt.Nm, Values = opt.Choices.Select(c => c.Nm).ToList() });
+                items.Add(new ShoppingCartItem { ItemType = SCItemType.ProductOption, ProdInfo = p, Option = opt });
             Items = items;
         }
     }
