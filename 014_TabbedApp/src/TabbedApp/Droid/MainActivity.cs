@@ -22,6 +22,7 @@ namespace TabbedApp.Droid
             Xamarin.Forms.Forms.Init(this, bundle);
 
             GlobalVar.documentsPath = FilesDir.AbsolutePath;
+            GlobalVar.deviceId = global::Android.Provider.Settings.Secure.GetString(ContentResolver, global::Android.Provider.Settings.Secure.AndroidId);
             // Settings come from the environment (the AndroidEnvironment file); the code's own values stay otherwise.
             GlobalVar.TortarexAPIURL = Environment.GetEnvironmentVariable("TORTAREX_API_URL") ?? GlobalVar.TortarexAPIURL;
             GlobalVar.APPID = long.TryParse(Environment.GetEnvironmentVariable("TABBEDAPP_APPID"), out long id) ? id : GlobalVar.APPID;
@@ -34,9 +35,8 @@ namespace TabbedApp.Droid
             App.BeaconService = new valritec.Droid.Services.BeaconService();
             // The login module's alerts (its sign-in service) show on the app's pages.
             LoginModule.DialogService.Instance = new Logintemp.Droid.DialogServiceImpl();
-            // The device, then the start-up handshake, before the tab bar loads: the reply says what the app does at start
+            // The screen, then the start-up handshake, before the tab bar loads: the reply says what the app does at start
             // (App), asks for push notifications and names the WeChat app id.
-            GlobalVar.deviceId = global::Android.Provider.Settings.Secure.GetString(ContentResolver, global::Android.Provider.Settings.Secure.AndroidId);
             GlobalVar.screenWidth = Resources.DisplayMetrics.WidthPixels / Resources.DisplayMetrics.Density;
             GlobalVar.screenHeight = Resources.DisplayMetrics.HeightPixels / Resources.DisplayMetrics.Density;
             global::TabbedApp.GlobalVar.APPVer = PackageManager.GetPackageInfo(PackageName, 0).VersionName;
