@@ -23,6 +23,7 @@ namespace TabbedApp.Tests
             server.Dispose();
             GlobalVar.APPID = 0; // the login module's tests read the code's own app id
             GlobalVar.StartUp = new DataStruc_StartUp_Resp(); // the next start's app may have no settings
+            AppMemory.Current.GUIDMMSS = "";
         }
 
         /// <summary>
