@@ -36,9 +36,8 @@ namespace TabbedApp.Droid
             App.BeaconService = new valritec.Droid.Services.BeaconService();
             // The login module's alerts (its sign-in service) show on the app's pages.
             LoginModule.DialogService.Instance = new Logintemp.Droid.DialogServiceImpl();
-            // The device, then the start-up handshake, before the tab bar loads: the reply says what the app does at start
+            // The screen, then the start-up handshake, before the tab bar loads: the reply says what the app does at start
             // (App), asks for push notifications and names the WeChat app id.
-            GlobalVar.deviceId = global::Android.Provider.Settings.Secure.GetString(ContentResolver, global::Android.Provider.Settings.Secure.AndroidId);
             GlobalVar.screenWidth = Resources.DisplayMetrics.WidthPixels / Resources.DisplayMetrics.Density;
             GlobalVar.screenHeight = Resources.DisplayMetrics.HeightPixels / Resources.DisplayMetrics.Density;
             global::TabbedApp.GlobalVar.APPVer = PackageManager.GetPackageInfo(PackageName, 0).VersionName;
