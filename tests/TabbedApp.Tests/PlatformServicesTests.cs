@@ -38,6 +38,7 @@ namespace TabbedApp.Tests
             Environment.SetEnvironmentVariable("WIFI_NETWORKS", null);
             Environment.SetEnvironmentVariable("PLAY_STORE_URL", null);
             GlobalVar.APPID = 0; // the login module's tests read the code's own app id
+            GlobalVar.deviceId = ""; // and the device id before a start-up gives one
             server.Dispose();
         }
 

@@ -202,9 +202,13 @@ namespace TabbedApp.Tests
             AlertDialog.Showing.Clear();
             JObject Line(long id) => server.TableOrders.Single(o => (long)o["Id"] == id);
 
+            var vm = (SupplierPageViewModel)board.BindingContext;
+            var shown = vm.pendingOrderList;
             ((IButtonController)Row(board, 1).View.Descendants().OfType<Button>().First(b => b.Text == "Take")).SendClicked();
             Answer("YES");
-            Until(() => Orders(board).First().Status == enum_TableOrderStatus.InProgress && (int)Line(1)["Status"] == 2);
+            // the board reloads after the change; a command while it loads does nothing
+            Until(() => vm.pendingOrderList != shown && !vm.IsBusy && Orders(board).First().Status == enum_TableOrderStatus.InProgress);
+            Assert.Equal(2, (int)Line(1)["Status"]);
             ((IButtonController)Row(board, 1).View.Descendants().OfType<Button>().First(b => b.Text == "Done")).SendClicked();
             Answer("YES");
             Until(() => Orders(board).Length == 1); // completed: off the board
