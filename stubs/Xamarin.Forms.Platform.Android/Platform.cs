@@ -90,19 +90,18 @@ namespace Xamarin.Forms.Platform.Android
 		}
 
 		// A tab bar's selected page appears, the one it leaves disappears, as the tab bar renderer does: after the change,
-		// as a message posted to the queue of the tab bar's changes.
+		// as a posted message.
 		void Follow (MultiPage<Page> tabs)
 		{
 			var current = tabs.CurrentPage;
-			var posted = Task.CompletedTask;
 			tabs.CurrentPageChanged += (sender, e) => {
-				var page = tabs.CurrentPage;
-				lock (tabs)
-					posted = posted.ContinueWith (t => {
-						current?.SendDisappearing ();
-						current = page;
-						page?.SendAppearing ();
-					});
+				var shown = tabs.CurrentPage;
+				MainLooper.Context.Post (_ => {
+					if (current == shown)
+						return;
+					current?.SendDisappearing ();
+					(current = shown)?.SendAppearing ();
+				}, null);
 			};
 		}
 
