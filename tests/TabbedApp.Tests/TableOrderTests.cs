@@ -1,7 +1,7 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Threading;
+using Newtonsoft.Json.Linq;
 using Xamarin.Forms;
 using Xunit;
 using static TabbedApp.Tests.Login.LoginRun;
@@ -10,6 +10,8 @@ namespace TabbedApp.Tests
 {
     using Platform = Xamarin.Forms.Platform.Android.Platform;
     using Player = global::Android.Media.MediaPlayer;
+    using AlertDialog = global::Android.App.AlertDialog;
+    using PrintManager = global::Android.Print.PrintManager;
 
     public class TableOrderTests : IDisposable
     {
@@ -23,8 +25,8 @@ namespace TabbedApp.Tests
             Environment.SetEnvironmentVariable("TORTAREX_API_URL", server.Url);
             Environment.SetEnvironmentVariable("TABBEDAPP_APPID", "31");
             var application = new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
-            foreach (var file in Directory.GetFiles(application.FilesDir.AbsolutePath))
-                File.Delete(file); // no cached reply comes before the server's
+            foreach (var file in System.IO.Directory.GetFiles(application.FilesDir.AbsolutePath))
+                System.IO.File.Delete(file); // a first start: no tabs kept from another run
             application.OnCreate();
             global::Android.App.Activity.Launch<Droid.MainActivity>();
         }
@@ -91,13 +93,12 @@ namespace TabbedApp.Tests
                 Player.Started.Clear();
             var board = Board();
             Until(() => Orders(board) != null);
-            Assert.Equal(new long[] { 1 }, Orders(board).Select(o => o.Id)); // its branch and department, not yet done
-            Assert.Equal(" + Fried", Orders(board)[0].Opts);
+            Assert.Equal(new long[] { 1, 4 }, Orders(board).Select(o => o.Id)); // its branch and department, not yet done
             Assert.Equal(new[] { "Ding.mp3" }, Player.Started);
             server.TableOrders.Add(Newtonsoft.Json.Linq.JObject.FromObject(new { Id = 9, BrchId = 1, Dept = 1, TblNm = "T9", DT = DateTime.Now, Status = 1, Nm = "Mee goreng", Qty = 1 }));
-            for (int i = 0; i < 3 && Orders(board).Length < 2; i++)
-                Until(() => Orders(board).Length == 2); // polled every 10 s
-            Assert.Equal(1, ((SupplierPageViewModel)board.BindingContext).pendingCount);
+            for (int i = 0; i < 3 && Orders(board).Length < 3; i++)
+                Until(() => Orders(board).Length == 3); // polled every 10 s
+            Assert.Equal(3, ((SupplierPageViewModel)board.BindingContext).pendingCount);
             Assert.Equal(2, Player.Started.Count);
             Thread.Sleep(10500); // the next poll finds the same newest order
             Assert.Equal(2, Player.Started.Count);
@@ -142,6 +143,92 @@ namespace TabbedApp.Tests
             var customers = List(Shown);
             Until(() => customers.ItemsSource != null);
             Assert.Equal(new[] { "Aminah", "Wei Ming" }, customers.ItemsSource.Cast<Customer>().Select(c => c.Nm));
+        }
+
+        static void Click(string text) => ((IButtonController)Shown.Descendants().OfType<Button>().First(b => b.Text == text)).SendClicked();
+
+        [Fact]
+        public void AnOrderPlacedAtATableGoesToTheKitchenBoardOfItsBranch()
+        {
+            BranchesShown();
+            Assert.NotNull(new LoginModule.LoginService().LoginAsync("60123456789", "secret12").Result);
+            Tap(List(Shown), b => ((Branch)b).Nm == "Bangsar");
+            Until(() => Shown is ProdListingPage);
+            var page = (ProdListingPage)Shown;
+            Tap(List(page.FindByName<View>("Main")), p => ((ShoppingCartItem)p).ProdInfo.ProdNm == "Nasi lemak");
+            var egg = List(page.FindByName<View>("Opt"));
+            Until(() => egg.ItemsSource?.Cast<object>().Count() == 1);
+            var option = egg.ItemsSource.Cast<ShoppingCartItem>().Single().Option;
+            option.Selected = option.Choices.Single(c => c.Nm == "Boiled");
+            Click("Done");
+            var vm = (ProdListingPageViewModel)page.BindingContext;
+            Until(() => vm.CartList?.Count == 1);
+            Click("Checkout");
+            Until(() => Shown is CheckoutPage);
+            Thread.Sleep(500); // the cart and the payment info load
+            Click("Proceed to Pay");
+            Until(() => Shown is PaymentPage);
+            var methods = Shown.FindByName<ListView>("blackScreen");
+            Until(() => methods.ItemsSource != null);
+            methods.SelectedItem = methods.ItemsSource.Cast<PaymentMethod>().Single(m => m.PaymentType == enum_PaymentType.CashOnDeliv);
+            Until(() => Shown is TOBranchListing); // placed: back at the start
+
+            var board = Board(AppMemory.Current.GUIDMMSS);
+            Until(() => Orders(board)?.Length == 3);
+            var line = Orders(board).Last();
+            Assert.Equal(("Nasi lemak", "Take-away counter", "Egg:Boiled", 1), (line.Nm, line.TblNm, line.Opts, line.Qty));
+        }
+
+        /// <summary>
+        /// The row of the board's line, as shown.
+        /// </summary>
+        static ViewCell Row(SupplierPage board, long id)
+        {
+            var list = board.FindByName<ListView>("Highlight");
+            return (ViewCell)list.TemplatedItems[list.ItemsSource.Cast<PendingOrder>().ToList().FindIndex(o => o.Id == id)];
+        }
+
+        static void Answer(string button)
+        {
+            Until(() => AlertDialog.Showing.Count > 0);
+            AlertDialog.Showing.Last().Press(button);
+        }
+
+        [Fact]
+        public void TakeAndDoneMoveALineThroughItsStatusesAndCancelPrintsItsReceipt()
+        {
+            var board = Board();
+            Until(() => Orders(board)?.Length == 2);
+            AlertDialog.Showing.Clear();
+            JObject Line(long id) => server.TableOrders.Single(o => (long)o["Id"] == id);
+
+            var vm = (SupplierPageViewModel)board.BindingContext;
+            var shown = vm.pendingOrderList;
+            ((IButtonController)Row(board, 1).View.Descendants().OfType<Button>().First(b => b.Text == "Take")).SendClicked();
+            Answer("YES");
+            // the board reloads after the change; a command while it loads does nothing
+            Until(() => vm.pendingOrderList != shown && !vm.IsBusy && Orders(board).First().Status == enum_TableOrderStatus.InProgress);
+            Assert.Equal(2, (int)Line(1)["Status"]);
+            ((IButtonController)Row(board, 1).View.Descendants().OfType<Button>().First(b => b.Text == "Done")).SendClicked();
+            Answer("YES");
+            Until(() => Orders(board).Length == 1); // completed: off the board
+            Assert.Equal(3, (int)Line(1)["Status"]);
+
+            ((IMenuItemController)Row(board, 4).ContextActions.Single()).Activate();
+            Answer("NO");
+            Thread.Sleep(300);
+            Assert.Equal(1, (int)Line(4)["Status"]);
+            ((IMenuItemController)Row(board, 4).ContextActions.Single()).Activate();
+            Answer("YES");
+            var printer = (PrintManager)Xamarin.Forms.Forms.Context.GetSystemService("print");
+            Until(() => printer.Jobs.Count > 0 && ((global::Android.Webkit.WebView.PrintAdapter)printer.Jobs.Last().Document).Html.Contains("RECEIPT #4 (CANCELLED)"));
+            Assert.Equal("Order 4 cancelled", AlertDialog.Showing.Last().Message);
+
+            ((IMenuItemController)board.ToolbarItems.Single()).Activate();
+            Until(() => Shown is ReceiptListingPage);
+            var receipts = List(Shown);
+            Until(() => receipts.ItemsSource != null);
+            Assert.Equal(new long[] { 4, 1 }, receipts.ItemsSource.Cast<Receipt>().Select(r => r.Id));
         }
     }
 }
