@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
+using Android.App;
 using Xamarin.Forms;
 using Xunit;
 using static TabbedApp.Tests.Login.LoginRun;
@@ -19,6 +20,7 @@ namespace TabbedApp.Tests
         {
             server.Dispose();
             GlobalVar.APPID = 0;
+            AppMemory.Current.GUIDMMSS = ""; // signed out for the next test
         }
 
         async Task<TabbedPage> StartSignedIn()
@@ -29,9 +31,11 @@ namespace TabbedApp.Tests
             return tabs;
         }
 
+        /// <summary>
+        /// Selects the tab; its page loads the profile as it appears. The second tab has not appeared before.
+        /// </summary>
         static ProfileViewModel Show(TabbedPage tabs, int tab)
         {
-            tabs.CurrentPage = tabs.Children[1 - tab];
             tabs.CurrentPage = tabs.Children[tab];
             return (ProfileViewModel)tabs.Children[tab].BindingContext;
         }
@@ -40,9 +44,9 @@ namespace TabbedApp.Tests
         public async Task Profile_tab_shows_the_signed_in_users_profile_and_a_saved_nickname_shows_on_reload()
         {
             var tabs = await StartSignedIn();
-            var vm = Show(tabs, 0);
-            Until(() => vm.NickName == "Mei");
-            var page = tabs.Children[0];
+            var vm = Show(tabs, 1);
+            Until(() => vm.HomeCity == "Kluang"); // the last value the load sets
+            var page = tabs.Children[1];
             Assert.Equal(new[] { "Mei", "60123456789", "mei@mail.example", "Hello there", "Johor" }, page.Descendants().OfType<Entry>().Select(e => e.Text));
             Assert.Equal("Kluang", page.Descendants().OfType<Button>().Single().Text);
             Assert.Contains("Female", page.Descendants().OfType<Label>().Select(l => l.Text));
@@ -51,7 +55,7 @@ namespace TabbedApp.Tests
             nickname.Text = "Mei Ling";
             nickname.SendCompleted();
             Until(() => (string)server.Profiles["60123456789"]["NickName"] == "Mei Ling");
-            var other = Show(tabs, 1); // the ProfileUpdate tab's page loads anew
+            var other = Show(tabs, 0); // the other tab's page loads anew
             Until(() => other.NickName == "Mei Ling");
         }
 
@@ -59,9 +63,9 @@ namespace TabbedApp.Tests
         public async Task Home_city_is_picked_from_the_city_list_and_saved()
         {
             var tabs = await StartSignedIn();
-            var vm = Show(tabs, 0);
+            var vm = Show(tabs, 1);
             Until(() => vm.HomeCity == "Kluang");
-            ((IButtonController)tabs.Children[0].Descendants().OfType<Button>().Single()).SendClicked();
+            ((IButtonController)tabs.Children[1].Descendants().OfType<Button>().Single()).SendClicked();
             Until(() => Platform.Current.ShownPage is CityPage);
             var city = (CityPage)Platform.Current.ShownPage;
             city.Descendants().OfType<ListView>().Single().SelectedItem = "Johor Bahru";
@@ -69,6 +73,51 @@ namespace TabbedApp.Tests
             Until(() => (string)server.Profiles["60123456789"]["HomeCity"] == "Johor Bahru");
             Assert.Same(tabs, Platform.Current.ShownPage.Parent);
             Until(() => vm.HomeCity == "Johor Bahru");
+        }
+
+        static void Click(string text) =>
+            ((IButtonController)Platform.Current.ShownPage.Descendants().OfType<Button>().Single(b => b.Text == text)).SendClicked();
+
+        static void Type(int field, string text) => Platform.Current.ShownPage.Descendants().OfType<Entry>().ElementAt(field).Text = text;
+
+        [Fact]
+        public async Task Transfer_by_login_id_moves_the_amount_on_the_server_and_an_amount_of_0_is_refused()
+        {
+            await StartSignedIn();
+            AlertDialog.Showing.Clear();
+            var vm = new MyTransactionViewModel(App.Navi.Navigation, new WalletService(), 51, 1, "", 0);
+            await App.Navi.PushAsync(new Page_MyTransaction(vm));
+            Click("Login ID Transfer");
+            Until(() => Platform.Current.ShownPage is Page_Transaction);
+            Type(0, "0");
+            Type(1, "60187654321");
+            Click("Transfer");
+            Until(() => AlertDialog.Showing.Count == 1);
+            Assert.Equal("Amount cannot be 0", AlertDialog.Showing[0].Title);
+            AlertDialog.Showing[0].Press("OK");
+
+            Type(0, "30");
+            Click("Transfer");
+            Until(() => AlertDialog.Showing.Count == 1);
+            Assert.Equal("Transfer Successful!!", AlertDialog.Showing[0].Title);
+            Assert.Equal(70m, server.Wallets["60123456789"][1]);
+            Assert.Equal(50m, server.Wallets["60187654321"][1]);
+        }
+
+        [Fact]
+        public async Task Saving_a_message_template_keeps_it_on_the_server_and_closes_the_page()
+        {
+            await StartSignedIn();
+            AlertDialog.Showing.Clear();
+            await App.Navi.PushAsync(new PNTemplatePage("52"));
+            Type(0, "Opening hours");
+            Platform.Current.ShownPage.Descendants().OfType<Editor>().Single().Text = "We open at 9 tomorrow.";
+            Click("Save");
+            Until(() => AlertDialog.Showing.Count == 1);
+            Assert.Equal(("Opening hours", "We open at 9 tomorrow."), server.Templates[52].Single());
+            Assert.Equal("Saved successfully.", AlertDialog.Showing[0].Title);
+            AlertDialog.Showing[0].Press("OK");
+            Until(() => Platform.Current.ShownPage is not PNTemplatePage);
         }
     }
 }

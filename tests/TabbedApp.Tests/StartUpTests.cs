@@ -20,6 +20,8 @@ namespace TabbedApp.Tests
         {
             server.Dispose();
             GlobalVar.APPID = 0; // the login module's tests read the code's own app id
+            GlobalVar.StartUp = new DataStruc_StartUp_Resp(); // the next start's app may have no settings
+            AppMemory.Current.GUIDMMSS = "";
         }
 
         /// <summary>
@@ -81,6 +83,13 @@ namespace TabbedApp.Tests
             Until(() => Platform.Alerts.Count == 1);
             Assert.Equal("Wrong mobile number or password", Platform.Alerts[0].Message);
             Assert.IsType<NewLoginPage>(Shown);
+        }
+
+        [Fact]
+        public void The_start_up_reply_registers_its_WeChat_app_id()
+        {
+            Start("3");
+            Assert.Equal("wx3c7a1f0e5d2b9c84", Com.Tencent.MM.Sdk.Openapi.WXAPI.RegisteredAppId);
         }
 
         [Fact]

@@ -1,7 +1,7 @@
 // Stand-in for the device parts the app's platform services use: the main looper, the public folders (under this
 // process's temp folder), AsyncTask (the background work on the thread pool, then OnPostExecute), the user manager,
-// the log (the debug output), a location fix, Bluetooth (an adapter with no paired device), java.text dates, a Java
-// object's class, and bitmaps (the image bytes).
+// the log (the debug output), a location fix, Bluetooth (an adapter with no paired device), java.text dates, and a Java
+// object's class.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -156,30 +156,6 @@ namespace Java.IO
 	public partial class File
 	{
 		public static readonly string Separator = "/";
-	}
-}
-
-namespace Android.Graphics
-{
-	/// <summary>
-	/// An image: its encoded bytes, written out as they are.
-	/// </summary>
-	public sealed partial class Bitmap : Java.Lang.Object
-	{
-		readonly byte [] bytes;
-
-		public Bitmap (byte [] bytes) { this.bytes = bytes; }
-
-		public bool Compress (CompressFormat format, int quality, Stream stream)
-		{
-			stream.Write (bytes, 0, bytes.Length);
-			return true;
-		}
-
-		public sealed partial class CompressFormat : Java.Lang.Object
-		{
-			public static readonly CompressFormat Png = new CompressFormat ();
-		}
 	}
 }
 

@@ -2,7 +2,6 @@ using System;
 using Android.App;
 using Android.Content;
 using Android.OS;
-using Newtonsoft.Json;
 using Xamarin.Forms.Platform.Android;
 using Environment = System.Environment;
 
@@ -16,11 +15,13 @@ namespace TabbedApp.Droid
 
         protected override void OnCreate(Bundle bundle)
         {
+            TabLayoutResource = Resource.Layout.Tabbar;
             base.OnCreate(bundle);
             Instance = this;
             PrimaryActivity = this;
 
             Xamarin.Forms.Forms.Init(this, bundle);
+            CustomMaps.Droid.CustomMaps.Init(this, bundle);
 
             GlobalVar.documentsPath = FilesDir.AbsolutePath;
             // Settings come from the environment (the AndroidEnvironment file); the code's own values stay otherwise.
@@ -35,11 +36,18 @@ namespace TabbedApp.Droid
             App.BeaconService = new valritec.Droid.Services.BeaconService();
             // The login module's alerts (its sign-in service) show on the app's pages.
             LoginModule.DialogService.Instance = new Logintemp.Droid.DialogServiceImpl();
-            // The start-up handshake, before the tab bar loads: the reply says what the app does at start (App).
-            global::TabbedApp.GlobalVar.StartUpReq = new DataStruc_StartUp_Req { OsType = "Android", OsVersion = ((int)Build.VERSION.SdkInt).ToString(), Language = global::TabbedApp.GlobalVar.LanguageName, AppId = GlobalVar.APPID };
-            var startUp = JsonConvert.DeserializeObject<DataStruc_StartUp_Resp>(Tortarex.GlobalJSon.GetJSonDataAsync(JsonConvert.SerializeObject(global::TabbedApp.GlobalVar.StartUpReq), Tortarex.GlobalVar.enum_WebServiceMsgType.StartUp).Result ?? "null");
+            // The screen, then the start-up handshake, before the tab bar loads: the reply says what the app does at start
+            // (App), asks for push notifications and names the WeChat app id.
+            GlobalVar.screenWidth = Resources.DisplayMetrics.WidthPixels / Resources.DisplayMetrics.Density;
+            GlobalVar.screenHeight = Resources.DisplayMetrics.HeightPixels / Resources.DisplayMetrics.Density;
+            global::TabbedApp.GlobalVar.APPVer = PackageManager.GetPackageInfo(PackageName, 0).VersionName;
+            global::TabbedApp.GlobalVar.StartUpReq = new DataStruc_StartUp_Req { DeviceUDID = GlobalVar.deviceId, ScreenWidth = (float)GlobalVar.screenWidth, ScreenHeight = (float)GlobalVar.screenHeight, OsType = "Android", OsVersion = ((int)Build.VERSION.SdkInt).ToString(), Language = GlobalVar.LanguageName, AppId = GlobalVar.APPID };
+            var startUp = Platform.Droid.GlobalJsonAndroid.getData(GlobalVar.StartUpReq);
             if (startUp?.status == Tortarex.enum_Status.Success)
                 global::TabbedApp.GlobalVar.StartUp = startUp;
+            global::Platform.Droid.GlobalFunc.ReloadPublicStaticVar(this);
+            if (!string.IsNullOrEmpty(global::TabbedApp.GlobalVar.StartUp.WeiXinAppID))
+                Xamarin.Forms.DependencyService.Get<WeChatXForms.IWeChatService>().RegisterAsync(global::TabbedApp.GlobalVar.StartUp.WeiXinAppID);
 
             LoadApplication(new App());
         }
