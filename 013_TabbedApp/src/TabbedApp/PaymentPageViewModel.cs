@@ -10,7 +10,7 @@ namespace TabbedApp
     /// The payment methods the back end offers for the cart: wallet, cash or card on delivery and
     /// manual bank-in place the order through the back end; an online bank (iPay88) pays on its
     /// page. The wallet checkbox takes the wallet balance off the amount to pay. A placed order
-    /// shows in the order history.
+    /// goes back to the start.
     /// </summary>
     public class PaymentPageViewModel : BaseViewModel
     {
@@ -125,9 +125,7 @@ namespace TabbedApp
                         return;
                     }
                     await _page.DisplayAlert(Translation.Forms.Extension.t("Thank you"), Translation.Forms.Extension.t("Order") + " " + res.OrderId + ": " + res.Status, Translation.Forms.Extension.t("OK"));
-                    var root = Navigation.NavigationStack[0].Navigation;
                     await Navigation.PopToRootAsync();
-                    await root.PushAsync(new ProductOrderHistory(_modId));
                 }));
             }
         }

@@ -44,19 +44,22 @@ namespace TabbedApp.Tests.Shop
         }
 
         [Fact]
-        public void Cash_on_delivery_places_the_order_empties_the_cart_and_shows_it_in_the_history()
+        public void Cash_on_delivery_places_the_order_and_empties_the_cart_and_the_history_shows_it_with_its_items()
         {
             using var run = new ShopRun();
             run.AddToCart(43, 101, 2, "Size:M");
             ProceedToPay(run, 2);
             Pay(run, "Cash on delivery");
 
-            var history = run.Shows<ProductOrderHistory>();
+            Until(() => run.Shown == run.Tabs.CurrentPage); // placed: back at the start
+            Assert.Empty(run.Server.Carts["60123456789/43"]);
+
+            App.Navi.PushAsync(new ProductOrderHistory(43)); // no page of the code opens the history
+            run.Shows<ProductOrderHistory>();
             var orders = run.Find<ListView>();
             Until(() => orders.ItemsSource?.Cast<OrderTrans>().Count() == 1);
             var order = orders.ItemsSource.Cast<OrderTrans>().Single();
             Assert.Equal(("placed", 137.588m), (order.Status, order.TtlAmt)); // 119.80, 10.00 shipping and 6% SST
-            Assert.Empty(run.Server.Carts["60123456789/43"]);
 
             Tap(orders, order);
             run.Shows<ProductOrderHistoryDetails>();
