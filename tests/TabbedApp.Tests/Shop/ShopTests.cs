@@ -17,7 +17,7 @@ namespace TabbedApp.Tests.Shop
         }).ToArray() ?? new string[0];
 
         [Fact]
-        public void Shopping_tab_walks_the_categories_down_to_a_product_list()
+        public void Shopping_tab_walks_the_categories_down_to_a_product_list_and_its_detail()
         {
             using var run = new ShopRun();
             run.Shows<CatalogCatPage>();
@@ -38,6 +38,12 @@ namespace TabbedApp.Tests.Shop
             run.Shows<CatalogListingPage>();
             list = run.Find<ListView>();
             Until(() => Names(list).SequenceEqual(new[] { "Summer Dress" }));
+
+            Tap(list, list.ItemsSource.Cast<ProductInfoSimple>().Single());
+            run.Shows<ZoomCatalogPage>();
+            list = run.Find<ListView>(); // the detail: the product, then one row an option
+            Until(() => list.ItemsSource?.Cast<ShoppingCartItem>().Count() == 2);
+            Assert.Equal(new[] { "Summer Dress", "Colour" }, list.ItemsSource.Cast<ShoppingCartItem>().Select(i => i.Option?.Nm ?? i.ProdInfo.ProdNm));
         }
 
         [Fact]
