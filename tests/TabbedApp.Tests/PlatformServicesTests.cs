@@ -95,7 +95,6 @@ namespace TabbedApp.Tests
         public async Task GpsFixesArePostedToTheBackEndAtMostEveryTenSeconds()
         {
             var gps = (global::Platform.Droid.GlobalFunc)func;
-            GlobalVar.deviceId = "device-1"; // the device id of the start-up
             await gps.InitGPS();
             gps.StartLocationUpdates(true);
             try
@@ -108,7 +107,7 @@ namespace TabbedApp.Tests
                 gps.StopLocationUpdates();
             }
             var fix = Assert.Single(server.GPSFixes);
-            Assert.Equal((3.15, 101.7, "device-1"), ((double)fix["Latitude"], (double)fix["Longitude"], (string)fix["DeviceUDID"]));
+            Assert.Equal((3.15, 101.7, GlobalVar.deviceId), ((double)fix["Latitude"], (double)fix["Longitude"], (string)fix["DeviceUDID"]));
             gps.GetCurrentGPSLocation(out double lon, out double lat, out _);
             Assert.Equal((3.16, 101.8), (lat, lon));
         }

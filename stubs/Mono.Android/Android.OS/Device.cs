@@ -241,3 +241,30 @@ namespace Java.Lang
 
 	public abstract partial class Process : Object { }
 }
+
+namespace Android.Content
+{
+	public partial class ContentResolver : Java.Lang.Object { }
+
+	public abstract partial class Context
+	{
+		public virtual ContentResolver ContentResolver { get; } = new ContentResolver ();
+	}
+}
+
+namespace Android.Provider
+{
+	public sealed partial class Settings : Java.Lang.Object
+	{
+		/// <summary>
+		/// The device's secure settings: its Android ID, 16 hex digits this device (process) makes once.
+		/// </summary>
+		public sealed partial class Secure : Java.Lang.Object
+		{
+			public const string AndroidId = "android_id";
+			static readonly string androidId = System.Guid.NewGuid ().ToString ("N").Substring (0, 16);
+
+			public static string GetString (Android.Content.ContentResolver resolver, string name) => name == AndroidId ? androidId : null;
+		}
+	}
+}

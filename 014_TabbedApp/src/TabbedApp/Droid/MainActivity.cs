@@ -24,6 +24,7 @@ namespace TabbedApp.Droid
             CustomMaps.Droid.CustomMaps.Init(this, bundle);
 
             GlobalVar.documentsPath = FilesDir.AbsolutePath;
+            GlobalVar.deviceId = global::Android.Provider.Settings.Secure.GetString(ContentResolver, global::Android.Provider.Settings.Secure.AndroidId);
             // Settings come from the environment (the AndroidEnvironment file); the code's own values stay otherwise.
             GlobalVar.TortarexAPIURL = Environment.GetEnvironmentVariable("TORTAREX_API_URL") ?? GlobalVar.TortarexAPIURL;
             GlobalVar.APPID = long.TryParse(Environment.GetEnvironmentVariable("TABBEDAPP_APPID"), out long id) ? id : GlobalVar.APPID;
