@@ -35,7 +35,7 @@ namespace TabbedApp.Tests
             Environment.SetEnvironmentVariable("TABBEDAPP_APPID", appId);
             Platform.Alerts.Clear();
             var application = new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
-            // No saved tab bar: its cached and fresh replies would rebuild the tabs at once on two threads here.
+            // No saved tab bar: the tabs come from this test's back end alone.
             File.Delete(Path.Combine(application.FilesDir.AbsolutePath, "cache_MainTabbedPage.json"));
             application.OnCreate();
             global::Android.App.Activity.Launch<Droid.MainActivity>();
