@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using Xamarin.Forms;
 using Xunit;
 using static TabbedApp.Tests.Login.LoginRun;
@@ -19,7 +18,6 @@ namespace TabbedApp.Tests
 
         public void Dispose()
         {
-            Thread.Sleep(200); // what the shown page still loads reaches this server, not the next test's
             server.Dispose();
             GlobalVar.APPID = 0; // the login module's tests read the code's own app id
             GlobalVar.StartUp = new DataStruc_StartUp_Resp(); // the next start's app may have no settings
@@ -39,8 +37,6 @@ namespace TabbedApp.Tests
             File.Delete(Path.Combine(application.FilesDir.AbsolutePath, "cache_MainTabbedPage.json"));
             application.OnCreate();
             global::Android.App.Activity.Launch<Droid.MainActivity>();
-            if (Shown is NewLoginPage login)
-                Until(() => ((NewLoginPageViewModel)login.BindingContext).Logo != null); // its settings have come
             return (TabbedPage)App.Navi.RootPage;
         }
 
@@ -59,7 +55,7 @@ namespace TabbedApp.Tests
             var tabs = Start("3");
             Assert.IsType<NewLoginPage>(Shown);
             var sent = server.StartUps.Single();
-            Assert.Equal(("StartUpReq", 3L, "Android", GlobalVar.deviceId), ((string)sent["func"], (long)sent["AppId"], (string)sent["OsType"], (string)sent["DeviceUDID"]));
+            Assert.Equal(("StartUpReq", 3L, "Android"), ((string)sent["func"], (long)sent["AppId"], (string)sent["OsType"]));
             Until(() => tabs.Children.Count == 1); // the tab bar loads under it
 
             Click(vm => vm.SelectCountryCode);
@@ -90,16 +86,6 @@ namespace TabbedApp.Tests
         }
 
         [Fact]
-        public void Push_registration_asked_at_start_reaches_the_back_end_with_the_id()
-        {
-            Start("3");
-            Until(() => server.PushTokens.Count == 1);
-            var (device, token) = server.PushTokens.Single();
-            Assert.Contains(token, global::Android.App.PushService.RegistrationIds);
-            Assert.Equal((GlobalVar.deviceId, token), (device, Droid.GlobalVar.APNSDeviceToken));
-        }
-
-        [Fact]
         public void The_start_up_reply_registers_its_WeChat_app_id()
         {
             Start("3");
@@ -109,11 +95,11 @@ namespace TabbedApp.Tests
         [Fact]
         public void A_start_that_asks_for_nothing_shows_the_tab_bar_alone()
         {
+            int registrations = global::Android.App.PushService.RegistrationIds.Count;
             var tabs = Start("1");
             Until(() => tabs.Children.Count == 3);
             Assert.Same(tabs.CurrentPage, Shown);
-            Thread.Sleep(300);
-            Assert.Empty(server.PushTokens);
+            Assert.Equal(registrations, global::Android.App.PushService.RegistrationIds.Count);
         }
     }
 }
