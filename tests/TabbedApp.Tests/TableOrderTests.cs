@@ -195,7 +195,7 @@ namespace TabbedApp.Tests
         }
 
         [Fact]
-        public void TakeAndDoneMoveALineThroughItsStatusesAndCancelPrintsItsReceipt()
+        public void TakeAndDoneMoveALineThroughItsStatusesPrintPrintsItsSlipAndCancelItsReceipt()
         {
             var board = Board();
             Until(() => Orders(board)?.Length == 2);
@@ -214,13 +214,18 @@ namespace TabbedApp.Tests
             Until(() => Orders(board).Length == 1); // completed: off the board
             Assert.Equal(3, (int)Line(1)["Status"]);
 
+            var printer = (PrintManager)Xamarin.Forms.Forms.Context.GetSystemService("print");
+            ((IButtonController)Row(board, 4).View.Descendants().OfType<ImageButton>().Single()).SendClicked();
+            Answer("Yes");
+            Until(() => printer.Jobs.Count > 0 && ((global::Android.Webkit.WebView.PrintAdapter)printer.Jobs.Last().Document).Html.Contains("TABLE#:Take-away counter"));
+            Assert.Contains("Mee goreng", ((global::Android.Webkit.WebView.PrintAdapter)printer.Jobs.Last().Document).Html); // the order slip
+
             ((IMenuItemController)Row(board, 4).ContextActions.Single()).Activate();
             Answer("NO");
             Thread.Sleep(300);
             Assert.Equal(1, (int)Line(4)["Status"]);
             ((IMenuItemController)Row(board, 4).ContextActions.Single()).Activate();
             Answer("YES");
-            var printer = (PrintManager)Xamarin.Forms.Forms.Context.GetSystemService("print");
             Until(() => printer.Jobs.Count > 0 && ((global::Android.Webkit.WebView.PrintAdapter)printer.Jobs.Last().Document).Html.Contains("RECEIPT #4 (CANCELLED)"));
             Assert.Equal("Order 4 cancelled", AlertDialog.Showing.Last().Message);
 
