@@ -127,11 +127,18 @@ namespace TabbedApp.Tests
         }
 
         [Fact]
-        public void DeliveryBranchOpensItsSlotsAndASlotItsCustomers()
+        public void DeliveryBranchOpensItsSlotsReportAndASlotItsCustomers()
         {
             BranchesShown();
             App.Navi.PushAsync(new DeliveryBranchListing(31, "Deliveries"));
             var branches = List(Shown);
+            Until(() => branches.ItemsSource != null);
+            ((IButtonController)((ViewCell)branches.TemplatedItems[0]).View.Descendants().OfType<Button>().Single(b => b.Text == "Report")).SendClicked();
+            Until(() => Shown is PendingDOReport);
+            var report = List(Shown);
+            Until(() => report.ItemsSource != null);
+            Assert.Equal(new[] { "Nasi lemak 3", "Mee goreng 1" }, report.ItemsSource.Cast<Slot>().Select(x => x.Meals.Single().Nm + " " + x.Meals.Single().Qty));
+            App.Navi.PopAsync();
             Tap(branches, b => ((Brch)b).Name == "Bangsar");
             Until(() => Shown is PendingDO);
             var slots = List(Shown);
