@@ -1,6 +1,5 @@
-// Stand-in for the file and stream image source handlers of Xamarin.Forms.Platform.Android: each loads its kind of
-// image source as a Bitmap of the image's bytes (a file: the file's, when it exists; a stream: what it gives), null
-// for any other source.
+// Stand-in for the image source handlers of Xamarin.Forms.Platform.Android: each loads the image of its kind of
+// ImageSource (a file, a stream, an address) into a Bitmap; null when there is none.
 using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
@@ -9,22 +8,40 @@ using Android.Graphics;
 
 namespace Xamarin.Forms.Platform.Android
 {
-	public sealed class FileImageSourceHandler
+	public interface IImageSourceHandler : IRegisterable
 	{
-		public Task<Bitmap> LoadImageAsync (ImageSource imagesource, Context context, CancellationToken cancelationToken = default) =>
-			Task.FromResult (imagesource is FileImageSource file && File.Exists (file.File) ? new Bitmap (File.ReadAllBytes (file.File)) : null);
+		Task<Bitmap> LoadImageAsync (ImageSource imagesource, Context context, CancellationToken cancelationToken = default);
 	}
 
-	public sealed class StreamImagesourceHandler
+	public sealed class FileImageSourceHandler : IImageSourceHandler
+	{
+		public Task<Bitmap> LoadImageAsync (ImageSource imagesource, Context context, CancellationToken cancelationToken = default)
+		{
+			string file = (imagesource as FileImageSource)?.File;
+			if (!File.Exists (file))
+				return Task.FromResult<Bitmap> (null);
+			using var stream = File.OpenRead (file);
+			return Task.FromResult (BitmapFactory.DecodeStream (stream));
+		}
+	}
+
+	public sealed class StreamImagesourceHandler : IImageSourceHandler
 	{
 		public async Task<Bitmap> LoadImageAsync (ImageSource imagesource, Context context, CancellationToken cancelationToken = default)
 		{
-			if (imagesource is not StreamImageSource source)
+			using var stream = imagesource is StreamImageSource source ? await source.Stream (cancelationToken) : null;
+			return stream == null ? null : BitmapFactory.DecodeStream (stream);
+		}
+	}
+
+	public sealed class ImageLoaderSourceHandler : IImageSourceHandler
+	{
+		public async Task<Bitmap> LoadImageAsync (ImageSource imagesource, Context context, CancellationToken cancelationToken = default)
+		{
+			if (imagesource is not UriImageSource source)
 				return null;
-			using var stream = await source.Stream (cancelationToken);
-			using var bytes = new MemoryStream ();
-			await stream.CopyToAsync (bytes, cancelationToken);
-			return new Bitmap (bytes.ToArray ());
+			using var stream = await Device.PlatformServices.GetStreamAsync (source.Uri, cancelationToken);
+			return BitmapFactory.DecodeStream (stream);
 		}
 	}
 }

@@ -159,30 +159,6 @@ namespace Java.IO
 	}
 }
 
-namespace Android.Graphics
-{
-	/// <summary>
-	/// An image: its encoded bytes, written out as they are.
-	/// </summary>
-	public sealed partial class Bitmap : Java.Lang.Object
-	{
-		readonly byte [] bytes;
-
-		public Bitmap (byte [] bytes) { this.bytes = bytes; }
-
-		public bool Compress (CompressFormat format, int quality, Stream stream)
-		{
-			stream.Write (bytes, 0, bytes.Length);
-			return true;
-		}
-
-		public sealed partial class CompressFormat : Java.Lang.Object
-		{
-			public static readonly CompressFormat Png = new CompressFormat ();
-		}
-	}
-}
-
 namespace Android.App
 {
 	[Flags]
@@ -264,4 +240,31 @@ namespace Java.Lang
 	}
 
 	public abstract partial class Process : Object { }
+}
+
+namespace Android.Content
+{
+	public partial class ContentResolver : Java.Lang.Object { }
+
+	public abstract partial class Context
+	{
+		public virtual ContentResolver ContentResolver { get; } = new ContentResolver ();
+	}
+}
+
+namespace Android.Provider
+{
+	public sealed partial class Settings : Java.Lang.Object
+	{
+		/// <summary>
+		/// The device's secure settings: its Android ID, 16 hex digits this device (process) makes once.
+		/// </summary>
+		public sealed partial class Secure : Java.Lang.Object
+		{
+			public const string AndroidId = "android_id";
+			static readonly string androidId = System.Guid.NewGuid ().ToString ("N").Substring (0, 16);
+
+			public static string GetString (Android.Content.ContentResolver resolver, string name) => name == AndroidId ? androidId : null;
+		}
+	}
 }

@@ -25,6 +25,7 @@ namespace TabbedApp.Droid
             CustomMaps.Droid.CustomMaps.Init(this, bundle);
 
             GlobalVar.documentsPath = FilesDir.AbsolutePath;
+            GlobalVar.deviceId = global::Android.Provider.Settings.Secure.GetString(ContentResolver, global::Android.Provider.Settings.Secure.AndroidId);
             // Settings come from the environment (the AndroidEnvironment file); the code's own values stay otherwise.
             GlobalVar.TortarexAPIURL = Environment.GetEnvironmentVariable("TORTAREX_API_URL") ?? GlobalVar.TortarexAPIURL;
             GlobalVar.APPID = long.TryParse(Environment.GetEnvironmentVariable("TABBEDAPP_APPID"), out long id) ? id : GlobalVar.APPID;
@@ -42,6 +43,8 @@ namespace TabbedApp.Droid
             var startUp = JsonConvert.DeserializeObject<DataStruc_StartUp_Resp>(Tortarex.GlobalJSon.GetJSonDataAsync(JsonConvert.SerializeObject(global::TabbedApp.GlobalVar.StartUpReq), Tortarex.GlobalVar.enum_WebServiceMsgType.StartUp).Result ?? "null");
             if (startUp?.status == Tortarex.enum_Status.Success)
                 global::TabbedApp.GlobalVar.StartUp = startUp;
+            if (!string.IsNullOrEmpty(global::TabbedApp.GlobalVar.StartUp.WeiXinAppID))
+                Xamarin.Forms.DependencyService.Get<WeChatXForms.IWeChatService>().RegisterAsync(global::TabbedApp.GlobalVar.StartUp.WeiXinAppID);
 
             LoadApplication(new App());
         }
