@@ -1,6 +1,7 @@
 // Stand-in for the image source handlers of Xamarin.Forms.Platform.Android: each loads the image of its kind of
-// ImageSource (a file, a stream, an address) into a Bitmap; null when there is none.
+// ImageSource (a file, a stream, an address) into a Bitmap; null when there is none, or when its address can't be loaded.
 using System.IO;
+using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.Content;
@@ -18,10 +19,7 @@ namespace Xamarin.Forms.Platform.Android
 		public Task<Bitmap> LoadImageAsync (ImageSource imagesource, Context context, CancellationToken cancelationToken = default)
 		{
 			string file = (imagesource as FileImageSource)?.File;
-			if (!File.Exists (file))
-				return Task.FromResult<Bitmap> (null);
-			using var stream = File.OpenRead (file);
-			return Task.FromResult (BitmapFactory.DecodeStream (stream));
+			return Task.FromResult (File.Exists (file) ? new Bitmap (File.ReadAllBytes (file)) : null);
 		}
 	}
 
@@ -30,7 +28,11 @@ namespace Xamarin.Forms.Platform.Android
 		public async Task<Bitmap> LoadImageAsync (ImageSource imagesource, Context context, CancellationToken cancelationToken = default)
 		{
 			using var stream = imagesource is StreamImageSource source ? await source.Stream (cancelationToken) : null;
-			return stream == null ? null : BitmapFactory.DecodeStream (stream);
+			if (stream == null)
+				return null;
+			var bytes = new MemoryStream ();
+			await stream.CopyToAsync (bytes, cancelationToken);
+			return new Bitmap (bytes.ToArray ());
 		}
 	}
 
@@ -38,10 +40,13 @@ namespace Xamarin.Forms.Platform.Android
 	{
 		public async Task<Bitmap> LoadImageAsync (ImageSource imagesource, Context context, CancellationToken cancelationToken = default)
 		{
-			if (imagesource is not UriImageSource source)
+			if (imagesource is not UriImageSource uri)
 				return null;
-			using var stream = await Device.PlatformServices.GetStreamAsync (source.Uri, cancelationToken);
-			return BitmapFactory.DecodeStream (stream);
+			try {
+				return new Bitmap (await new HttpClient ().GetByteArrayAsync (uri.Uri, cancelationToken));
+			} catch (HttpRequestException) {
+				return null;
+			}
 		}
 	}
 }

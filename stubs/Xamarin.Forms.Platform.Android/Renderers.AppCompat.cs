@@ -2,8 +2,8 @@
 // list view, tab bar and navigation page renderers. The tab bar renderer holds the pager of the pages (its first
 // child) and the tab layout that FormsAppCompatActivity.TabLayoutResource names, with one tab a page (its title): a
 // tab selected shows its page; a change of the pages, and the current page set in Forms, reach the tabs as messages
-// posted to the main looper. The navigation page renderer holds
-// the toolbar (_toolbar), whose menu has one item a toolbar item of the current page (its text).
+// posted to the main looper. The navigation page renderer holds the toolbar (_toolbar), whose menu has one item a
+// toolbar item of the current page (its text).
 using System;
 using System.Collections.Specialized;
 using System.Linq;

@@ -1,5 +1,5 @@
-// Stand-in for the stock WebViewRenderer of Xamarin.Forms.Platform.Android: the renderer makes an Android web view and
-// loads the element's source into it (a page address, or HTML with its base address).
+// Stand-in for the stock WebViewRenderer of Xamarin.Forms.Platform.Android: it makes an Android web view and loads
+// the element's source into it (a page address, or HTML with its base address).
 using Android.Content;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;

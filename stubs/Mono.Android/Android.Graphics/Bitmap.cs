@@ -10,7 +10,7 @@ namespace Android.Graphics
 
 		internal byte [] encoded;
 
-		public Bitmap (byte [] bytes) { encoded = bytes; }
+		public Bitmap (byte [] encoded) { this.encoded = encoded; }
 
 		public bool Compress (CompressFormat format, int quality, Stream stream)
 		{

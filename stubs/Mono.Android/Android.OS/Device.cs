@@ -1,7 +1,7 @@
 // Stand-in for the device parts the app's platform services use: the main looper, the public folders (under this
 // process's temp folder), AsyncTask (the background work on the thread pool, then OnPostExecute), the user manager,
-// the log (the debug output), a location fix, Bluetooth (an adapter with no paired device), java.text dates, a Java
-// object's class, and bitmaps (the image bytes).
+// the log (the debug output), a location fix, Bluetooth (an adapter with no paired device), java.text dates, and a Java
+// object's class.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -240,31 +240,4 @@ namespace Java.Lang
 	}
 
 	public abstract partial class Process : Object { }
-}
-
-namespace Android.Content
-{
-	public partial class ContentResolver : Java.Lang.Object { }
-
-	public abstract partial class Context
-	{
-		public virtual ContentResolver ContentResolver { get; } = new ContentResolver ();
-	}
-}
-
-namespace Android.Provider
-{
-	public sealed partial class Settings : Java.Lang.Object
-	{
-		/// <summary>
-		/// The device's secure settings: its Android ID, 16 hex digits this device (process) makes once.
-		/// </summary>
-		public sealed partial class Secure : Java.Lang.Object
-		{
-			public const string AndroidId = "android_id";
-			static readonly string androidId = System.Guid.NewGuid ().ToString ("N").Substring (0, 16);
-
-			public static string GetString (Android.Content.ContentResolver resolver, string name) => name == AndroidId ? androidId : null;
-		}
-	}
 }
