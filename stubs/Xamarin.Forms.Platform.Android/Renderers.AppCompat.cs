@@ -1,12 +1,12 @@
 // Stand-in for more renderer bases of Xamarin.Forms.Platform.Android that the app's renderers derive from: the box,
 // list view, tab bar and navigation page renderers. The tab bar renderer holds the pager of the pages (its first
 // child) and the tab layout that FormsAppCompatActivity.TabLayoutResource names, with one tab a page (its title): a
-// tab selected shows its page, and the current page set in Forms selects its tab (a posted message). The navigation page renderer holds
-// the toolbar (_toolbar), whose menu has one item a toolbar item of the current page (its text).
+// tab selected shows its page; a change of the pages, and the current page set in Forms, reach the tabs as messages
+// posted to the main looper. The navigation page renderer holds the toolbar (_toolbar), whose menu has one item a
+// toolbar item of the current page (its text).
 using System;
 using System.Collections.Specialized;
 using System.Linq;
-using System.Threading.Tasks;
 using System.ComponentModel;
 using Android.Content;
 using Android.Support.Design.Widget;
@@ -45,7 +45,6 @@ namespace Xamarin.Forms.Platform.Android.AppCompat
 		Page [] pages = new Page [0];
 		ViewPager pager;
 		TabLayout tabs;
-		Task posted = Task.CompletedTask;
 
 		public TabbedPageRenderer (Context context) : base (context) { }
 
@@ -62,32 +61,23 @@ namespace Xamarin.Forms.Platform.Android.AppCompat
 			AddView (tabs);
 			tabs.TabSelected += (s, a) => pager.SetCurrentItem (a.Tab.Position, false);
 			pager.PageSelected += (s, a) => Element.CurrentPage = pages [a.Position];
-			((INotifyCollectionChanged) Element.Children).CollectionChanged += (s, a) => Post (UpdateTabs);
+			((INotifyCollectionChanged) Element.Children).CollectionChanged += (s, a) => MainLooper.Context.Post (_ => UpdateTabs (), null);
 			UpdateTabs ();
 		}
 
-		// Changes of the pages reach the tabs as posted messages, one after the other, as on Android's UI thread; the
-		// app may change the pages from two threads at once (no UI thread here), so they are read until a read is whole.
-		void Post (Action action)
-		{
-			lock (tabs)
-				posted = posted.ContinueWith (t => action ());
-		}
-
-		// The tabs are made anew, as the pager's adapter does.
+		// The tabs are made anew, the current page's selected, as the pager's adapter does.
 		void UpdateTabs ()
 		{
-			while (true)
-				try { pages = Element.Children.ToArray (); break; } catch (Exception) { }
+			pages = Element.Children.ToArray ();
 			tabs.RemoveAllTabs ();
 			foreach (var page in pages)
-				tabs.AddTab (tabs.NewTab ().SetText (page.Title));
+				tabs.AddTab (tabs.NewTab ().SetText (page.Title), page == Element.CurrentPage);
 		}
 
 		protected override void OnElementPropertyChanged (object sender, PropertyChangedEventArgs e)
 		{
 			if (e.PropertyName == nameof (TabbedPage.CurrentPage))
-				Post (() => tabs.GetTabAt (Array.IndexOf (pages, Element.CurrentPage))?.Select ());
+				MainLooper.Context.Post (_ => tabs.GetTabAt (Array.IndexOf (pages, Element.CurrentPage))?.Select (), null);
 		}
 	}
 
