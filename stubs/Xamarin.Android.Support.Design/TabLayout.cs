@@ -1,5 +1,5 @@
 // Stand-in for the Android Support Design library's TabLayout: a row of tabs, each keeping its text and the icon
-// resource set on it; the first tab added is selected; selecting a tab (Select, a user's tap) unselects the one
+// resource set on it; selecting a tab (Select, a user's tap, or adding it as the selected one) unselects the one
 // selected before and raises TabUnselected, then TabSelected.
 using System;
 using System.Collections.Generic;
@@ -25,10 +25,10 @@ namespace Android.Support.Design.Widget
 
 		public Tab GetTabAt (int index) => index >= 0 && index < tabs.Count ? tabs [index] : null;
 
-		public void AddTab (Tab tab)
+		public void AddTab (Tab tab, bool setSelected)
 		{
 			tabs.Add (tab);
-			if (selected == null)
+			if (setSelected)
 				SelectTab (tab);
 		}
 

@@ -21,7 +21,10 @@ namespace TabbedApp.Tests.Renderers
             var renderer = Platform.GetRenderer(run.Tabs);
             Assert.IsType<Droid.CustomTabbedPageRenderer>(renderer);
             var bar = (TabLayout)renderer.View.FindViewById(Droid.Resource.Id.htab_tabs);
-            Until(() => bar.TabCount == 3);
+            var shown = new System.Threading.ManualResetEventSlim(); // what the tab changes posted to the main looper is done
+            Xamarin.Forms.Platform.Android.MainLooper.Context.Post(_ => shown.Set(), null);
+            shown.Wait();
+            Assert.Equal(3, bar.TabCount);
 
             bar.GetTabAt(1).Select(); // a user's tap on the second tab
             Assert.Equal(Droid.Resource.Drawable.tab1, bar.GetTabAt(0).IconResource);
