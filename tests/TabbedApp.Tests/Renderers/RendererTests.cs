@@ -32,6 +32,25 @@ namespace TabbedApp.Tests.Renderers
             Assert.Same(run.Tabs.Children[1], run.Tabs.CurrentPage);
         }
 
+        sealed class Cart : CalneRen.BaseViewModel
+        {
+            string count;
+            public string CartCount { get => count; set => SetObservableProperty(ref count, value, nameof(CartCount)); }
+        }
+
+        [Fact]
+        public void TheCartCountOfAPageIsDrawnAsABadgeOverItsToolbarItem()
+        {
+            using var run = new AppRun();
+            var cart = new Cart();
+            App.Navi.PushAsync(new ToolBarItemsWithBadgePage { BindingContext = cart }).Wait();
+            cart.CartCount = "2";
+            var renderer = Assert.IsType<Droid.PageWithToolbarItemsRenderer>(Platform.GetRenderer(App.Navi));
+            var toolbar = renderer.ViewGroup.Children.OfType<global::Android.Support.V7.Widget.Toolbar>().Single();
+            var icon = (global::Android.Graphics.Drawables.LayerDrawable)toolbar.Menu.GetItem(0).Icon;
+            Assert.IsType<CalneRen.Droid.CustomControls.BadgeDrawable>(icon.FindDrawableByLayerId(Droid.Resource.Id.ic_badge));
+        }
+
         sealed class MapReady : Java.Lang.Object, IOnMapReadyCallback
         {
             public GoogleMap Map;
