@@ -127,11 +127,18 @@ namespace TabbedApp.Tests
         }
 
         [Fact]
-        public void DeliveryBranchOpensItsSlotsAndASlotItsCustomers()
+        public void DeliveryBranchOpensItsSlotsReportAndASlotItsCustomers()
         {
             BranchesShown();
             App.Navi.PushAsync(new DeliveryBranchListing(31, "Deliveries"));
             var branches = List(Shown);
+            Until(() => branches.ItemsSource != null);
+            ((IButtonController)((ViewCell)branches.TemplatedItems[0]).View.Descendants().OfType<Button>().Single(b => b.Text == "Report")).SendClicked();
+            Until(() => Shown is PendingDOReport);
+            var report = List(Shown);
+            Until(() => report.ItemsSource != null);
+            Assert.Equal(new[] { "Nasi lemak 3", "Mee goreng 1" }, report.ItemsSource.Cast<Slot>().Select(x => x.Meals.Single().Nm + " " + x.Meals.Single().Qty));
+            App.Navi.PopAsync();
             Tap(branches, b => ((Brch)b).Name == "Bangsar");
             Until(() => Shown is PendingDO);
             var slots = List(Shown);
@@ -195,7 +202,7 @@ namespace TabbedApp.Tests
         }
 
         [Fact]
-        public void TakeAndDoneMoveALineThroughItsStatusesAndCancelPrintsItsReceipt()
+        public void TakeAndDoneMoveALineThroughItsStatusesPrintPrintsItsSlipAndCancelItsReceipt()
         {
             var board = Board();
             Until(() => Orders(board)?.Length == 2);
@@ -214,13 +221,18 @@ namespace TabbedApp.Tests
             Until(() => Orders(board).Length == 1); // completed: off the board
             Assert.Equal(3, (int)Line(1)["Status"]);
 
+            var printer = (PrintManager)Xamarin.Forms.Forms.Context.GetSystemService("print");
+            ((IButtonController)Row(board, 4).View.Descendants().OfType<ImageButton>().Single()).SendClicked();
+            Answer("Yes");
+            Until(() => printer.Jobs.Count > 0 && ((global::Android.Webkit.WebView.PrintAdapter)printer.Jobs.Last().Document).Html.Contains("TABLE#:Take-away counter"));
+            Assert.Contains("Mee goreng", ((global::Android.Webkit.WebView.PrintAdapter)printer.Jobs.Last().Document).Html); // the order slip
+
             ((IMenuItemController)Row(board, 4).ContextActions.Single()).Activate();
             Answer("NO");
             Thread.Sleep(300);
             Assert.Equal(1, (int)Line(4)["Status"]);
             ((IMenuItemController)Row(board, 4).ContextActions.Single()).Activate();
             Answer("YES");
-            var printer = (PrintManager)Xamarin.Forms.Forms.Context.GetSystemService("print");
             Until(() => printer.Jobs.Count > 0 && ((global::Android.Webkit.WebView.PrintAdapter)printer.Jobs.Last().Document).Html.Contains("RECEIPT #4 (CANCELLED)"));
             Assert.Equal("Order 4 cancelled", AlertDialog.Showing.Last().Message);
 
