@@ -82,7 +82,7 @@ namespace TabbedApp
                         try
                         {
                             Droid.GlobalVar.APNSDeviceToken = registrationId;
-                            GlobalJSon.getData(new DataStruc_RegAPNS()
+                            Platform.Droid.GlobalJsonAndroid.getData(new DataStruc_RegAPNS()
                             {
                                 DeviceUDID = GlobalVar.deviceId,
                                 APNSDeviceToken = Droid.GlobalVar.APNSDeviceToken,
@@ -103,7 +103,7 @@ namespace TabbedApp
                         try
                         {
                             Droid.GlobalVar.APNSDeviceToken = error;
-                            GlobalJSon.getData(new DataStruc_RegAPNS()
+                            Platform.Droid.GlobalJsonAndroid.getData(new DataStruc_RegAPNS()
                             {
                                 DeviceUDID = GlobalVar.deviceId,
                                 APNSDeviceToken = Droid.GlobalVar.APNSDeviceToken,
