@@ -179,7 +179,7 @@ namespace TabbedApp.Tests
             var methods = Shown.FindByName<ListView>("blackScreen");
             Until(() => methods.ItemsSource != null);
             methods.SelectedItem = methods.ItemsSource.Cast<PaymentMethod>().Single(m => m.PaymentType == enum_PaymentType.CashOnDeliv);
-            Until(() => Shown is ProductOrderHistory); // placed: its order history shows
+            Until(() => Shown is TOBranchListing); // placed: back at the start
 
             var board = Board(AppMemory.Current.GUIDMMSS);
             Until(() => Orders(board)?.Length == 3);
