@@ -77,7 +77,6 @@ namespace TabbedApp.Tests
         /// </summary>
         static SupplierPage Board(string token = "staff")
         {
-            BranchesShown();
             AppMemory.Current.GUIDMMSS = token;
             var board = new SupplierPage(31, 1, 1, "Kitchen");
             App.Navi.PushAsync(board);
@@ -91,6 +90,7 @@ namespace TabbedApp.Tests
         {
             lock (Player.Started)
                 Player.Started.Clear();
+            BranchesShown();
             var board = Board();
             Until(() => Orders(board) != null);
             Assert.Equal(new long[] { 1, 4 }, Orders(board).Select(o => o.Id)); // its branch and department, not yet done
@@ -107,6 +107,7 @@ namespace TabbedApp.Tests
         [Fact]
         public void KitchenBoardAsksForLoginWhenNobodyIsSignedIn()
         {
+            BranchesShown();
             var board = Board(token: null);
             Until(() => Shown is NewLoginPage);
             Thread.Sleep(300);
@@ -204,6 +205,7 @@ namespace TabbedApp.Tests
         [Fact]
         public void TakeAndDoneMoveALineThroughItsStatusesPrintPrintsItsSlipAndCancelItsReceipt()
         {
+            BranchesShown();
             var board = Board();
             Until(() => Orders(board)?.Length == 2);
             AlertDialog.Showing.Clear();
