@@ -8,11 +8,6 @@ using Xamarin.Forms;
 
 namespace TabbedApp
 {
-    public class ProdList_Response : BaseServerResponse
-    {
-        public ObservableCollection<ShoppingCartItem> Items { get; set; }
-    }
-
     /// <summary>
     /// A table's product list: the products of the branch, the option panel of the product picked,
     /// the module's cart that Done adds to, and Checkout for this table and branch.

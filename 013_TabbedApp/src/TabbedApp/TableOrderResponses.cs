@@ -18,6 +18,11 @@ namespace TabbedApp
         public ObservableCollection<Branch> Branches { get; set; }
     }
 
+    public class ProdList_Response : BaseServerResponse
+    {
+        public ObservableCollection<ShoppingCartItem> Items { get; set; }
+    }
+
     public class Brch
     {
         public long BrchId { get; set; }
