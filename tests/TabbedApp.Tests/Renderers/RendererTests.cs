@@ -21,12 +21,34 @@ namespace TabbedApp.Tests.Renderers
             var renderer = Platform.GetRenderer(run.Tabs);
             Assert.IsType<Droid.CustomTabbedPageRenderer>(renderer);
             var bar = (TabLayout)renderer.View.FindViewById(Droid.Resource.Id.htab_tabs);
-            Until(() => bar.TabCount == 3);
+            var shown = new System.Threading.ManualResetEventSlim(); // what the tab changes posted to the main looper is done
+            Xamarin.Forms.Platform.Android.MainLooper.Context.Post(_ => shown.Set(), null);
+            shown.Wait();
+            Assert.Equal(3, bar.TabCount);
 
             bar.GetTabAt(1).Select(); // a user's tap on the second tab
             Assert.Equal(Droid.Resource.Drawable.tab1, bar.GetTabAt(0).IconResource);
             Assert.Equal(Droid.Resource.Drawable.tab2s, bar.GetTabAt(1).IconResource);
             Assert.Same(run.Tabs.Children[1], run.Tabs.CurrentPage);
+        }
+
+        sealed class Cart : CalneRen.BaseViewModel
+        {
+            string count;
+            public string CartCount { get => count; set => SetObservableProperty(ref count, value, nameof(CartCount)); }
+        }
+
+        [Fact]
+        public void TheCartCountOfAPageIsDrawnAsABadgeOverItsToolbarItem()
+        {
+            using var run = new AppRun();
+            var cart = new Cart();
+            App.Navi.PushAsync(new ToolBarItemsWithBadgePage { BindingContext = cart }).Wait();
+            cart.CartCount = "2";
+            var renderer = Assert.IsType<Droid.PageWithToolbarItemsRenderer>(Platform.GetRenderer(App.Navi));
+            var toolbar = renderer.ViewGroup.Children.OfType<global::Android.Support.V7.Widget.Toolbar>().Single();
+            var icon = (global::Android.Graphics.Drawables.LayerDrawable)toolbar.Menu.GetItem(0).Icon;
+            Assert.IsType<CalneRen.Droid.CustomControls.BadgeDrawable>(icon.FindDrawableByLayerId(Droid.Resource.Id.ic_badge));
         }
 
         sealed class MapReady : Java.Lang.Object, IOnMapReadyCallback
