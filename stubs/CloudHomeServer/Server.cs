@@ -3,7 +3,8 @@
 // MobileClientContext ([length high, length low, command, status, sequence] + body, bytes from index 2 on XORed with
 // the protocol's keys), and a second listener standing for the devices' LAN port. It keeps each device's switches,
 // schedules, learned AC signal and AC brand:
-// - 67 app login: a non-empty GUIDMMSS gets a token (reply 195), an empty one is refused; 1 keep-alive: reply 129;
+// - 67 app login: a non-empty GUIDMMSS gets a token (reply 195), an empty one is refused; 1 keep-alive: counted,
+//   reply 129;
 //   other commands without the connection's token (73/75: without a GUIDMMSS) get an error reply (status 0, the text);
 // - 68/73/75 device command: the switch takes the value, and every logged-in app gets its status (27);
 // - 15 scheduler: a list saves the switch's schedule (reply 143, empty), 0xFF reads it back (143 with the entries);
@@ -54,6 +55,7 @@ namespace CloudHomeServer
 
         public readonly Dictionary<string, Device> Devices = new Dictionary<string, Device>();
         public readonly List<uint> Synced = new List<uint>();
+        public int KeepAlives;
 
         /// <summary>
         /// The GUIDMMSS of each app logged in now.
@@ -152,6 +154,7 @@ namespace CloudHomeServer
             }
             if (command == 1)
             {
+                KeepAlives++;
                 Send(session, 129, 1);
                 return;
             }

@@ -58,7 +58,12 @@ namespace TabbedApp.Tests.SmartHomeTcp
             Until(() => left);
             tabs.CurrentPage = tabs.Children[0];
             var vm = (SmartHomeViewModel)tabs.Children[0].BindingContext;
-            Until(() => vm.Prop != null && home.LoggedIn.Contains(AppMemory.Current.GUIDMMSS) && Context.IsLoginSuccess);
+            Until(() => vm.Prop != null);
+            // The one client of the process may be trying the last test's server once more: its next try (10 s on)
+            // takes this server's address.
+            for (int i = 0; i < 500 && !(home.LoggedIn.Contains(AppMemory.Current.GUIDMMSS) && Context.IsLoginSuccess); i++)
+                System.Threading.Thread.Sleep(50);
+            Assert.True(Context.IsLoginSuccess);
             return vm;
         }
 
@@ -71,6 +76,15 @@ namespace TabbedApp.Tests.SmartHomeTcp
         {
             Start();
             Assert.Equal("Login success.", ((SmartHomeViewModel)Shown.BindingContext).StatusMessage);
+        }
+
+        [Fact]
+        public void The_logged_in_app_sends_a_keep_alive_every_10_seconds()
+        {
+            Start();
+            for (int i = 0; i < 230 && home.KeepAlives == 0; i++)
+                System.Threading.Thread.Sleep(50);
+            Assert.Equal(1, home.KeepAlives);
         }
 
         [Fact]
