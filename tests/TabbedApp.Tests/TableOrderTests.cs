@@ -92,13 +92,14 @@ namespace TabbedApp.Tests
                 Player.Started.Clear();
             BranchesShown();
             var board = Board();
-            Until(() => Orders(board) != null);
+            var vm = (SupplierPageViewModel)board.BindingContext;
+            Until(() => vm.CompareOldLastItem != null); // set last by the load, after the chime
             Assert.Equal(new long[] { 1, 4 }, Orders(board).Select(o => o.Id)); // its branch and department, not yet done
             Assert.Equal(new[] { "Ding.mp3" }, Player.Started);
             server.TableOrders.Add(Newtonsoft.Json.Linq.JObject.FromObject(new { Id = 9, BrchId = 1, Dept = 1, TblNm = "T9", DT = DateTime.Now, Status = 1, Nm = "Mee goreng", Qty = 1 }));
-            for (int i = 0; i < 3 && Orders(board).Length < 3; i++)
-                Until(() => Orders(board).Length == 3); // polled every 10 s
-            Assert.Equal(3, ((SupplierPageViewModel)board.BindingContext).pendingCount);
+            Until(() => vm.CompareOldLastItem.Id == 9, seconds: 25); // polled every 10 s
+            Assert.Equal(3, Orders(board).Length);
+            Assert.Equal(3, vm.pendingCount);
             Assert.Equal(2, Player.Started.Count);
             Thread.Sleep(10500); // the next poll finds the same newest order
             Assert.Equal(2, Player.Started.Count);

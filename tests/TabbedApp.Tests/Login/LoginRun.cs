@@ -33,9 +33,9 @@ namespace TabbedApp.Tests.Login
 
         public void Type(int field, string text) => Shown.Descendants().OfType<Entry>().ElementAt(field).Text = text;
 
-        public static void Until(Func<bool> done)
+        public static void Until(Func<bool> done, int seconds = 10)
         {
-            for (int i = 0; i < 200 && !done(); i++)
+            for (int i = 0; i < seconds * 20 && !done(); i++)
                 Thread.Sleep(50);
             Assert.True(done());
         }

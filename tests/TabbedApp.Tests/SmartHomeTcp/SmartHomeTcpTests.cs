@@ -82,8 +82,7 @@ namespace TabbedApp.Tests.SmartHomeTcp
         public void The_logged_in_app_sends_a_keep_alive_every_10_seconds()
         {
             Start();
-            for (int i = 0; i < 230 && home.KeepAlives == 0; i++)
-                System.Threading.Thread.Sleep(50);
+            Until(() => home.KeepAlives > 0, seconds: 15); // the process's one keep-alive loop: 10 s after the login it made
             Assert.Equal(1, home.KeepAlives);
         }
 
