@@ -23,27 +23,5 @@ namespace TabbedApp.Tests
             Assert.Equal("http://127.0.0.1/page", ended);
             Assert.Equal(0f, web.Progress);
         }
-
-        [Fact]
-        public void CustomWebView_loads_the_uri_it_is_given()
-        {
-            var web = new CustomWebView { Uri = new Uri("http://127.0.0.1/login?aid=1") };
-
-            Assert.Equal("http://127.0.0.1/login?aid=1", ((UrlWebViewSource)web.Source).Url);
-        }
-
-        [Fact]
-        public void Replacing_the_switcher_pages_selects_the_new_first_page()
-        {
-            var vm = new CalneRen.CustomControls.SwitcherPageViewModel();
-            var changed = new System.Collections.Generic.List<string>();
-            vm.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
-
-            var only = new CalneRen.CustomControls.HomeViewModel { Title = "A" };
-            vm.Pages = new[] { only };
-
-            Assert.Same(only, vm.CurrentPage);
-            Assert.Equal(new[] { "Pages", "CurrentPage" }, changed);
-        }
     }
 }

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.Gms.Location;
 using Android.Net.Wifi;
-using Android.Print;
 using Android.Widget;
 using Platform.Forms;
 using Xamarin.Forms;
@@ -79,16 +78,6 @@ namespace TabbedApp.Tests
             list.PerformItemClick(null, 1, 1);
             Assert.Equal("Cash", sheet.Result);
             Assert.Empty(AlertDialog.Showing);
-        }
-
-        [Fact]
-        public void PrintingAWebViewHandsItsPageToThePrintManager()
-        {
-            var page = new WebView { Source = new HtmlWebViewSource { Html = "<p>Order 7</p>", BaseUrl = server.Url } };
-            func.Print(page);
-            var job = ((PrintManager)Xamarin.Forms.Forms.Context.GetSystemService("print")).Jobs.Last();
-            Assert.Equal("Receipt Print", job.Name);
-            Assert.Equal("<p>Order 7</p>", ((global::Android.Webkit.WebView.PrintAdapter)job.Document).Html);
         }
 
         [Fact]

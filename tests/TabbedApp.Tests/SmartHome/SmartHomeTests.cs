@@ -39,6 +39,8 @@ namespace TabbedApp.Tests.SmartHome
         {
             Environment.SetEnvironmentVariable("TORTAREX_API_URL", server.Url);
             Environment.SetEnvironmentVariable("TABBEDAPP_APPID", "100");
+            Environment.SetEnvironmentVariable("CLOUDHOME_SERVER_IP", "127.0.0.1"); // the smart-home client tries this machine, not the code's address
+            Environment.SetEnvironmentVariable("CLOUDHOME_DEVICE_IP", "127.0.0.1");
             AlertDialog.Showing.Clear();
             ClearFiles();
             new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer).OnCreate();
