@@ -117,8 +117,6 @@ namespace Android.OS
 		{
 			int held;
 
-			public bool IsHeld => held > 0;
-
 			public void Acquire ()
 			{
 				lock (this)

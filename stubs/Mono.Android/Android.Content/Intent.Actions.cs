@@ -40,8 +40,6 @@ namespace Android.Content
 			return this;
 		}
 
-		public object GetExtra (string name) => Extras?.Get (name);
-
 		public static Intent CreateChooser (Intent target, string title) =>
 			new Intent (ActionChooser).Put (ExtraIntent, target).Put (ExtraTitle, title);
 	}

@@ -1,5 +1,5 @@
-// Stand-in for Android.Graphics.Bitmap and BitmapFactory: a bitmap keeps the encoded image it was decoded from, and
-// Compress writes that image out.
+// Stand-in for Android.Graphics.Bitmap: a bitmap keeps the encoded image it was loaded from, and Compress writes that
+// image out.
 using System.IO;
 
 namespace Android.Graphics
@@ -16,16 +16,6 @@ namespace Android.Graphics
 		{
 			stream.Write (encoded, 0, encoded.Length);
 			return true;
-		}
-	}
-
-	public static partial class BitmapFactory
-	{
-		public static Bitmap DecodeStream (Stream stream)
-		{
-			var bytes = new MemoryStream ();
-			stream.CopyTo (bytes);
-			return bytes.Length == 0 ? null : new Bitmap (bytes.ToArray ());
 		}
 	}
 }
