@@ -1,4 +1,5 @@
-// Login area of the back-end stand-in: a plain sign-in service. The users (mobile number -> password) come from
+// Login area of the back-end stand-in: a plain sign-in service. Login/GetLoginDetail answers the login page's settings
+// (logo, self registration) of the app id asked, from seed/login.json. The users (mobile number -> password) come from
 // seed/login.json plus those that register adds; a verification code that NReg1 issues is kept in Codes (a phone
 // would get it by SMS); a sign-in opens a session (token -> mobile number) in Sessions.
 using System;
@@ -19,9 +20,9 @@ namespace TortarexServer
             var seed = Seed("login");
             foreach (var user in (JObject)seed["users"])
                 Users[user.Key] = (string)user.Value;
-            var detail = (JObject)seed["detail"];
-            detail["status"] = 1;
-            Routes["Login/GetLoginDetail"] = query => Encrypt(detail.ToString(Formatting.None));
+            // The login page's settings of the app id asked; an app id with none is refused.
+            Routes["Login/GetLoginDetail"] = query => Encrypt(JsonConvert.SerializeObject(seed["detail"][query["appid"] ?? ""] is JObject detail
+                ? new JObject(detail.Properties()) { ["status"] = 1 } : Failed("Unknown app")));
 
             Api["NLogin"] = req =>
             {
