@@ -32,22 +32,13 @@ namespace TortarexServer
             // The wallet that pays: the user's first wallet (Wallet1) of the Wallet area.
             decimal Balance(string user) => Wallets.TryGetValue(user, out var wallets) ? wallets.GetValueOrDefault(1) : 0;
 
-            string Reply(object o) => Encrypt(JsonConvert.SerializeObject(o));
-            // A route that answers the signed-in user (the request's GUIDMMSS).
-            void Signed(string route, Func<JObject, string, object> handler) =>
-                Routes[route] = query =>
-                {
-                    var req = JObject.Parse(Decrypt(query["content"]));
-                    return Reply(Sessions.TryGetValue((string)req["GUIDMMSS"] ?? "", out var user) ? handler(req, user) : Failed("Please login"));
-                };
-
-            Signed("Checkout/GetPaymentInfo", (req, user) => seed["paymentInfo"][(string)req["ModuleId"]] is JObject info
+            Signed("Checkout/GetPaymentInfo", (req, user, _) => seed["paymentInfo"][(string)req["ModuleId"]] is JObject info
                 ? new JObject(info.Properties()) { ["status"] = 1 } : Failed("No payment info"));
-            Signed("Checkout/GetPaymentMethod", (req, user) => new
+            Signed("Checkout/GetPaymentMethod", (req, user, _) => new
             {
                 status = 1, Methods = seed["methods"], WalletBalance = Balance(user), iPay88Domain = Url + "/iPay88",
             });
-            Signed("Checkout/PlaceOrder", (req, user) =>
+            Signed("Checkout/PlaceOrder", (req, user, _) =>
             {
                 var cart = Cart(req);
                 if (cart.Count == 0)
@@ -74,7 +65,7 @@ namespace TortarexServer
                 cart.Clear();
                 return new { status = 1, OrderId = order["OrderId"], Status = status };
             });
-            Signed("Checkout/UpdtPaymentStatus", (req, user) =>
+            Signed("Checkout/UpdtPaymentStatus", (req, user, _) =>
             {
                 var order = Orders.FirstOrDefault(o => (long)o["OrderId"] == (long)req["Id"] && (string)o["User"] == user);
                 if (order == null)
@@ -84,16 +75,16 @@ namespace TortarexServer
                 order["PaymentStatus"] = req["TxnStatus"];
                 return Ok();
             });
-            Signed("Checkout/GetShipmentInfo", (req, user) => new { status = 1, Fees = (decimal?)seed["shipmentFees"][(string)req["ModuleId"]] ?? 0 });
+            Signed("Checkout/GetShipmentInfo", (req, user, _) => new { status = 1, Fees = (decimal?)seed["shipmentFees"][(string)req["ModuleId"]] ?? 0 });
 
             // The signed-in user's orders of the module, latest first, and one order's items.
             IEnumerable<JObject> OrdersOf(JObject req, string user) => Orders.Where(o => (string)o["User"] == user && (long)o["ModuleId"] == (long)req["ModuleId"]);
-            Signed("TableOrder/GetOrderHistory", (req, user) => new
+            Signed("TableOrder/GetOrderHistory", (req, user, _) => new
             {
                 status = 1,
                 OrderTransList = OrdersOf(req, user).Reverse().Select(o => new { Id = o["OrderId"], DT = o["DT"], TtlAmt = o["TtlAmt"], Status = o["Status"] }),
             });
-            Signed("TableOrder/GetOrderHistoryDetail", (req, user) => OrdersOf(req, user).FirstOrDefault(o => (long)o["OrderId"] == (long)req["Id"]) is JObject order ? new
+            Signed("TableOrder/GetOrderHistoryDetail", (req, user, _) => OrdersOf(req, user).FirstOrDefault(o => (long)o["OrderId"] == (long)req["Id"]) is JObject order ? new
             {
                 status = 1, BaseUrl = Url + "/", Status = order["Status"],
                 ItemList = order["Items"].Select(i => new

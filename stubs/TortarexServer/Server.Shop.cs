@@ -46,7 +46,6 @@ namespace TortarexServer
                 info["ProdStatus"] = (int)p["Stock"] > 0 ? 2 : 9; // Running, Sold_Out
                 return info;
             }
-            string Reply(object o) => Encrypt(JsonConvert.SerializeObject(o));
             void Shop(string action, Func<JObject, NameValueCollection, object> handler) =>
                 Routes["Shop/" + action] = query => Reply(handler(JObject.Parse(Decrypt(query["content"])), query));
 

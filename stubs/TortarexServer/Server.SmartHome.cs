@@ -21,13 +21,7 @@ namespace TortarexServer
             long nextId = Properties.Descendants().OfType<JProperty>().Where(p => p.Name == "Id").Max(p => (long)p.Value) + 1;
             var qr = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAAC0lEQVR4nGNgAAIAAAUAAXpeqz8AAAAASUVORK5CYII=");
 
-            void Route(string action, Func<JObject, string, System.Collections.Specialized.NameValueCollection, object> answer) =>
-                Routes["SmartHome/" + action] = query =>
-                {
-                    var req = JObject.Parse(Decrypt(query["content"]));
-                    var reply = Sessions.TryGetValue((string)req["GUIDMMSS"] ?? "", out var user) ? answer(req, user, query) : Failed("Please login again");
-                    return Encrypt(JsonConvert.SerializeObject(reply));
-                };
+            void Route(string action, Func<JObject, string, System.Collections.Specialized.NameValueCollection, object> answer) => Signed("SmartHome/" + action, answer);
             IEnumerable<JObject> Mine(string user) =>
                 Properties.Cast<JObject>().Where(p => (string)p["Owner"] == user || p["Users"].Any(u => (string)u["MobileNo"] == user));
             JObject Prop(string user, JToken id) => Mine(user).FirstOrDefault(p => (long)p["Id"] == (long)id);

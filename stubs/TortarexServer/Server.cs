@@ -5,8 +5,9 @@
 // - a path in Files (e.g. an icon): those bytes;
 // - /{Area}/{Action}?...: the handler in Routes["Area/Action"] gets the query and returns the body as it is sent.
 // To add an area: a file Server.<Area>.cs with `partial class Server { void Area<Name>() { Api["NMsg"] = req => ...;
-// Routes["menuV2/GetTabShortcut"] = query => ...; } }` (every method named Area* runs when the server starts), its
-// data in seed/<area>.json, read with Seed("<area>"). Handlers run one at a time.
+// Routes["menuV2/GetTabShortcut"] = query => ...; } }` (every method named Area* runs when the server starts; Signed
+// adds a route for the signed-in user), its data in seed/<area>.json, read with Seed("<area>"). Handlers run one at a
+// time.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -89,6 +90,14 @@ namespace TortarexServer
         public static string Encrypt(string text) => StringCipher.Encrypt(text, GlobalVar.enc_Passw);
         public static string Decrypt(string text) => StringCipher.Decrypt(text, GlobalVar.enc_Passw);
 
+        // A route that answers the signed-in user (the request's GUIDMMSS, a session of the login area).
+        void Signed(string route, Func<JObject, string, NameValueCollection, object> answer) =>
+            Routes[route] = query =>
+            {
+                var req = JObject.Parse(Decrypt(query["content"]));
+                return Reply(Sessions.TryGetValue((string)req["GUIDMMSS"] ?? "", out var user) ? answer(req, user, query) : Failed("Please login again"));
+            };
+        static string Reply(object o) => Encrypt(JsonConvert.SerializeObject(o));
         static JObject Seed(string area) => JObject.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "seed", area + ".json")));
         static object Ok() => new { status = 1 };
         static object Failed(string message) => new { status = 0, errMessage = message, showErr2MobileUser = true };
