@@ -19,7 +19,6 @@ namespace TortarexServer
         {
             Properties = (JArray)Seed("smarthome")["properties"];
             long nextId = Properties.Descendants().OfType<JProperty>().Where(p => p.Name == "Id").Max(p => (long)p.Value) + 1;
-            var qr = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAAC0lEQVR4nGNgAAIAAAUAAXpeqz8AAAAASUVORK5CYII=");
 
             void Route(string action, Func<JObject, string, System.Collections.Specialized.NameValueCollection, object> answer) => Signed("SmartHome/" + action, answer);
             IEnumerable<JObject> Mine(string user) =>
@@ -50,7 +49,7 @@ namespace TortarexServer
             }
             object QRCode(string path)
             {
-                Files[path] = qr;
+                Files[path] = BlankPng;
                 return new { status = 1, QRCode = Url + "/" + path };
             }
             JObject Switch(string user, JToken id) =>

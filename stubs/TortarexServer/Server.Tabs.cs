@@ -16,9 +16,8 @@ namespace TortarexServer
         void AreaTabs()
         {
             var seed = Seed("tabs");
-            var blank = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAAC0lEQVR4nGNgAAIAAAUAAXpeqz8AAAAASUVORK5CYII=");
             foreach (var tab in seed.Values().SelectMany(app => app))
-                Files[(string)tab["ActIcon"]] = Files[(string)tab["InActIcon"]] = blank;
+                Files[(string)tab["ActIcon"]] = Files[(string)tab["InActIcon"]] = BlankPng;
 
             Routes["menuV2/GetTabShortcut"] = query =>
             {

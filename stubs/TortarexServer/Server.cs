@@ -98,6 +98,8 @@ namespace TortarexServer
                 return Reply(Sessions.TryGetValue((string)req["GUIDMMSS"] ?? "", out var user) ? answer(req, user, query) : Failed("Please login again"));
             };
         static string Reply(object o) => Encrypt(JsonConvert.SerializeObject(o));
+        // A blank 1x1 PNG image: the tab icons and the smart-home QR images.
+        static readonly byte[] BlankPng = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAAC0lEQVR4nGNgAAIAAAUAAXpeqz8AAAAASUVORK5CYII=");
         static JObject Seed(string area) => JObject.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "seed", area + ".json")));
         static object Ok() => new { status = 1 };
         static object Failed(string message) => new { status = 0, errMessage = message, showErr2MobileUser = true };
