@@ -1,4 +1,4 @@
-// Stand-in for the AndHUD package: the progress overlay keeps whether it is shown and its progress; ProgressWheel
+// Stand-in for the AndHUD package: the progress overlay, shown and dismissed on a host with no screen; ProgressWheel
 // is a view that keeps its looks.
 using Android.Content;
 using Android.Graphics;
@@ -12,19 +12,10 @@ namespace AndroidHUD
     {
         public static AndHUD Shared { get; } = new AndHUD();
 
-        public bool IsShown { get; private set; }
-        public int Progress { get; private set; }
+        // This host has no screen to draw the overlay on.
+        public void Show(Context context, string status = null, int progress = -1, MaskType maskType = MaskType.Black) { }
 
-        public void Show(Context context, string status = null, int progress = -1, MaskType maskType = MaskType.Black)
-        {
-            IsShown = true;
-            Progress = progress;
-        }
-
-        public void Dismiss()
-        {
-            IsShown = false;
-        }
+        public void Dismiss() { }
     }
 
     public class ProgressWheel : Android.Views.View
