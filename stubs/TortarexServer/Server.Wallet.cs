@@ -1,7 +1,7 @@
 // Wallet area of the back-end stand-in: each user's wallets (seed/wallet.json: login id -> wallet id -> balance).
 // Wallet/TransferID moves an amount from the signed-in user's wallet (the request's GUIDMMSS) to the same wallet of
-// another login id; Wallet/TransferF2F keeps a face-to-face transfer under a new code and answers the address of the
-// code's QR image (QRCoder), which this server serves.
+// another login id; Wallet/TransferF2F makes a new code for a face-to-face transfer within the balance and answers the
+// address of the code's QR image (QRCoder), which this server serves.
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
@@ -13,7 +13,6 @@ namespace TortarexServer
     public partial class Server
     {
         public readonly Dictionary<string, Dictionary<int, decimal>> Wallets = new Dictionary<string, Dictionary<int, decimal>>();
-        public readonly Dictionary<string, (string From, int WalletId, decimal Amt)> F2FTransfers = new Dictionary<string, (string, int, decimal)>();
 
         void AreaWallet()
         {
@@ -43,7 +42,7 @@ namespace TortarexServer
             Routes["Wallet/TransferF2F"] = query =>
             {
                 var req = JObject.Parse(Decrypt(query["content"]));
-                var from = WalletOf(req, out string user, out int wallet);
+                var from = WalletOf(req, out _, out int wallet);
                 decimal amt = (decimal)req["Amt"];
                 object res;
                 if (from == null)
@@ -55,7 +54,6 @@ namespace TortarexServer
                 else
                 {
                     string code = Guid.NewGuid().ToString("N");
-                    F2FTransfers[code] = (user, wallet, amt);
                     Files["wallet/" + code + ".png"] = PngByteQRCodeHelper.GetQRCode(code, QRCodeGenerator.ECCLevel.M, 8);
                     res = new { status = 1, url = Url + "/wallet/" + code + ".png" };
                 }

@@ -1,7 +1,6 @@
 // Stand-in for the WeChat Open SDK binding (not served): the members 015 calls. The WeChat app that the SDK talks to is
-// outside code; here it is plain: an app registers its WeChat app id with it (RegisterApp) and each request sent after
-// that (SendReq) is kept in Received, as the WeChat app would get it. A request sent before registering is refused.
-using System.Collections.Generic;
+// outside code; here it is plain: an app registers its WeChat app id with it (RegisterApp), and a request sent
+// (SendReq) is taken only after that.
 using Android.Content;
 using Com.Tencent.MM.Sdk.Modelbase;
 
@@ -62,14 +61,13 @@ namespace Com.Tencent.MM.Sdk.Openapi
     }
 
     /// <summary>
-    /// The WeChat app's side: the app id registered with it and the requests it got.
+    /// The WeChat app's side: the app id registered with it.
     /// </summary>
     public class WXAPI : IWXAPI
     {
         internal string appId;
 
         public static string RegisteredAppId { get; private set; }
-        public static readonly List<BaseReq> Received = new List<BaseReq>();
 
         public bool RegisterApp(string appId)
         {
@@ -79,11 +77,7 @@ namespace Com.Tencent.MM.Sdk.Openapi
 
         public bool SendReq(BaseReq req)
         {
-            if (string.IsNullOrEmpty(appId) || appId != RegisteredAppId)
-                return false;
-            lock (Received)
-                Received.Add(req);
-            return true;
+            return !string.IsNullOrEmpty(appId) && appId == RegisteredAppId;
         }
     }
 }
