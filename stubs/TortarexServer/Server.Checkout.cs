@@ -21,8 +21,8 @@ namespace TortarexServer
     public partial class Server
     {
         /// <summary>
-        /// The orders placed: OrderId, User, ModuleId, TableId, BranchId, Items (the cart's), TtlAmt, PaymentType,
-        /// Status, PaymentStatus, DT.
+        /// The orders placed: OrderId, User, ModuleId, TableId, BranchId, Items (the cart's), TtlAmt, WalletAmt,
+        /// PaymentType, Status, PaymentStatus, DT.
         /// </summary>
         public readonly List<JObject> Orders = new List<JObject>();
 

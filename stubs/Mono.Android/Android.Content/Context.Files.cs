@@ -5,6 +5,9 @@ namespace Android.Content
 {
 	public abstract partial class Context
 	{
-		public virtual Java.IO.File FilesDir => new Java.IO.File (Directory.CreateDirectory (Path.Combine (Path.GetTempPath (), "android-" + System.Environment.ProcessId, "files")).FullName);
+		// This process's device: its folders (the app's files, the public ones) are under it.
+		internal static readonly string Device = Path.Combine (Path.GetTempPath (), "android-" + System.Environment.ProcessId);
+
+		public virtual Java.IO.File FilesDir => new Java.IO.File (Directory.CreateDirectory (Path.Combine (Device, "files")).FullName);
 	}
 }

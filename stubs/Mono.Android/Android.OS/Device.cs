@@ -20,7 +20,7 @@ namespace Android.OS
 		public const string DirectoryDownloads = "Download";
 
 		public static Java.IO.File GetExternalStoragePublicDirectory (string type) =>
-			new Java.IO.File (Path.Combine (Path.GetTempPath (), "android-" + System.Environment.ProcessId, "sdcard", type));
+			new Java.IO.File (Path.Combine (Android.Content.Context.Device, "sdcard", type));
 	}
 
 	public abstract partial class AsyncTask<TParams, TProgress, TResult> : Java.Lang.Object
