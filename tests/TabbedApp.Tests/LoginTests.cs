@@ -20,7 +20,9 @@ namespace TabbedApp.Tests
             run.Click("Login now!");
             Until(() => run.Shown is LoginPage);
             // The logo and the register button come from the server.
-            Until(() => ((LoginPageViewModel)run.Shown.BindingContext).RegisterButtonVisible);
+            var vm = (LoginPageViewModel)run.Shown.BindingContext;
+            Until(() => vm.Logo != null); // set last by the load
+            Assert.True(vm.RegisterButtonVisible);
             return run;
         }
 

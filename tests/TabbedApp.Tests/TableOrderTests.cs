@@ -174,7 +174,8 @@ namespace TabbedApp.Tests
             Until(() => vm.CartList?.Count == 1);
             Click("Checkout");
             Until(() => Shown is CheckoutPage);
-            Thread.Sleep(500); // the cart and the payment info load
+            var checkout = (CheckoutPageViewModel)Shown.BindingContext;
+            Until(() => checkout.Prce != 0 && checkout.final_ttl != 0); // the cart and the payment info have loaded
             Click("Proceed to Pay");
             Until(() => Shown is PaymentPage);
             var methods = Shown.FindByName<ListView>("blackScreen");

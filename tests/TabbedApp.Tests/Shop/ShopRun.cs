@@ -64,7 +64,8 @@ namespace TabbedApp.Tests.Shop
             Until(() => Tabs.CurrentPage.ToolbarItems.Single().Text != null);
             Tabs.CurrentPage.ToolbarItems.Single().Command.Execute(null);
             var checkout = Shows<CheckoutPage>();
-            Until(() => ((CheckoutPageViewModel)checkout.BindingContext).Currency != null);
+            var vm = (CheckoutPageViewModel)checkout.BindingContext;
+            Until(() => vm.Prce != 0 && vm.final_ttl != 0); // the last load's last values (each seeded module has a first tax)
             return checkout;
         }
 
