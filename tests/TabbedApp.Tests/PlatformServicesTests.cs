@@ -25,7 +25,10 @@ namespace TabbedApp.Tests
         {
             Environment.SetEnvironmentVariable("TORTAREX_API_URL", server.Url);
             Environment.SetEnvironmentVariable("TABBEDAPP_APPID", "1");
-            new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer).OnCreate();
+            var application = new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+            foreach (var file in System.IO.Directory.GetFiles(application.FilesDir.AbsolutePath)) // no tab bar kept from another test's app
+                System.IO.File.Delete(file);
+            application.OnCreate();
             Activity.Launch<Droid.MainActivity>();
             Until(() => ((TabbedPage)App.Navi.RootPage).Children.Count > 0); // started: the tab bar has come
             AlertDialog.Showing.Clear();
