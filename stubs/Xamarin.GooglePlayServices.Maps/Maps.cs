@@ -1,6 +1,6 @@
 // Stand-in for Play services' Google Maps (Android.Gms.Maps), a renderer of map tiles: a map view hands its map to
-// GetMapAsync's callback at once; the map keeps the markers added to it; MapClick and MapLongClick are a user's touch
-// (PerformClick, PerformLongClick); a bitmap descriptor is the resource id or default marker it names.
+// GetMapAsync's callback at once; the map keeps the markers added to it; MapClick is a user's tap (PerformClick), and
+// MapLongClick a long press, which no one makes here; a bitmap descriptor is the resource id or default marker it names.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -32,7 +32,6 @@ namespace Android.Gms.Maps
 		public void AddMarker (MarkerOptions options) => Markers.Add (options);
 
 		public void PerformClick (LatLng point) => MapClick?.Invoke (this, new MapClickEventArgs (point));
-		public void PerformLongClick (LatLng point) => MapLongClick?.Invoke (this, new MapLongClickEventArgs (point));
 
 		public partial class MapClickEventArgs : EventArgs
 		{
