@@ -11,8 +11,6 @@ namespace TortarexServer
 {
     public partial class Server
     {
-        readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>(StringComparer.OrdinalIgnoreCase);
-
         void AreaTabs()
         {
             var seed = Seed("tabs");

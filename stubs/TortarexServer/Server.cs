@@ -30,6 +30,7 @@ namespace TortarexServer
         readonly HttpListener _listener = new HttpListener();
         readonly Dictionary<string, Func<JObject, object>> Api = new Dictionary<string, Func<JObject, object>>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, Func<NameValueCollection, string>> Routes = new Dictionary<string, Func<NameValueCollection, string>>(StringComparer.OrdinalIgnoreCase);
+        readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
         /// The base address, e.g. http://127.0.0.1:40123
