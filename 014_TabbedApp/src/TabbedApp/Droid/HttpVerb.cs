@@ -1,0 +1,6 @@
+namespace TabbedApp.Droid {
+    public enum HttpVerb {
+        GET,
+        POST
+    }
+}
