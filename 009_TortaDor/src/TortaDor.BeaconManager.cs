@@ -1221,7 +1221,7 @@ namespace TortaDor {
 					// Java objects, so a plain virtual call reaches the Java implementation.
 					JNIEnv.CallVoidMethod (Handle, id_onEddystonesFound_Ljava_util_List_, __args);
 				} finally {
-					JNIEnv.DeleteLocalRef (native_eddystones);
+					global::Android.Runtime.JavaList<global::TortaDor.EddystoneSdk.Eddystone>.DeleteLocalRef (native_eddystones);
 				}
 			}
 
@@ -1673,7 +1673,7 @@ namespace TortaDor {
 
 					JNIEnv.CallVoidMethod (Handle, id_onLocationsFound_Ljava_util_List_, __args);
 				} finally {
-					JNIEnv.DeleteLocalRef (native_p0);
+					global::Android.Runtime.JavaList<global::TortaDor.Location.DravoviaLocation>.DeleteLocalRef (native_p0);
 				}
 			}
 
@@ -1853,7 +1853,7 @@ namespace TortaDor {
 					JNIEnv.CallVoidMethod (Handle, id_onEnteredRegion_Lcom_tortador_Region_Ljava_util_List_, __args);
 				} finally {
 					// Frees the temporary list even if onEnteredRegion throws.
-					JNIEnv.DeleteLocalRef (native_beacons);
+					global::Android.Runtime.JavaList<global::TortaDor.Beacon>.DeleteLocalRef (native_beacons);
 				}
 			}
 
@@ -2106,7 +2106,7 @@ namespace TortaDor {
 
 					JNIEnv.CallVoidMethod (Handle, id_onNearablesDiscovered_Ljava_util_List_, __args);
 				} finally {
-					JNIEnv.DeleteLocalRef (native_nearables);
+					global::Android.Runtime.JavaList<global::TortaDor.Nearable>.DeleteLocalRef (native_nearables);
 				}
 			}
 
@@ -2272,7 +2272,7 @@ namespace TortaDor {
 
 					JNIEnv.CallVoidMethod (Handle, id_onBeaconsDiscovered_Lcom_tortador_Region_Ljava_util_List_, __args);
 				} finally {
-					JNIEnv.DeleteLocalRef (native_beacons);
+					global::Android.Runtime.JavaList<global::TortaDor.Beacon>.DeleteLocalRef (native_beacons);
 				}
 			}
 
@@ -2721,7 +2721,7 @@ namespace TortaDor {
 
 					JNIEnv.CallVoidMethod (Handle, id_onTelemetriesFound_Ljava_util_List_, __args);
 				} finally {
-					JNIEnv.DeleteLocalRef (native_p0);
+					global::Android.Runtime.JavaList<global::TortaDor.Telemetry.DravoviaTelemetry>.DeleteLocalRef (native_p0);
 				}
 			}
 

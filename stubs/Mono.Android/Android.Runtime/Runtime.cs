@@ -69,5 +69,6 @@ namespace Android.Runtime
 			handle == IntPtr.Zero ? null : new JavaList<T> (((System.Collections.IEnumerable) JNIEnv.Deref (handle)).Cast<object> ().Select (o => (T) JNIEnv.ToManaged (o, typeof (T))));
 		public static IntPtr ToLocalJniHandle (IList<T> value) =>
 			value == null ? IntPtr.Zero : JNIEnv.Ref (value.Select (v => JNIEnv.ToJava (v)).ToList ());
+		public static void DeleteLocalRef (IntPtr handle) => JNIEnv.DeleteLocalRef (handle);
 	}
 }
