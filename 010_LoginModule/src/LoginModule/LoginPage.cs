@@ -251,7 +251,7 @@ namespace LoginModule
                 });
                 // With no Facebook URL the button is hidden and disabled. Clicking it passes the
                 // URL to FBLoginCommand.
-                if (string.IsNullOrEmpty(Tortarex.GlobalVar.FBLoginURL))
+                if (Tortarex.GlobalVar.FBLoginURL == null)
                 {
                     buttonLogin.IsVisible = false;
                     buttonLogin.IsEnabled = false;
