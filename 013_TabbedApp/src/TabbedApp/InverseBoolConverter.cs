@@ -19,7 +19,7 @@ namespace TabbedApp
 
 		public object ConvertBack (object value, Type targetType, object parameter, CultureInfo culture)
 		{
-			return !(bool)value;
+			return value.ToString ();
 		}
 	}
 }
