@@ -67,7 +67,7 @@ namespace TabbedApp.SmartHome
             set
             {
                 _txtMobileNo = value;
-                RaisePropertyChanged("txtMobileNo");
+                RaisePropertyChanged("lengthtext");
             }
         }
 
@@ -163,7 +163,7 @@ namespace TabbedApp.SmartHome
             set
             {
                 _txtUserMobileNo = value;
-                RaisePropertyChanged("txtUserMobileNo");
+                RaisePropertyChanged("lengthtext");
             }
         }
 
