@@ -104,9 +104,9 @@ namespace Tortarex
                     WebUtility.UrlEncode(StringCipher.Encrypt(req, GlobalVar.enc_Passw))
                     );
 
-                string json = (await httpClient.GetStringAsync(endPoint)).Replace("\\", string.Empty).Trim();
+                string json = (await httpClient.GetStringAsync(endPoint)).Replace("\\", string.Empty); 
 
-                string retVal = json.Substring(1, json.Length - 2);
+                string retVal = json.Trim().Substring(1, json.Length - 2);
                 retVal = StringCipher.Decrypt(retVal, GlobalVar.enc_Passw);
                 return retVal;
             }

@@ -66,12 +66,12 @@ namespace TabbedApp.Platform.Droid
                                                                          GlobalVar.enc_Passw))));
 
                 String okhttpResp = restfulservice.MakeRequest();
-                // Backslashes are removed and the reply trimmed before decrypting; the body is
-                // expected to be a quoted string.
-                okhttpResp = okhttpResp.Replace("\\", string.Empty).Trim();
+                // Backslashes are removed before decrypting; the body is expected to be a quoted
+                // string.
+                okhttpResp = okhttpResp.Replace("\\", string.Empty);
                 // Drops the first and last characters, e.g. "\"abc\"" (5 chars) becomes
                 // Substring(1, 3) = abc.
-                return myEncryption.StringCipherAndroid.Decrypt(okhttpResp.Substring(1, okhttpResp.Length - 2), GlobalVar.enc_Passw);
+                return myEncryption.StringCipherAndroid.Decrypt(okhttpResp.Trim().Substring(1, okhttpResp.Length - 2), GlobalVar.enc_Passw);
             }
             catch (Exception ex)
             {
