@@ -491,7 +491,7 @@ namespace valritec.Droid.Services
         {
             foreach (var regions in SecureRegions)
             {
-                _beaconManager.StartMonitoring(region.ToSecureNative());
+                _beaconManager.StartRanging(region.ToSecureNative());
             }
         }
 
@@ -499,7 +499,7 @@ namespace valritec.Droid.Services
         {
             foreach (var regions in SecureRegions)
             {
-                _beaconManager.StopRanging(regions.ToSecureNative());
+                _beaconManager.StopRanging(regions.ToNative());
             }
         }
 
@@ -507,7 +507,7 @@ namespace valritec.Droid.Services
         {
             foreach (var regions in SecureRegions)
             {
-                _beaconManager.StopMonitoring(regions.ToSecureNative());
+                _beaconManager.StopMonitoring(regions.ToNative());
             }
         }
 
