@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 using Xamarin;
 using Xamarin.Forms;
 
+using CalneRen;
 
 using System.Runtime.CompilerServices;
 

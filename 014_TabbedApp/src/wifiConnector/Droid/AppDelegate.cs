@@ -12,6 +12,7 @@ using Android.OS;
 using Android.Runtime;
 using Android.Util;
 using Android.Widget;
+using CloudHomeServer;
 using Naxam.Controls.Platform.Droid.Utils;
 using Platform.Forms;
 using Translation;
