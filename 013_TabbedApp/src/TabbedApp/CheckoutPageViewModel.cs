@@ -655,7 +655,7 @@ namespace TabbedApp
                         TaxRate = Math.Truncate(model.TaxRate);
                     }
                     TaxType = "Incl.";
-                    decimal tax = TtlCartPrice / (1 + (model.TaxRate / 100)) * (model.TaxRate / 100);
+                    decimal tax = TtlCartPrice / (1 + (TaxRate / 100)) * (TaxRate / 100);
                     // Adds final_ttl2, which is 0 unless Tax2 was exclusive.
                     Prce = ShippingFee + TtlCartPrice + final_ttl2;
                     final_ttl = tax;
