@@ -106,8 +106,8 @@ namespace TabbedApp
         private void HandlePending_Clicked(object sender, EventArgs e)
         {
             // The order of the row whose button was pressed.
-            var item = (sender as BindableObject)?.BindingContext as PendingOrder;
-            if (item != null && _vm.pendingClicked.CanExecute(item))
+            var item = ((BindableObject)sender).BindingContext as PendingOrder;
+            if (_vm.pendingClicked.CanExecute(item))
             {
                 _vm.pendingClicked.Execute(item);
             }
@@ -115,8 +115,8 @@ namespace TabbedApp
         private void HandleDone_Clicked(object sender, EventArgs e)
         {
             // The order of the row whose button was pressed.
-            var item = (sender as BindableObject)?.BindingContext as PendingOrder;
-            if (item != null && _vm.doneClicked.CanExecute(item))
+            var item = ((BindableObject)sender).BindingContext as PendingOrder;
+            if (_vm.doneClicked.CanExecute(item))
             {
                 _vm.doneClicked.Execute(item);
             }
