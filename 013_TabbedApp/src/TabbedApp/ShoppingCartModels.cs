@@ -132,7 +132,7 @@ namespace TabbedApp
     /// </summary>
     public class dtAddress
     {
-        public string Addr, City, State, PostCode;
+        public string Addr, City, State;
     }
 
     public class PaymentMethod
