@@ -368,8 +368,8 @@ namespace TabbedApp.SmartHome
 
         /// <summary>
         /// The sender must be a Switch bound to a TemplateSwitch, or this throws. For a switch that
-        /// started on, the first call (the loaded status reaching the switch) leaves IsChecked as
-        /// loaded, and later toggles set it. For any other switch it is set at once.
+        /// started on, IsChecked is set only by the Toggled handler added here, and each call adds
+        /// another handler. For any other switch it is set at once.
         /// </summary>
         public void StatusChanged(object sender)
         {
@@ -379,7 +379,10 @@ namespace TabbedApp.SmartHome
             model.StatusTxt = "";
             if (model.InitToggled)
             {
-                model.InitToggled = false;
+                switchButton.Toggled += (objSender, toggledEvtArgs) =>
+                {
+                    model.IsChecked = true;
+                };
             }
             else
             {
