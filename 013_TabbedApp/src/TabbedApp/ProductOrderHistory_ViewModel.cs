@@ -213,9 +213,7 @@ namespace TabbedApp
         OrderTrans _SelectedItem;
         public void setData(OrderHistory_Response model)
         {
-            // The sum of each order's TtlAmt, e.g. orders of 20.00 and 15.50 give 35.50; it starts
-            // again for each reply, the cached one and then the fresh one.
-            TtlPrice = 0;
+            // Adds each order's TtlAmt to TtlPrice, e.g. orders of 20.00 and 15.50 add 35.50.
             for(int i=0;i< model.OrderTransList.Count;i++)            
                 TtlPrice += model.OrderTransList[i].TtlAmt;
             OrderTransList = model.OrderTransList;
