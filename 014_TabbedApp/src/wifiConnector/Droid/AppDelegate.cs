@@ -12,6 +12,7 @@ using Android.OS;
 using Android.Runtime;
 using Android.Util;
 using Android.Widget;
+using CloudHomeServer;
 using Naxam.Controls.Platform.Droid.Utils;
 using Platform.Forms;
 using Translation;
@@ -491,7 +492,7 @@ namespace valritec.Droid.Services
         {
             foreach (var regions in SecureRegions)
             {
-                _beaconManager.StartMonitoring(region.ToSecureNative());
+                _beaconManager.StartRanging(region.ToSecureNative());
             }
         }
 
@@ -499,7 +500,7 @@ namespace valritec.Droid.Services
         {
             foreach (var regions in SecureRegions)
             {
-                _beaconManager.StopRanging(regions.ToSecureNative());
+                _beaconManager.StopRanging(regions.ToNative());
             }
         }
 
@@ -507,7 +508,7 @@ namespace valritec.Droid.Services
         {
             foreach (var regions in SecureRegions)
             {
-                _beaconManager.StopMonitoring(regions.ToSecureNative());
+                _beaconManager.StopMonitoring(regions.ToNative());
             }
         }
 
