@@ -133,15 +133,7 @@ namespace TabbedApp
                     if (SelectedItem == null)
                         return;
                     var prod = SelectedItem.ProdInfo;
-                    var res = await GetAsync<BaseServerResponse>(_service.addToCartEndPoint(prod.ProdId, 1, string.Join("^", prod.Options.Select(o => o.Nm + ":" + o.Selected?.Nm))));
-                    if (res == null)
-                        return;
-                    if (res.status != enum_Status.Success)
-                    {
-                        await DependencyService.Get<Platform.Forms.IGlobalFunc>().DisplayMessage(Translation.Forms.Extension.t("Sorry"), res.errMessage, Translation.Forms.Extension.t("OK"));
-                        return;
-                    }
-                    await LoadCartListAsync();
+                    await AddToCartAsync(prod.ProdId, 1, string.Join("^", prod.Options.Select(o => o.Nm + ":" + o.Selected?.Nm)));
                 }));
             }
         }

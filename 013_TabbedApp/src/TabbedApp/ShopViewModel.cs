@@ -56,6 +56,22 @@ namespace TabbedApp
             CartCount = count.ToString();
         }
 
+        /// <summary>
+        /// Adds the product to the cart; the back end's refusal (e.g. out of stock) is shown, else the cart reloads.
+        /// </summary>
+        protected async Task AddToCartAsync(long prodId, int qty, string selectedOptions)
+        {
+            var res = await GetAsync<BaseServerResponse>(_service.addToCartEndPoint(prodId, qty, selectedOptions));
+            if (res == null)
+                return;
+            if (res.status != enum_Status.Success)
+            {
+                await DependencyService.Get<Platform.Forms.IGlobalFunc>().DisplayMessage(Translation.Forms.Extension.t("Sorry"), res.errMessage, Translation.Forms.Extension.t("OK"));
+                return;
+            }
+            await LoadCartListAsync();
+        }
+
         Command _CartItemCommand;
         public Command CartItemCommand
         {

@@ -53,15 +53,7 @@ namespace TabbedApp
                 {
                     int qty;
                     int.TryParse(Qty, out qty);
-                    var res = await GetAsync<BaseServerResponse>(_service.addToCartEndPoint(_prodId, qty, SelectedOptions));
-                    if (res == null)
-                        return;
-                    if (res.status != enum_Status.Success)
-                    {
-                        await DependencyService.Get<Platform.Forms.IGlobalFunc>().DisplayMessage(Translation.Forms.Extension.t("Sorry"), res.errMessage, Translation.Forms.Extension.t("OK"));
-                        return;
-                    }
-                    await LoadCartListAsync();
+                    await AddToCartAsync(_prodId, qty, SelectedOptions);
                 }));
             }
         }
