@@ -81,7 +81,7 @@ namespace TabbedApp.Tests
         static void Type(int field, string text) => Platform.Current.ShownPage.Descendants().OfType<Entry>().ElementAt(field).Text = text;
 
         [Fact]
-        public async Task Transfer_by_login_id_moves_the_amount_on_the_server_and_an_amount_of_0_is_refused()
+        public async Task Transfer_by_login_id_moves_the_amount_on_the_server_and_amounts_of_0_or_over_the_balance_are_refused()
         {
             await StartSignedIn();
             AlertDialog.Showing.Clear();
@@ -102,6 +102,13 @@ namespace TabbedApp.Tests
             Assert.Equal("Transfer Successful!!", AlertDialog.Showing[0].Title);
             Assert.Equal(70m, server.Wallets["60123456789"][1]);
             Assert.Equal(50m, server.Wallets["60187654321"][1]);
+
+            AlertDialog.Showing[0].Press("OK");
+            Type(0, "900"); // over the balance: the back end refuses it, and the earlier success is not shown again
+            Click("Transfer");
+            Until(() => !vm.IsBusy);
+            Assert.Empty(AlertDialog.Showing);
+            Assert.Equal(70m, server.Wallets["60123456789"][1]);
         }
 
         [Fact]

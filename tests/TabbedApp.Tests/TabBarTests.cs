@@ -46,7 +46,9 @@ namespace TabbedApp.Tests
             using var server = new TortarexServer.Server();
             var tabs = Start(server, "1", clearFiles: true);
             Until(() => tabs.Children.Count == 3);
-            tabs = Start(server, "2"); // six tabs; the cached three come first
+            var saved = Path.Combine(Files, "cache_MainTabbedPage.url"); // as if app 1's address now answered app 2's six tabs
+            File.WriteAllText(saved, File.ReadAllText(saved).Replace("id=1&", "id=2&"));
+            tabs = Start(server, "2"); // the cached three come first
             Until(() => tabs.Children.Count == 3);
             Thread.Sleep(600);
             Assert.Equal(3, tabs.Children.Count);
@@ -58,10 +60,12 @@ namespace TabbedApp.Tests
         {
             using var server = new TortarexServer.Server();
             Start(server, "1", clearFiles: true);
+            var url = server.Url + "/menuV2/GetTabShortcut?id=1&culture=en";
             File.WriteAllText(Path.Combine(Files, "cache_k.json"), "cached");
+            File.WriteAllText(Path.Combine(Files, "cache_k.url"), url); // the request it answered
             var got = new List<(string data, bool fromCache)>();
             CacheSystem.Current.OnDataArrived = (key, data, fromCache) => got.Add((data, fromCache));
-            CacheSystem.Current.LoadAsync2("k", server.Url + "/menuV2/GetTabShortcut?id=1&culture=en", false).Wait();
+            CacheSystem.Current.LoadAsync2("k", url, false).Wait();
             Assert.Equal(("cached", true), got[0]);
             Assert.False(got[1].fromCache);
             Assert.Contains("\"Ti\":\"Home\"", got[1].data);

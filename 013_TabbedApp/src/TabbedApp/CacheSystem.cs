@@ -5,8 +5,8 @@ using Xamarin.Forms;
 namespace TabbedApp
 {
     /// <summary>
-    /// Server replies kept per page key: the saved reply is delivered first (IsFromCache), then the
-    /// URL is fetched, saved and delivered.
+    /// Server replies kept per page key with the URL they answered: the saved reply is delivered first
+    /// (IsFromCache) to a load of that same URL, then the URL is fetched, saved and delivered.
     /// </summary>
     public class CacheSystem
     {
@@ -23,8 +23,8 @@ namespace TabbedApp
         private async Task Load(string pageKey, string url, bool isCacheOnly, Func<Action<string, string, bool>> slot)
         {
             var fo = DependencyService.Get<IFileOperation>();
-            string file = "cache_" + pageKey + ".json";
-            if (fo.IsFileExisting(file))
+            string file = "cache_" + pageKey + ".json", urlFile = "cache_" + pageKey + ".url";
+            if (fo.IsFileExisting(file) && fo.IsFileExisting(urlFile) && fo.LoadText(urlFile) == url)
                 slot()?.Invoke(pageKey, fo.LoadText(file), true);
             if (isCacheOnly)
                 return;
@@ -32,6 +32,7 @@ namespace TabbedApp
             if (data == null)
                 return;
             fo.SaveText(file, data);
+            fo.SaveText(urlFile, url);
             slot()?.Invoke(pageKey, data, false);
         }
     }
