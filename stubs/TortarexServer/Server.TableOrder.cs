@@ -57,7 +57,7 @@ namespace TortarexServer
                             ["Id"] = TableOrders.Max(o => (long)o["Id"]) + 1, ["BrchId"] = order["BranchId"], ["Dept"] = item["ProdInfo"]["Dept"] ?? 1,
                             ["TblId"] = order["TableId"], ["TblNm"] = tables.FirstOrDefault(t => (long)t["TblId"] == (long)order["TableId"])?["TblNm"],
                             ["DT"] = order["DT"], ["Status"] = 1, ["ProdId"] = item["ProdInfo"]["ProdId"], ["Nm"] = item["ProdInfo"]["ProdNm"],
-                            ["Qty"] = item["Qty"], ["Opts"] = item["SelectedOptions"],
+                            ["Qty"] = item["Qty"], ["Opts"] = string.IsNullOrEmpty((string)item["SelectedOptions"]) ? null : item["SelectedOptions"],
                         });
             }
             Area("GetPendingOrder", req =>

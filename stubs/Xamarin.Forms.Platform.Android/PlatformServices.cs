@@ -85,11 +85,16 @@ namespace Xamarin.Forms.Platform.Android
 			public Task<Stream> OpenFileAsync (string path, FileMode mode, FileAccess access, FileShare share) => Task.FromResult<Stream> (File.Open (Full (path), mode, access, share));
 		}
 
-		// Animation frames every 16 ms, as Android's choreographer gives them.
+		// Animation frames every 16 ms, as Android's choreographer gives them: each on the main looper, one at a time (a
+		// frame is skipped while the last one still runs).
 		class TimerTicker : Ticker
 		{
 			Timer _timer;
-			protected override void EnableTimer () => _timer = new Timer (_ => SendSignals (), null, 0, 16);
+			int _running;
+			protected override void EnableTimer () => _timer = new Timer (_ => {
+				if (Interlocked.Exchange (ref _running, 1) == 0)
+					MainLooper.Context.Post (__ => { try { SendSignals (); } finally { _running = 0; } }, null);
+			}, null, 0, 16);
 			protected override void DisableTimer () => _timer?.Dispose ();
 		}
 	}

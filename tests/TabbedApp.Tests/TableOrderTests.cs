@@ -172,6 +172,9 @@ namespace TabbedApp.Tests
             Click("Done");
             var vm = (ProdListingPageViewModel)page.BindingContext;
             Until(() => vm.CartList?.Count == 1);
+            Tap(List(page.FindByName<View>("Main")), p => ((ShoppingCartItem)p).ProdInfo.ProdNm == "Mee goreng"); // no options
+            Click("Done");
+            Until(() => vm.CartList?.Count == 2);
             Click("Checkout");
             Until(() => Shown is CheckoutPage);
             var checkout = (CheckoutPageViewModel)Shown.BindingContext;
@@ -184,9 +187,9 @@ namespace TabbedApp.Tests
             Until(() => Shown is TOBranchListing); // placed: back at the start
 
             var board = Board(AppMemory.Current.GUIDMMSS);
-            Until(() => Orders(board)?.Length == 3);
-            var line = Orders(board).Last();
-            Assert.Equal(("Nasi lemak", "Take-away counter", "Egg:Boiled", 1), (line.Nm, line.TblNm, line.Opts, line.Qty));
+            Until(() => Orders(board)?.Length == 4);
+            Assert.Equal(new[] { ("Nasi lemak", "Take-away counter", "Egg:Boiled", 1), ("Mee goreng", "Take-away counter", null, 1) },
+                Orders(board).Skip(2).Select(line => (line.Nm, line.TblNm, line.Opts, line.Qty)));
         }
 
         /// <summary>
