@@ -15,9 +15,9 @@ namespace TabbedApp.Tests
         static string Files => Droid.GlobalVar.documentsPath;
 
         /// <summary>
-        /// Starts the app as stubs/Host does, for the app id given, and returns its tab bar.
+        /// Starts the app as stubs/Host does, for the app id given (opened with the link given), and returns its tab bar.
         /// </summary>
-        internal static TabbedPage Start(TortarexServer.Server server, string appId, bool clearFiles = false)
+        internal static TabbedPage Start(TortarexServer.Server server, string appId, bool clearFiles = false, string link = null)
         {
             Environment.SetEnvironmentVariable("TORTAREX_API_URL", server.Url);
             Environment.SetEnvironmentVariable("TABBEDAPP_APPID", appId);
@@ -26,7 +26,7 @@ namespace TabbedApp.Tests
                 foreach (var file in Directory.GetFiles(application.FilesDir.AbsolutePath))
                     File.Delete(file);
             application.OnCreate();
-            global::Android.App.Activity.Launch<Droid.MainActivity>();
+            global::Android.App.Activity.Launch<Droid.MainActivity>(link == null ? null : new global::Android.Content.Intent(global::Android.Content.Intent.ActionView, global::Android.Net.Uri.Parse(link)));
             return (TabbedPage)App.Navi.RootPage;
         }
 
@@ -53,6 +53,19 @@ namespace TabbedApp.Tests
             Thread.Sleep(600);
             Assert.Equal(3, tabs.Children.Count);
             Assert.False(File.Exists(Path.Combine(Files, "tab4.png")));
+        }
+
+        [Fact]
+        public void AppOpenedWithATablesLinkShowsThatTablesProductList()
+        {
+            using var server = new TortarexServer.Server();
+            Start(server, "31", clearFiles: true, link: "mbzmod:NT?pid=MSGPL01&modid=31&tableid=202&tablenm=Pre-order%20pickup&branchid=2");
+            Until(() => Xamarin.Forms.Platform.Android.Platform.Current.ShownPage is ProdListingPage);
+            var page = (ProdListingPage)Xamarin.Forms.Platform.Android.Platform.Current.ShownPage;
+            Assert.Equal("Pre-order pickup", page.Title);
+            var products = page.FindByName<View>("Main").Descendants().OfType<ListView>().First();
+            Until(() => products.ItemsSource?.Cast<ShoppingCartItem>().Count() == 3);
+            App.Navi.PopAsync();
         }
 
         [Fact]

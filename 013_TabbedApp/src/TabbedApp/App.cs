@@ -12,9 +12,11 @@ namespace TabbedApp
 
         public static valritec.Services.IBeaconService BeaconService;
 
-        public App()
+        /// <param name="link">The link the app is opened with: the first tab runs it when it appears.</param>
+        public App(string link = null)
         {
-            MainPage = Navi = new NavigationPage(new MainTabsPage());
+            bool mbzmod = link?.StartsWith("mbzmod:", System.StringComparison.OrdinalIgnoreCase) == true;
+            MainPage = Navi = new NavigationPage(new MainTabsPage(mbzmod ? "" : link, mbzmod ? link : ""));
             if (GlobalVar.StartUp.LoginNeeded || GlobalVar.StartUp.LoginOnStartUp)
                 NewLoginPage.Show(Navi.Navigation);
         }

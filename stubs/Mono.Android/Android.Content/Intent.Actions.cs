@@ -20,6 +20,7 @@ namespace Android.Content
 
 		public string Action { get; private set; }
 		public Android.Net.Uri Data { get; }
+		public string DataString => Data?.ToString ();
 		public string Type { get; private set; }
 		public ActivityFlags Flags { get; private set; }
 		public ComponentName Component { get; private set; }

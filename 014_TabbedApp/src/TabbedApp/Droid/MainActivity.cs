@@ -50,7 +50,7 @@ namespace TabbedApp.Droid
             if (!string.IsNullOrEmpty(global::TabbedApp.GlobalVar.StartUp.WeiXinAppID))
                 Xamarin.Forms.DependencyService.Get<WeChatXForms.IWeChatService>().RegisterAsync(global::TabbedApp.GlobalVar.StartUp.WeiXinAppID);
 
-            LoadApplication(new App());
+            LoadApplication(new App(Intent?.DataString));
         }
 
         /// <summary>
