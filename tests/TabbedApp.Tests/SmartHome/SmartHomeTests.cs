@@ -59,12 +59,12 @@ namespace TabbedApp.Tests.SmartHome
         }
 
         /// <summary>
-        /// Waits for the message titled so and presses its OK.
+        /// Waits for the message titled so and presses its OK (or the button named).
         /// </summary>
-        static void Answer(string title)
+        static void Answer(string title, string button = "OK")
         {
             Until(() => AlertDialog.Showing.Any(d => d.Title == title));
-            AlertDialog.Showing.Last(d => d.Title == title).Press("OK");
+            AlertDialog.Showing.Last(d => d.Title == title).Press(button);
         }
 
         static void Tap(string text) => ((IButtonController)Shown.Descendants().OfType<Button>().First(b => b.Text == text)).SendClicked();
@@ -194,16 +194,26 @@ namespace TabbedApp.Tests.SmartHome
         }
 
         [Fact]
-        public void A_propertys_authorized_user_is_added_by_mobile_number()
+        public void A_propertys_authorized_user_is_added_by_mobile_number_listed_and_deleted()
         {
             Start();
             var vm = (SHSettingViewModel)Open<addAuthorizeUserPage>("Authorize Users").BindingContext;
-            Until(() => vm.QRCode != null);
+            Until(() => vm.QRCode != null && vm.UserList?.Count == 0);
             Type("60198765432");
             Tap("Submit");
             Answer("Authorize user added successfully.");
             Until(() => Shown is SmartHomePage);
             Assert.Equal("60198765432", (string)server.Properties[0]["Users"][0]["MobileNo"]);
+
+            vm = (SHSettingViewModel)Open<addAuthorizeUserPage>("Authorize Users").BindingContext;
+            Until(() => vm.UserList?.Count == 1);
+            Assert.Equal("60198765432", vm.UserList[0].MobileNo);
+            var row = ((ITemplatedItemsView<Cell>)Shown.Descendants().OfType<ListView>().First()).TemplatedItems[0];
+            ((IMenuItemController)row.ContextActions.Single()).Activate();
+            Answer("Confirm delete the authorize user?", "YES");
+            Answer("Delete authorize user successfully.");
+            Until(() => vm.UserList.Count == 0);
+            Assert.Empty(server.Properties[0]["Users"]);
         }
 
         [Fact]
