@@ -17,6 +17,7 @@ namespace TabbedApp
         Order _order = Order.ASC;
         int _page = 1;
         bool _nxtPg;
+        int _query;
         const int PageSize = 20;
 
         public ProductListingPageViewModel(INavigation navi, long ModId, long CatId, long BrandId) : base(navi, ModId)
@@ -47,10 +48,12 @@ namespace TabbedApp
         }
 
         /// <summary>
-        /// Reloads from the first page with the current brand, price range and order.
+        /// Reloads from the first page with the current brand, price range and order. The new query
+        /// replaces one in flight, whose reply is then dropped.
         /// </summary>
         public Task LoadAsync()
         {
+            _query++;
             _page = 1;
             Products.Clear();
             return LoadPageAsync();
@@ -58,8 +61,7 @@ namespace TabbedApp
 
         async Task LoadPageAsync()
         {
-            if (IsBusy)
-                return;
+            var query = _query;
             IsBusy = true;
             try
             {
@@ -67,7 +69,7 @@ namespace TabbedApp
                 decimal.TryParse(MinPrice, out min);
                 decimal.TryParse(MaxPrice, out max);
                 var model = await GetAsync<ProductList_Response>(_service.getProductListEndPoint(_catId, _brandId, _sortBy, _order, min, max, _page, PageSize));
-                if (model == null || model.status != enum_Status.Success)
+                if (query != _query || model == null || model.status != enum_Status.Success)
                     return;
                 BaseUrl = model.BaseUrl;
                 _nxtPg = model.NxtPg;
@@ -75,7 +77,8 @@ namespace TabbedApp
             }
             finally
             {
-                IsBusy = false;
+                if (query == _query)
+                    IsBusy = false;
             }
         }
 

@@ -70,13 +70,10 @@ namespace TabbedApp.Tests.Shop
         }
 
         /// <summary>
-        /// Taps the row of the list that shows this item, as a user would.
+        /// Taps the row of the list that shows this item, as a user would (the tap selects it).
         /// </summary>
-        public static void Tap(ListView list, object item)
-        {
-            list.SelectedItem = item;
+        public static void Tap(ListView list, object item) =>
             list.NotifyRowTapped(list.TemplatedItems.GetGlobalIndexOfItem(item), null);
-        }
 
         public void Dispose()
         {

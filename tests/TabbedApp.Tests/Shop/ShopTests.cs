@@ -57,7 +57,8 @@ namespace TabbedApp.Tests.Shop
             Assert.Equal(new[] { "Linen Shirt", "Runner", "Oxford Shirt", "Chino Pants", "Summer Dress", "Loafer" }, Names(list)); // latest first
 
             run.Click("Sort");
-            run.Click("Price low-high");
+            run.Click("Name A-Z");
+            run.Click("Price low-high"); // while the name query is in flight: the price query's list
             Until(() => Names(list).FirstOrDefault() == "Linen Shirt" && Names(list).Length == 6 && Names(list)[1] == "Oxford Shirt");
             Assert.Equal(new[] { "Linen Shirt", "Oxford Shirt", "Chino Pants", "Summer Dress", "Runner", "Loafer" }, Names(list));
 
