@@ -44,6 +44,10 @@ namespace TabbedApp.Tests.Shop
             list = run.Find<ListView>(); // the detail: the product, then one row an option
             Until(() => list.ItemsSource?.Cast<ShoppingCartItem>().Count() == 2);
             Assert.Equal(new[] { "Summer Dress", "Colour" }, list.ItemsSource.Cast<ShoppingCartItem>().Select(i => i.Option?.Nm ?? i.ProdInfo.ProdNm));
+
+            Tap(list, list.ItemsSource.Cast<ShoppingCartItem>().Last()); // the option row opens the option panel
+            Until(() => run.Find<StackLayout>(s => s.StyleId == "OptDtl").Opacity == 1);
+            Assert.Equal(new[] { "Summer Dress", "Colour" }, run.Find<ListView>(l => l.StyleId == "lv2").TemplatedItems.Cast<TextCell>().Select(c => c.Text));
         }
 
         [Fact]
