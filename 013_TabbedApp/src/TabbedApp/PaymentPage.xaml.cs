@@ -58,8 +58,9 @@ namespace TabbedApp
                 IsFirstTime = false;
 
                 await App.BeaconService.Init("YOUR_BEACON_APP_ID", "YOUR_BEACON_APP_TOKEN");
-                // Runs only after the beacon service has finished initialising.
-                _vm.LoadAsync();
+                // Runs only after the beacon service has finished initialising; then the amount to pay.
+                await _vm.LoadAsync();
+                Balance_Amt = _vm.getBalance(chkWallet.IsChecked);
             }
         }
 

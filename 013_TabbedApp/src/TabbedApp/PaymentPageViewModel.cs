@@ -60,7 +60,7 @@ namespace TabbedApp
             _cart = model;
         }
 
-        public async void LoadAsync()
+        public async Task LoadAsync()
         {
             IsBusy = true;
             try
@@ -70,6 +70,7 @@ namespace TabbedApp
                 if (model == null || model.status != enum_Status.Success)
                     return;
                 _walletBalance = model.WalletBalance;
+                RaisePropertyChanged("WalletBalance");
                 _iPay88Domain = model.iPay88Domain;
                 Methods = model.Methods;
             }

@@ -89,7 +89,7 @@ namespace TabbedApp.Tests.Shop
             using var run = new ShopRun();
             run.AddToCart(43, 201, 1, "Size:40"); // 120.00, 10.00 shipping and 6% SST: 137.80
             var payment = ProceedToPay(run, 2);
-            Assert.Equal(100.00m, ((PaymentPageViewModel)payment.BindingContext).WalletBalance);
+            Until(() => payment.Descendants().OfType<Label>().Select(l => l.Text).SequenceEqual(new[] { "137.800", "Wallet", "100.0" })); // the amount to pay; the balance
             run.Find<CustomCheckBox>().IsChecked = true;
             Assert.Equal(37.80m, payment.Balance_Amt);
 
