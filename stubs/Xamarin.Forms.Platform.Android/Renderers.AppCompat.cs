@@ -3,7 +3,7 @@
 // child) and the tab layout that FormsAppCompatActivity.TabLayoutResource names, with one tab a page (its title): a
 // tab selected shows its page; a change of the pages, and the current page set in Forms, reach the tabs as messages
 // posted to the main looper. The navigation page renderer holds the toolbar (_toolbar), whose menu has one item a
-// toolbar item of the current page (its text).
+// toolbar item of the current page and, when that is a tab bar, of its selected tab (its text).
 using System;
 using System.Collections.Specialized;
 using System.Linq;
@@ -84,6 +84,7 @@ namespace Xamarin.Forms.Platform.Android.AppCompat
 	public class NavigationPageRenderer : VisualElementRenderer<NavigationPage>
 	{
 		global::Android.Support.V7.Widget.Toolbar _toolbar;
+		TabbedPage tabs;
 
 		public NavigationPageRenderer (Context context) : base (context) { }
 
@@ -102,11 +103,23 @@ namespace Xamarin.Forms.Platform.Android.AppCompat
 				UpdateMenu ();
 		}
 
+		// The shown page's items and, for a tab bar, its selected tab's; a tab selected builds the menu again.
 		void UpdateMenu ()
 		{
+			if (tabs != null)
+				tabs.PropertyChanged -= OnTabChanged;
+			tabs = Element.CurrentPage as TabbedPage;
+			if (tabs != null)
+				tabs.PropertyChanged += OnTabChanged;
 			_toolbar.Menu.Clear ();
-			foreach (var item in Element.CurrentPage?.ToolbarItems ?? new ToolbarItem [0])
+			foreach (var item in (Element.CurrentPage?.ToolbarItems ?? new ToolbarItem [0]).Concat (tabs?.CurrentPage?.ToolbarItems ?? new ToolbarItem [0]))
 				_toolbar.Menu.Add (item.Text);
+		}
+
+		void OnTabChanged (object sender, PropertyChangedEventArgs e)
+		{
+			if (e.PropertyName == nameof (TabbedPage.CurrentPage))
+				UpdateMenu ();
 		}
 	}
 }
