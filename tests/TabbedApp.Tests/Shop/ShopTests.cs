@@ -44,6 +44,10 @@ namespace TabbedApp.Tests.Shop
             list = run.Find<ListView>(); // the detail: the product, then one row an option
             Until(() => list.ItemsSource?.Cast<ShoppingCartItem>().Count() == 2);
             Assert.Equal(new[] { "Summer Dress", "Colour" }, list.ItemsSource.Cast<ShoppingCartItem>().Select(i => i.Option?.Nm ?? i.ProdInfo.ProdNm));
+
+            Tap(list, list.ItemsSource.Cast<ShoppingCartItem>().Last()); // the option row opens the option panel
+            Until(() => run.Find<StackLayout>(s => s.StyleId == "OptDtl").Opacity == 1);
+            Assert.Equal(new[] { "Summer Dress", "Colour" }, run.Find<ListView>(l => l.StyleId == "lv2").TemplatedItems.Cast<TextCell>().Select(c => c.Text));
         }
 
         [Fact]
@@ -57,7 +61,8 @@ namespace TabbedApp.Tests.Shop
             Assert.Equal(new[] { "Linen Shirt", "Runner", "Oxford Shirt", "Chino Pants", "Summer Dress", "Loafer" }, Names(list)); // latest first
 
             run.Click("Sort");
-            run.Click("Price low-high");
+            run.Click("Name A-Z");
+            run.Click("Price low-high"); // while the name query is in flight: the price query's list
             Until(() => Names(list).FirstOrDefault() == "Linen Shirt" && Names(list).Length == 6 && Names(list)[1] == "Oxford Shirt");
             Assert.Equal(new[] { "Linen Shirt", "Oxford Shirt", "Chino Pants", "Summer Dress", "Runner", "Loafer" }, Names(list));
 
