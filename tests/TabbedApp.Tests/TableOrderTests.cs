@@ -53,8 +53,13 @@ namespace TabbedApp.Tests
         {
             Until(() => list.ItemsSource?.Cast<object>().Any(row) == true);
             int i = list.ItemsSource.Cast<object>().ToList().FindIndex(r => row(r));
-            list.NotifyRowTapped(i, null);
+            OnMain(() => list.NotifyRowTapped(i, null));
         }
+
+        /// <summary>
+        /// A touch, handled on the main thread as on Android (where the page's fades meet the animation frames).
+        /// </summary>
+        static void OnMain(Action touch) => Xamarin.Forms.Platform.Android.MainLooper.Context.Send(_ => touch(), null);
 
         [Fact]
         public void TakeAwayTabListsTheBranchesAndAPickOpensTheTablesProductList()
@@ -154,7 +159,7 @@ namespace TabbedApp.Tests
             Assert.Equal(new[] { "Aminah", "Wei Ming" }, customers.ItemsSource.Cast<Customer>().Select(c => c.Nm));
         }
 
-        static void Click(string text) => ((IButtonController)Shown.Descendants().OfType<Button>().First(b => b.Text == text)).SendClicked();
+        static void Click(string text) => OnMain(((IButtonController)Shown.Descendants().OfType<Button>().First(b => b.Text == text)).SendClicked);
 
         [Fact]
         public void AnOrderPlacedAtATableGoesToTheKitchenBoardOfItsBranch()
