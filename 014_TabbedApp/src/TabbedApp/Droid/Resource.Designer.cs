@@ -44,6 +44,9 @@ namespace TabbedApp.Droid {
             // aapt resource value: 0x7f02000b
             public const int tab5s = 2130837515;
             
+            // aapt resource value: 0x7f02000c
+            public const int PHProfile = 2130837516;
+            
             static Drawable() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
