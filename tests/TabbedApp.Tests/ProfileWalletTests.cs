@@ -10,7 +10,7 @@ namespace TabbedApp.Tests
     using Platform = Xamarin.Forms.Platform.Android.Platform; // not 013's namespace Platform
     /// <summary>
     /// Profile (app id 14: a MyProfilePage and a ProfileUpdate tab), wallet transfer and message template, against the
-    /// back-end stand-in, signed in through the login module's service.
+    /// back-end stand-in, signed in on the login page app 14's start shows.
     /// </summary>
     public class ProfileWalletTests : System.IDisposable
     {
@@ -20,13 +20,17 @@ namespace TabbedApp.Tests
         {
             server.Dispose();
             GlobalVar.APPID = 0;
+            GlobalVar.StartUp = new DataStruc_StartUp_Resp(); // the next start's app may have no settings
             AppMemory.Current.GUIDMMSS = ""; // signed out for the next test
         }
 
-        async Task<TabbedPage> StartSignedIn()
+        /// <summary>
+        /// Starts app 14 and signs in on the login page its start shows.
+        /// </summary>
+        TabbedPage StartSignedIn()
         {
             var tabs = TabBarTests.Start(server, "14", clearFiles: true);
-            Assert.NotNull(await new LoginModule.LoginService().LoginAsync("60123456789", "secret12"));
+            TabBarTests.SignIn();
             Until(() => tabs.Children.Count == 2);
             return tabs;
         }
@@ -41,9 +45,9 @@ namespace TabbedApp.Tests
         }
 
         [Fact]
-        public async Task Profile_tab_shows_the_signed_in_users_profile_and_a_saved_nickname_shows_on_reload()
+        public void Profile_tab_shows_the_signed_in_users_profile_and_a_saved_nickname_shows_on_reload()
         {
-            var tabs = await StartSignedIn();
+            var tabs = StartSignedIn();
             var vm = Show(tabs, 1);
             Until(() => vm.HomeCity == "Kluang"); // the last value the load sets
             var page = tabs.Children[1];
@@ -60,9 +64,9 @@ namespace TabbedApp.Tests
         }
 
         [Fact]
-        public async Task Home_city_is_picked_from_the_city_list_and_saved()
+        public void Home_city_is_picked_from_the_city_list_and_saved()
         {
-            var tabs = await StartSignedIn();
+            var tabs = StartSignedIn();
             var vm = Show(tabs, 1);
             Until(() => vm.HomeCity == "Kluang");
             ((IButtonController)tabs.Children[1].Descendants().OfType<Button>().Single()).SendClicked();
@@ -83,7 +87,7 @@ namespace TabbedApp.Tests
         [Fact]
         public async Task Transfer_by_login_id_moves_the_amount_on_the_server_and_an_amount_of_0_is_refused()
         {
-            await StartSignedIn();
+            StartSignedIn();
             AlertDialog.Showing.Clear();
             var vm = new MyTransactionViewModel(App.Navi.Navigation, new WalletService(), 51, 1, "", 0);
             await App.Navi.PushAsync(new Page_MyTransaction(vm));
@@ -107,7 +111,7 @@ namespace TabbedApp.Tests
         [Fact]
         public async Task Saving_a_message_template_keeps_it_on_the_server_and_closes_the_page()
         {
-            await StartSignedIn();
+            StartSignedIn();
             AlertDialog.Showing.Clear();
             await App.Navi.PushAsync(new PNTemplatePage("52"));
             Type(0, "Opening hours");

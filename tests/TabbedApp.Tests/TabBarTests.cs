@@ -9,6 +9,7 @@ using static TabbedApp.Tests.Login.LoginRun;
 
 namespace TabbedApp.Tests
 {
+    using Platform = Xamarin.Forms.Platform.Android.Platform; // not 013's namespace Platform
     public class TabBarTests : IDisposable
     {
         public void Dispose() => GlobalVar.APPID = 0; // the login module's tests read the code's own app id
@@ -28,6 +29,19 @@ namespace TabbedApp.Tests
             application.OnCreate();
             global::Android.App.Activity.Launch<Droid.MainActivity>();
             return (TabbedPage)App.Navi.RootPage;
+        }
+
+        /// <summary>
+        /// Signs in on the login page that a start asking for the login shows, and waits for it to close.
+        /// </summary>
+        internal static void SignIn(string user = "60123456789", string password = "secret12")
+        {
+            Until(() => Platform.Current.ShownPage is NewLoginPage);
+            var login = Platform.Current.ShownPage;
+            login.Descendants().OfType<Entry>().First(e => e.Placeholder == "Phone Number").Text = user;
+            login.Descendants().OfType<Entry>().First(e => e.Placeholder == "Password").Text = password;
+            ((IButtonController)login.Descendants().OfType<Button>().First(b => b.Command == ((NewLoginPageViewModel)login.BindingContext).LoginCommand)).SendClicked();
+            Until(() => Platform.Current.ShownPage is not NewLoginPage);
         }
 
         [Fact]

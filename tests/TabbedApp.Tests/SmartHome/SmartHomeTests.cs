@@ -20,6 +20,7 @@ namespace TabbedApp.Tests.SmartHome
             ClearFiles(); // the next start shows no smart-home tab from the cache
             server.Dispose();
             GlobalVar.APPID = 0; // the login module's tests read the code's own app id
+            GlobalVar.StartUp = new DataStruc_StartUp_Resp(); // the next start's app may have no settings
             AppMemory.Current.GUIDMMSS = "";
         }
 
@@ -32,8 +33,8 @@ namespace TabbedApp.Tests.SmartHome
         }
 
         /// <summary>
-        /// Signs the user in through the login module's service, then starts the app as stubs/Host does on the seed's
-        /// app whose first tab is the smart-home module, and waits for its property to show.
+        /// Starts the app as stubs/Host does on the seed's app whose first tab is the smart-home module, signs the user in
+        /// on the login page its start shows, and waits for its property to show.
         /// </summary>
         SmartHomeViewModel Start(string user = "60123456789", string password = "secret12")
         {
@@ -47,7 +48,7 @@ namespace TabbedApp.Tests.SmartHome
             global::Android.App.Activity.Launch<Droid.MainActivity>();
             var tabs = (TabbedPage)App.Navi.RootPage;
             Until(() => tabs.Children.Count == 2);
-            Assert.NotNull(new LoginModule.LoginService().LoginAsync(user, password).Result);
+            TabBarTests.SignIn(user, password); // on the login page the start shows
             bool left = false;
             tabs.Children[0].Disappearing += (sender, e) => left = true;
             tabs.CurrentPage = tabs.Children[1]; // the user taps the other tab, then the smart-home tab again

@@ -30,6 +30,7 @@ namespace TabbedApp.Tests.SmartHomeTcp
             home.Dispose();
             server.Dispose();
             GlobalVar.APPID = 0; // the login module's tests read the code's own app id
+            GlobalVar.StartUp = new DataStruc_StartUp_Resp(); // the next start's app may have no settings
             AppMemory.Current.GUIDMMSS = "";
             Until(() => !Context.IsLoginSuccess);
         }
@@ -51,7 +52,7 @@ namespace TabbedApp.Tests.SmartHomeTcp
             global::Android.App.Activity.Launch<Droid.MainActivity>();
             var tabs = (TabbedPage)App.Navi.RootPage;
             Until(() => tabs.Children.Count == 2);
-            Assert.NotNull(new LoginModule.LoginService().LoginAsync("60123456789", "secret12").Result);
+            TabBarTests.SignIn(); // on the login page the start shows
             bool left = false;
             tabs.Children[1].Appearing += (s, e) => left = true;
             tabs.CurrentPage = tabs.Children[1]; // the user taps the other tab, then the smart-home tab again
