@@ -1,4 +1,6 @@
+using System.IO;
 using System.Linq;
+using System.Net.Http;
 using System.Threading.Tasks;
 using Android.App;
 using Xamarin.Forms;
@@ -45,7 +47,7 @@ namespace TabbedApp.Tests
         }
 
         [Fact]
-        public void Profile_tab_shows_the_signed_in_users_profile_and_a_saved_nickname_shows_on_reload()
+        public void Profile_tab_shows_the_signed_in_users_profile_and_saved_nickname_gender_and_photo_show_on_reload()
         {
             var tabs = StartSignedIn();
             var vm = Show(tabs, 1);
@@ -53,14 +55,30 @@ namespace TabbedApp.Tests
             var page = tabs.Children[1];
             Assert.Equal(new[] { "Mei", "60123456789", "mei@mail.example", "Hello there", "Johor" }, page.Descendants().OfType<Entry>().Select(e => e.Text));
             Assert.Equal("Kluang", page.Descendants().OfType<Button>().Single().Text);
-            Assert.Contains("Female", page.Descendants().OfType<Label>().Select(l => l.Text));
+            var gender = page.Descendants().OfType<Picker>().First();
+            Assert.Equal("Female", gender.SelectedItem);
 
             var nickname = page.Descendants().OfType<Entry>().First();
             nickname.Text = "Mei Ling";
             nickname.SendCompleted();
             Until(() => (string)server.Profiles["60123456789"]["NickName"] == "Mei Ling");
+
+            gender.SelectedIndex = 0; // Male, picked in its dialog
+            Until(() => (long)server.Profiles["60123456789"]["Sex"] == 0);
+            Assert.Equal(new System.DateTime(1990, 5, 17), (System.DateTime)server.Profiles["60123456789"]["dob"]); // loading saved no picker
+
+            // A picture in the gallery; tapping the photo picks it.
+            string gallery = global::Android.OS.Environment.GetExternalStoragePublicDirectory(global::Android.OS.Environment.DirectoryPictures).AbsolutePath;
+            string picture = Path.Combine(Directory.CreateDirectory(gallery).FullName, "mei.jpg");
+            File.WriteAllBytes(picture, new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3 });
+            var photo = page.Descendants().OfType<Image>().Single();
+            ((TapGestureRecognizer)photo.GestureRecognizers.Single()).SendTapped(photo);
+            Until(() => photo.Source is FileImageSource shown && shown.File == picture);
+            string address = (string)server.Profiles["60123456789"]["imgProfile"];
+            Assert.Equal(File.ReadAllBytes(picture), new HttpClient().GetByteArrayAsync(address).Result);
+
             var other = Show(tabs, 0); // the other tab's page loads anew
-            Until(() => other.NickName == "Mei Ling");
+            Until(() => other.NickName == "Mei Ling" && other.Gender == "Male" && (other.Photo as UriImageSource)?.Uri.ToString() == address);
         }
 
         [Fact]

@@ -18,6 +18,7 @@ namespace Android.OS
 	public partial class Environment : Java.Lang.Object
 	{
 		public const string DirectoryDownloads = "Download";
+		public const string DirectoryPictures = "Pictures";
 
 		public static Java.IO.File GetExternalStoragePublicDirectory (string type) =>
 			new Java.IO.File (Path.Combine (Android.Content.Context.Device, "sdcard", type));
