@@ -1,4 +1,6 @@
+using System.IO;
 using System.Linq;
+using System.Net.Http;
 using System.Threading.Tasks;
 using Android.App;
 using Xamarin.Forms;
@@ -10,7 +12,7 @@ namespace TabbedApp.Tests
     using Platform = Xamarin.Forms.Platform.Android.Platform; // not 013's namespace Platform
     /// <summary>
     /// Profile (app id 14: a MyProfilePage and a ProfileUpdate tab), wallet transfer and message template, against the
-    /// back-end stand-in, signed in through the login module's service.
+    /// back-end stand-in, signed in on the login page app 14's start shows.
     /// </summary>
     public class ProfileWalletTests : System.IDisposable
     {
@@ -20,13 +22,17 @@ namespace TabbedApp.Tests
         {
             server.Dispose();
             GlobalVar.APPID = 0;
+            GlobalVar.StartUp = new DataStruc_StartUp_Resp(); // the next start's app may have no settings
             AppMemory.Current.GUIDMMSS = ""; // signed out for the next test
         }
 
-        async Task<TabbedPage> StartSignedIn()
+        /// <summary>
+        /// Starts app 14 and signs in on the login page its start shows.
+        /// </summary>
+        TabbedPage StartSignedIn()
         {
             var tabs = TabBarTests.Start(server, "14", clearFiles: true);
-            Assert.NotNull(await new LoginModule.LoginService().LoginAsync("60123456789", "secret12"));
+            TabBarTests.SignIn();
             Until(() => tabs.Children.Count == 2);
             return tabs;
         }
@@ -41,28 +47,44 @@ namespace TabbedApp.Tests
         }
 
         [Fact]
-        public async Task Profile_tab_shows_the_signed_in_users_profile_and_a_saved_nickname_shows_on_reload()
+        public void Profile_tab_shows_the_signed_in_users_profile_and_saved_nickname_gender_and_photo_show_on_reload()
         {
-            var tabs = await StartSignedIn();
+            var tabs = StartSignedIn();
             var vm = Show(tabs, 1);
             Until(() => vm.HomeCity == "Kluang"); // the last value the load sets
             var page = tabs.Children[1];
             Assert.Equal(new[] { "Mei", "60123456789", "mei@mail.example", "Hello there", "Johor" }, page.Descendants().OfType<Entry>().Select(e => e.Text));
             Assert.Equal("Kluang", page.Descendants().OfType<Button>().Single().Text);
-            Assert.Contains("Female", page.Descendants().OfType<Label>().Select(l => l.Text));
+            var gender = page.Descendants().OfType<Picker>().First();
+            Assert.Equal("Female", gender.SelectedItem);
 
             var nickname = page.Descendants().OfType<Entry>().First();
             nickname.Text = "Mei Ling";
             nickname.SendCompleted();
             Until(() => (string)server.Profiles["60123456789"]["NickName"] == "Mei Ling");
+
+            gender.SelectedIndex = 0; // Male, picked in its dialog
+            Until(() => (long)server.Profiles["60123456789"]["Sex"] == 0);
+            Assert.Equal(new System.DateTime(1990, 5, 17), (System.DateTime)server.Profiles["60123456789"]["dob"]); // loading saved no picker
+
+            // A picture in the gallery; tapping the photo picks it.
+            string gallery = global::Android.OS.Environment.GetExternalStoragePublicDirectory(global::Android.OS.Environment.DirectoryPictures).AbsolutePath;
+            string picture = Path.Combine(Directory.CreateDirectory(gallery).FullName, "mei.jpg");
+            File.WriteAllBytes(picture, new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3 });
+            var photo = page.Descendants().OfType<Image>().Single();
+            ((TapGestureRecognizer)photo.GestureRecognizers.Single()).SendTapped(photo);
+            Until(() => photo.Source is FileImageSource shown && shown.File == picture);
+            string address = (string)server.Profiles["60123456789"]["imgProfile"];
+            Assert.Equal(File.ReadAllBytes(picture), new HttpClient().GetByteArrayAsync(address).Result);
+
             var other = Show(tabs, 0); // the other tab's page loads anew
-            Until(() => other.NickName == "Mei Ling");
+            Until(() => other.NickName == "Mei Ling" && other.Gender == "Male" && (other.Photo as UriImageSource)?.Uri.ToString() == address);
         }
 
         [Fact]
-        public async Task Home_city_is_picked_from_the_city_list_and_saved()
+        public void Home_city_is_picked_from_the_city_list_and_saved()
         {
-            var tabs = await StartSignedIn();
+            var tabs = StartSignedIn();
             var vm = Show(tabs, 1);
             Until(() => vm.HomeCity == "Kluang");
             ((IButtonController)tabs.Children[1].Descendants().OfType<Button>().Single()).SendClicked();
@@ -83,7 +105,7 @@ namespace TabbedApp.Tests
         [Fact]
         public async Task Transfer_by_login_id_moves_the_amount_on_the_server_and_amounts_of_0_or_over_the_balance_are_refused()
         {
-            await StartSignedIn();
+            StartSignedIn();
             AlertDialog.Showing.Clear();
             var vm = new MyTransactionViewModel(App.Navi.Navigation, new WalletService(), 51, 1, "", 0);
             await App.Navi.PushAsync(new Page_MyTransaction(vm));
@@ -114,7 +136,7 @@ namespace TabbedApp.Tests
         [Fact]
         public async Task Saving_a_message_template_keeps_it_on_the_server_and_closes_the_page()
         {
-            await StartSignedIn();
+            StartSignedIn();
             AlertDialog.Showing.Clear();
             await App.Navi.PushAsync(new PNTemplatePage("52"));
             Type(0, "Opening hours");
