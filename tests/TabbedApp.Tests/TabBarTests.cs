@@ -74,8 +74,8 @@ namespace TabbedApp.Tests
         {
             using var server = new TortarexServer.Server();
             Start(server, "31", clearFiles: true, link: "mbzmod:NT?pid=MSGPL01&modid=31&tableid=202&tablenm=Pre-order%20pickup&branchid=2");
-            Until(() => Xamarin.Forms.Platform.Android.Platform.Current.ShownPage is ProdListingPage);
-            var page = (ProdListingPage)Xamarin.Forms.Platform.Android.Platform.Current.ShownPage;
+            Until(() => Platform.Current.ShownPage is ProdListingPage);
+            var page = (ProdListingPage)Platform.Current.ShownPage;
             Assert.Equal("Pre-order pickup", page.Title);
             var products = page.FindByName<View>("Main").Descendants().OfType<ListView>().First();
             Until(() => products.ItemsSource?.Cast<ShoppingCartItem>().Count() == 3);
