@@ -23,14 +23,8 @@ namespace TabbedApp.Tests
 
         public PlatformServicesTests()
         {
-            Environment.SetEnvironmentVariable("TORTAREX_API_URL", server.Url);
-            Environment.SetEnvironmentVariable("TABBEDAPP_APPID", "1");
-            var application = new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
-            foreach (var file in System.IO.Directory.GetFiles(application.FilesDir.AbsolutePath)) // no tab bar kept from another test's app
-                System.IO.File.Delete(file);
-            application.OnCreate();
-            Activity.Launch<Droid.MainActivity>();
-            Until(() => ((TabbedPage)App.Navi.RootPage).Children.Count > 0); // started: the tab bar has come
+            var tabs = TabBarTests.Start(server, "1", clearFiles: true); // no tab bar kept from another test's app
+            Until(() => tabs.Children.Count > 0); // started: the tab bar has come
             AlertDialog.Showing.Clear();
             func = DependencyService.Get<IGlobalFunc>();
         }

@@ -22,13 +22,7 @@ namespace TabbedApp.Tests
         /// </summary>
         public TableOrderTests()
         {
-            Environment.SetEnvironmentVariable("TORTAREX_API_URL", server.Url);
-            Environment.SetEnvironmentVariable("TABBEDAPP_APPID", "31");
-            var application = new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
-            foreach (var file in System.IO.Directory.GetFiles(application.FilesDir.AbsolutePath))
-                System.IO.File.Delete(file); // a first start: no tabs kept from another run
-            application.OnCreate();
-            global::Android.App.Activity.Launch<Droid.MainActivity>();
+            TabBarTests.Start(server, "31", clearFiles: true); // a first start: no tabs kept from another run
         }
 
         public void Dispose()

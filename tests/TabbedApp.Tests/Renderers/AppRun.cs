@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using Xamarin.Forms;
 
 namespace TabbedApp.Tests.Renderers
@@ -14,13 +13,7 @@ namespace TabbedApp.Tests.Renderers
 
         public AppRun(string appId = "1")
         {
-            Environment.SetEnvironmentVariable("TORTAREX_API_URL", Server.Url);
-            Environment.SetEnvironmentVariable("TABBEDAPP_APPID", appId);
-            var application = new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
-            foreach (var file in Directory.GetFiles(application.FilesDir.AbsolutePath)) // a fresh install: no cached replies
-                File.Delete(file);
-            application.OnCreate();
-            global::Android.App.Activity.Launch<Droid.MainActivity>();
+            TabBarTests.Start(Server, appId, clearFiles: true); // a fresh install: no cached replies
         }
 
         public TabbedPage Tabs => (TabbedPage)App.Navi.RootPage;

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using Xamarin.Forms;
 using Xunit;
@@ -19,21 +18,11 @@ namespace TabbedApp.Tests.Shop
 
         public ShopRun()
         {
-            Environment.SetEnvironmentVariable("TORTAREX_API_URL", Server.Url);
-            Environment.SetEnvironmentVariable("TABBEDAPP_APPID", "11");
             Platform.Alerts.Clear();
             Platform.AlertAnswer = true;
-            var application = new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
-            foreach (var file in Directory.GetFiles(application.FilesDir.AbsolutePath))
-                File.Delete(file); // one tab reply, not the cached one and the fresh one
-            application.OnCreate();
-            global::Android.App.Activity.Launch<Droid.MainActivity>();
-            Tabs = (TabbedPage)App.Navi.RootPage;
-            var login = Shows<NewLoginPage>(); // the shop's start asks for the login
-            login.Descendants().OfType<Entry>().First(e => e.Placeholder == "Phone Number").Text = "60123456789";
-            login.Descendants().OfType<Entry>().First(e => e.Placeholder == "Password").Text = "secret12";
-            ((IButtonController)login.Descendants().OfType<Button>().First(b => b.Command == ((NewLoginPageViewModel)login.BindingContext).LoginCommand)).SendClicked();
-            Until(() => Tabs.Children.Count == 3 && Shown is not NewLoginPage);
+            Tabs = TabBarTests.Start(Server, "11", clearFiles: true); // one tab reply, not the cached one and the fresh one
+            TabBarTests.SignIn(); // the shop's start asks for the login
+            Until(() => Tabs.Children.Count == 3);
         }
 
         public Page Shown => Platform.Current.ShownPage;

@@ -38,15 +38,10 @@ namespace TabbedApp.Tests.SmartHome
         /// </summary>
         SmartHomeViewModel Start(string user = "60123456789", string password = "secret12")
         {
-            Environment.SetEnvironmentVariable("TORTAREX_API_URL", server.Url);
-            Environment.SetEnvironmentVariable("TABBEDAPP_APPID", "100");
             Environment.SetEnvironmentVariable("CLOUDHOME_SERVER_IP", "127.0.0.1"); // the smart-home client tries this machine, not the code's address
             Environment.SetEnvironmentVariable("CLOUDHOME_DEVICE_IP", "127.0.0.1");
             AlertDialog.Showing.Clear();
-            ClearFiles();
-            new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer).OnCreate();
-            global::Android.App.Activity.Launch<Droid.MainActivity>();
-            var tabs = (TabbedPage)App.Navi.RootPage;
+            var tabs = TabBarTests.Start(server, "100", clearFiles: true);
             Until(() => tabs.Children.Count == 2);
             TabBarTests.SignIn(user, password); // on the login page the start shows
             bool left = false;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.IO;
 using System.Linq;
 using CloudHomeServer;
 using TabbedApp.SmartHome;
@@ -39,18 +38,11 @@ namespace TabbedApp.Tests.SmartHomeTcp
 
         SmartHomeViewModel Start()
         {
-            Environment.SetEnvironmentVariable("TORTAREX_API_URL", server.Url);
-            Environment.SetEnvironmentVariable("TABBEDAPP_APPID", "100");
             Environment.SetEnvironmentVariable("CLOUDHOME_SERVER_IP", "127.0.0.1");
             Environment.SetEnvironmentVariable("CLOUDHOME_SERVER_PORT", home.Port.ToString());
             Environment.SetEnvironmentVariable("CLOUDHOME_DEVICE_IP", "127.0.0.1");
             Environment.SetEnvironmentVariable("CLOUDHOME_DEVICE_PORT", home.LanPort.ToString());
-            var application = new Droid.MainApplication(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
-            foreach (var file in Directory.GetFiles(application.FilesDir.AbsolutePath))
-                File.Delete(file);
-            application.OnCreate();
-            global::Android.App.Activity.Launch<Droid.MainActivity>();
-            var tabs = (TabbedPage)App.Navi.RootPage;
+            var tabs = TabBarTests.Start(server, "100", clearFiles: true);
             Until(() => tabs.Children.Count == 2);
             TabBarTests.SignIn(); // on the login page the start shows
             bool left = false;
