@@ -1,8 +1,9 @@
 // Stand-in for the Android Platform of Xamarin.Forms and the activity's page host. It shows the app's MainPage, then
 // the modal pages pushed on it and the pages pushed in a NavigationPage: as Android's platform does, it creates the
 // registered renderer of each element of a shown page (and of each element added later), which runs the renderer's
-// OnElementChanged, and sends Appearing/Disappearing (also to the tab a tab bar selects). An alert is kept in Alerts
-// and answered with AlertAnswer (accept when true), as a user would press.
+// OnElementChanged, and sends Appearing/Disappearing (also to the tab a tab bar selects), Appearing only to a page that
+// no modal page covers. An alert is kept in Alerts and answered with AlertAnswer (accept when true), as a user would
+// press.
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -70,7 +71,17 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			Render (page);
 			page.DescendantAdded += (sender, e) => Render (e.Element);
-			page.SendAppearing ();
+			if (!Covered (page))
+				page.SendAppearing ();
+		}
+
+		// A page that the top modal page covers (one not in it) is not on the screen: it appears when the modal closes.
+		bool Covered (Element page)
+		{
+			var modal = ModalStack.LastOrDefault ();
+			while (modal != null && page != null && page != modal)
+				page = page.Parent;
+			return modal != null && page == null;
 		}
 
 		void Render (Element element)
@@ -100,7 +111,9 @@ namespace Xamarin.Forms.Platform.Android
 					if (current == shown)
 						return;
 					current?.SendDisappearing ();
-					(current = shown)?.SendAppearing ();
+					current = shown;
+					if (!Covered (tabs))
+						current?.SendAppearing ();
 				}, null);
 			};
 		}
@@ -139,6 +152,7 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			var modal = await base.OnPopModal (animated);
 			modal.SendDisappearing ();
+			(ModalStack.LastOrDefault () ?? Application.Current.MainPage).SendAppearing (); // with its current page, if not shown before
 			ShownPage.SendAppearing ();
 			return modal;
 		}

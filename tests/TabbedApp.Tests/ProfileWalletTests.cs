@@ -27,13 +27,14 @@ namespace TabbedApp.Tests
         }
 
         /// <summary>
-        /// Starts app 14 and signs in on the login page its start shows.
+        /// Starts app 14 and signs in on the login page its start shows; the first tab shows the profile with no tab switch.
         /// </summary>
         TabbedPage StartSignedIn()
         {
             var tabs = TabBarTests.Start(server, "14", clearFiles: true);
             TabBarTests.SignIn();
             Until(() => tabs.Children.Count == 2);
+            Until(() => ((ProfileViewModel)tabs.Children[0].BindingContext).NickName == "Mei");
             return tabs;
         }
 

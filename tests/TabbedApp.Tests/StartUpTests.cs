@@ -56,7 +56,6 @@ namespace TabbedApp.Tests
             Assert.IsType<NewLoginPage>(Shown);
             var sent = server.StartUps.Single();
             Assert.Equal(("StartUpReq", 3L, "Android"), ((string)sent["func"], (long)sent["AppId"], (string)sent["OsType"]));
-            Until(() => tabs.Children.Count == 1); // the tab bar loads under it
 
             Click(vm => vm.SelectCountryCode);
             var codes = (ChooseCountryCode)Shown;
@@ -68,6 +67,7 @@ namespace TabbedApp.Tests
             Click(vm => vm.LoginCommand);
 
             Until(() => Shown is not NewLoginPage);
+            Until(() => tabs.Children.Count == 1); // the tab bar, covered until now, appears and loads
             Assert.Same(tabs.CurrentPage, Shown);
             Assert.Equal("60123456789", server.Sessions[AppMemory.Current.GUIDMMSS]);
         }

@@ -37,6 +37,7 @@ namespace TabbedApp.Tests
         internal static void SignIn(string user = "60123456789", string password = "secret12")
         {
             Until(() => Platform.Current.ShownPage is NewLoginPage);
+            Thread.Sleep(500); // the user reads the login page: what the app loads under it has come by then
             var login = Platform.Current.ShownPage;
             login.Descendants().OfType<Entry>().First(e => e.Placeholder == "Phone Number").Text = user;
             login.Descendants().OfType<Entry>().First(e => e.Placeholder == "Password").Text = password;

@@ -42,13 +42,8 @@ namespace TabbedApp.Tests.SmartHome
             Environment.SetEnvironmentVariable("CLOUDHOME_DEVICE_IP", "127.0.0.1");
             AlertDialog.Showing.Clear();
             var tabs = TabBarTests.Start(server, "100", clearFiles: true);
-            Until(() => tabs.Children.Count == 2);
             TabBarTests.SignIn(user, password); // on the login page the start shows
-            bool left = false;
-            tabs.Children[0].Disappearing += (sender, e) => left = true;
-            tabs.CurrentPage = tabs.Children[1]; // the user taps the other tab, then the smart-home tab again
-            Until(() => left);
-            tabs.CurrentPage = tabs.Children[0];
+            Until(() => tabs.Children.Count == 2);
             var vm = (SmartHomeViewModel)tabs.Children[0].BindingContext;
             Until(() => vm.RoomList != null); // set last by the load
             return vm;

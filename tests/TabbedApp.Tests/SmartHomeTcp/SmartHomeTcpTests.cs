@@ -43,13 +43,8 @@ namespace TabbedApp.Tests.SmartHomeTcp
             Environment.SetEnvironmentVariable("CLOUDHOME_DEVICE_IP", "127.0.0.1");
             Environment.SetEnvironmentVariable("CLOUDHOME_DEVICE_PORT", home.LanPort.ToString());
             var tabs = TabBarTests.Start(server, "100", clearFiles: true);
-            Until(() => tabs.Children.Count == 2);
             TabBarTests.SignIn(); // on the login page the start shows
-            bool left = false;
-            tabs.Children[1].Appearing += (s, e) => left = true;
-            tabs.CurrentPage = tabs.Children[1]; // the user taps the other tab, then the smart-home tab again
-            Until(() => left);
-            tabs.CurrentPage = tabs.Children[0];
+            Until(() => tabs.Children.Count == 2);
             var vm = (SmartHomeViewModel)tabs.Children[0].BindingContext;
             Until(() => vm.Prop != null);
             // The one client of the process may be trying the last test's server once more: its next try (10 s on)
