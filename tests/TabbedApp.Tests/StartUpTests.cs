@@ -45,7 +45,7 @@ namespace TabbedApp.Tests
         static Button Find(Func<NewLoginPageViewModel, Command> command) =>
             Shown.Descendants().OfType<Button>().First(b => b.Command == command((NewLoginPageViewModel)Shown.BindingContext));
 
-        static void Click(Func<NewLoginPageViewModel, Command> command) => ((IButtonController)Find(command)).SendClicked();
+        static void Click(Func<NewLoginPageViewModel, Command> command) => TableOrderTests.OnMain(((IButtonController)Find(command)).SendClicked);
 
         static void Type(string placeholder, string text) => Shown.Descendants().OfType<Entry>().First(e => e.Placeholder == placeholder).Text = text;
 

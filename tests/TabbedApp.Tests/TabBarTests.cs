@@ -41,7 +41,7 @@ namespace TabbedApp.Tests
             var login = Platform.Current.ShownPage;
             login.Descendants().OfType<Entry>().First(e => e.Placeholder == "Phone Number").Text = user;
             login.Descendants().OfType<Entry>().First(e => e.Placeholder == "Password").Text = password;
-            ((IButtonController)login.Descendants().OfType<Button>().First(b => b.Command == ((NewLoginPageViewModel)login.BindingContext).LoginCommand)).SendClicked();
+            TableOrderTests.OnMain(((IButtonController)login.Descendants().OfType<Button>().First(b => b.Command == ((NewLoginPageViewModel)login.BindingContext).LoginCommand)).SendClicked); // a touch, on the main looper
             Until(() => Platform.Current.ShownPage is not NewLoginPage);
         }
 

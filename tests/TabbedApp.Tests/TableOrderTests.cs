@@ -53,7 +53,7 @@ namespace TabbedApp.Tests
         /// <summary>
         /// A touch, handled on the main thread as on Android (where the page's fades meet the animation frames).
         /// </summary>
-        static void OnMain(Action touch) => Xamarin.Forms.Platform.Android.MainLooper.Context.Send(_ => touch(), null);
+        internal static void OnMain(Action touch) => Xamarin.Forms.Platform.Android.MainLooper.Context.Send(_ => touch(), null);
 
         [Fact]
         public void TakeAwayTabListsTheBranchesAndAPickOpensTheTablesProductList()
