@@ -33,8 +33,7 @@ namespace TabbedApp.Tests
             run.Type(0, "60123456789");
             run.Type(1, "wrong");
             run.Click("Login");
-            Until(() => Platform.Alerts.Count == 1);
-            Assert.Equal("Wrong mobile number or password", Platform.Alerts[0].Message);
+            Until(() => Platform.Alerts.Any(a => a.Message == "Wrong mobile number or password")); // beside any late alert of the test before
             Assert.IsType<LoginPage>(run.Shown);
 
             run.Type(1, "secret12");
@@ -62,7 +61,7 @@ namespace TabbedApp.Tests
             run.Type(0, "60123456789");
             run.Click("Next");
             Until(() => run.Find<Entry>().Text == "");
-            Assert.Equal("We will send your forgotton password to you", Platform.Alerts.Single().Title);
+            Assert.Contains(Platform.Alerts, a => a.Title == "We will send your forgotton password to you");
         }
 
         [Fact]
@@ -80,7 +79,7 @@ namespace TabbedApp.Tests
             run.Type(1, "newpass1");
             run.Click("Confirm");
             Until(() => run.Shown is LoginPage);
-            Assert.Equal("Thank you! Register successful", Platform.Alerts.Single().Title);
+            Assert.Contains(Platform.Alerts, a => a.Title == "Thank you! Register successful");
 
             run.Type(0, "60199999999");
             run.Type(1, "newpass1");
@@ -97,7 +96,7 @@ namespace TabbedApp.Tests
             run.Click("Next");
             Until(() => run.Shown is ForgotPasswordPage);
             Assert.Equal("60123456789", run.Find<Entry>().Text);
-            Assert.Equal("Find the password", Platform.Alerts.Single().Accept);
+            Assert.Contains(Platform.Alerts, a => a.Accept == "Find the password");
         }
 
         [Fact]

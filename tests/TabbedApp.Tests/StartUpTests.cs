@@ -67,7 +67,7 @@ namespace TabbedApp.Tests
             Click(vm => vm.LoginCommand);
 
             Until(() => Shown is not NewLoginPage);
-            Until(() => tabs.Children.Count == 1); // the tab bar, covered until now, appears and loads
+            Until(() => tabs.Children.Count == 1 && tabs.CurrentPage != null); // the tab bar, covered until now, appears and loads
             Assert.Same(tabs.CurrentPage, Shown);
             Assert.Equal("60123456789", server.Sessions[AppMemory.Current.GUIDMMSS]);
         }
@@ -80,8 +80,7 @@ namespace TabbedApp.Tests
             Type("Password", "wrong");
             Click(vm => vm.LoginCommand);
 
-            Until(() => Platform.Alerts.Count == 1);
-            Assert.Equal("Wrong mobile number or password", Platform.Alerts[0].Message);
+            Until(() => Platform.Alerts.Any(a => a.Message == "Wrong mobile number or password")); // beside any late alert of the test before
             Assert.IsType<NewLoginPage>(Shown);
         }
 
@@ -97,7 +96,7 @@ namespace TabbedApp.Tests
         {
             int registrations = global::Android.App.PushService.RegistrationIds.Count;
             var tabs = Start("1");
-            Until(() => tabs.Children.Count == 3);
+            Until(() => tabs.Children.Count == 3 && tabs.CurrentPage != null);
             Assert.Same(tabs.CurrentPage, Shown);
             Assert.Equal(registrations, global::Android.App.PushService.RegistrationIds.Count);
         }

@@ -94,8 +94,7 @@ namespace TabbedApp.Tests.Shop
             Assert.Equal(37.80m, payment.Balance_Amt);
 
             Pay(run, "Wallet");
-            Until(() => Platform.Alerts.Any());
-            Assert.Equal("Insufficient wallet balance", Platform.Alerts.Last().Message);
+            Until(() => Platform.Alerts.Any(a => a.Message == "Insufficient wallet balance"));
             Assert.Empty(run.Server.Orders);
         }
 
@@ -106,8 +105,7 @@ namespace TabbedApp.Tests.Shop
             var page = new evnoRelOnlineBankIn();
             App.Navi.PushAsync(page);
             run.Click("Pay");
-            Until(() => Platform.Alerts.Any());
-            Assert.Contains("TxnStatus", Platform.Alerts.Last().Message);
+            Until(() => Platform.Alerts.Any(a => a.Message?.Contains("TxnStatus") == true));
             Assert.Equal("Payment cancelled", global::Android.Widget.Toast.LastShown);
         }
     }

@@ -22,7 +22,7 @@ namespace TabbedApp.Tests.Shop
             Platform.AlertAnswer = true;
             Tabs = TabBarTests.Start(Server, "11", clearFiles: true); // one tab reply, not the cached one and the fresh one
             TabBarTests.SignIn(); // the shop's start asks for the login
-            Until(() => Tabs.Children.Count == 3);
+            Until(() => Tabs.Children.Count == 3 && Tabs.CurrentPage != null);
         }
 
         public Page Shown => Platform.Current.ShownPage;
