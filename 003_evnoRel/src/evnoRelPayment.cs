@@ -107,10 +107,14 @@ namespace evnoRel
                     }
 
                     // Completes the task awaited in ProcessAsync; if no result with request code
-                    // 321 and non-null data arrives, that await never finishes. If called again
+                    // 321 arrives, that await never finishes. If called again
                     // before a new ProcessAsync, SetResult throws because the task is already
                     // complete.
                     tcs.SetResult(response);
+                }
+                else
+                {
+                    tcs?.TrySetResult(new PaymentResponseObject());
                 }
             }
         }
