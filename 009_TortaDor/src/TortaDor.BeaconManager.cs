@@ -64,6 +64,15 @@ namespace TortaDor {
 			if (Handle != IntPtr.Zero)
 				return;
 
+			// A managed subclass needs its own Java peer class so Java-side calls reach its overrides.
+			if (GetType () != typeof (BeaconManager)) {
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;)V", new JValue (context)),
+						JniHandleOwnership.TransferLocalRef);
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;)V", new JValue (context));
+				return;
+			}
+
 			// The lookup is not synchronized. Threads racing here look up the same class and
 			// signature, so each stores the same ID.
 			if (id_ctor_Landroid_content_Context_ == IntPtr.Zero)
