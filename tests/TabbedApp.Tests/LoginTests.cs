@@ -27,6 +27,18 @@ namespace TabbedApp.Tests
         }
 
         [Fact]
+        public void Login_page_stays_open_when_its_settings_cannot_be_fetched()
+        {
+            using var run = new LoginRun();
+            Tortarex.GlobalVar.TortarexAPIURL = run.Server.Url + "/down";
+            run.Click("Login now!");
+            Until(() => Platform.Alerts.Any(a => a.Title == "Sorry!!!"));
+            System.Threading.Thread.Sleep(300);
+            Assert.IsType<LoginPage>(run.Shown);
+            Tortarex.GlobalVar.TortarexAPIURL = run.Server.Url;
+        }
+
+        [Fact]
         public void Sign_in_shows_the_error_for_a_wrong_password_and_closes_with_the_token_for_the_right_one()
         {
             using var run = OpenLoginPage();

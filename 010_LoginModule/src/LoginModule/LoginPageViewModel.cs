@@ -29,10 +29,17 @@ namespace LoginModule
         public async void LoadAsync(long appid)
         {
             GetLogin_Response res;
-            res = Newtonsoft.Json.JsonConvert.DeserializeObject<GetLogin_Response>(
-                    await GlobalJSon.GetJSonDataSimpleAsync(
-                    _loginService.GetLoginDetail(appid)));
-            if (res.status == enum_Status.Success)
+            try
+            {
+                res = Newtonsoft.Json.JsonConvert.DeserializeObject<GetLogin_Response>(
+                        await GlobalJSon.GetJSonDataSimpleAsync(
+                        _loginService.GetLoginDetail(appid)));
+            }
+            catch (Exception)
+            {
+                return;
+            }
+            if (res != null && res.status == enum_Status.Success)
             {            
                     setData(res);
             }
@@ -143,8 +150,9 @@ namespace LoginModule
                     }
                     catch (Exception)
                     {
+                        IsBusy = false;
                     }
-                }, (obj) => IsValid && !IsBusy));
+                }, (obj) => !IsBusy));
             }
         }
         Command _loginCommand;
