@@ -83,7 +83,14 @@ namespace TabbedApp.Tests
             run.Click("Register");
             Until(() => run.Shown is RegisterPage);
             run.Type(0, "60199999999");
-            run.Click("Next");
+            var next = run.Find<CustomButton>(b => b.Text == "Next");
+            Tortarex.GlobalVar.TortarexAPIURL = run.Server.Url + "/down"; // the code request fails
+            next.Click();
+            Until(() => next.IsEnabled);
+            Assert.IsType<RegisterPage>(run.Shown);
+
+            Tortarex.GlobalVar.TortarexAPIURL = run.Server.Url;
+            next.Click();
             Until(() => run.Shown is ConfirmationPage);
             Assert.False(run.Find<CustomButton>(b => b.Text == "Another code").IsEnabled);
 

@@ -79,9 +79,9 @@ namespace LoginModule
                                 }
                             }
                         }
-                        else
+                        else if (conf != null)
                         {
-                            // Reached when the call returns null or a non-zero status.
+                            // Reached when the call returns a non-zero status.
                             await Navigation.PushAsync(new ConfirmationPage(ViewModelLocator.Instance.GetConfirmationPageViewModel(Username)));
                         }
                     }
