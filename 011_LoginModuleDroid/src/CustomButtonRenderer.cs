@@ -23,6 +23,7 @@ namespace LoginModule.Droid
         public CustomButtonRenderer(Context context) : base(context)
         {
         }
+        private Android.Views.View borderView;
         protected override void OnLayout(bool changed, int l, int t, int r, int b)
         {
             // The overlay is added only after the base layout has run, so it sits above the native
@@ -39,13 +40,17 @@ namespace LoginModule.Droid
                 // drawn as 3 pixels.
                 int width = (int)Math.Ceiling(Element.BorderWidth * this.Context.Scale());
                 border.SetStroke(width, Element.BorderColor.ToAndroid());
-                // OnLayout can run many times, and each run with a positive BorderWidth adds
-                // another bordered view.
-                AddView(new Android.Views.View(Context)
+                // OnLayout can run many times; the bordered view is added once and its background
+                // replaced on each run.
+                if (borderView == null)
                 {
-                    Background = border,
-                    LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent)
-                });
+                    borderView = new Android.Views.View(Context)
+                    {
+                        LayoutParameters = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent)
+                    };
+                    AddView(borderView);
+                }
+                borderView.Background = border;
             }
         }
 
@@ -53,19 +58,38 @@ namespace LoginModule.Droid
         {
             base.OnElementChanged(e);
             CustomButton customRendererButton = e.NewElement as CustomButton;
-            // Control is used here before the null check below, and the handler is attached on
-            // every element change.
-            Control.Touch += (sender, args) =>
-            {
-                // Only Down swaps the colour; it requires a CustomButton with a
-                // DisabledBackgroundColor value.
-                if (args.Event.Action == MotionEventActions.Down) { customRendererButton.BackgroundColor = customRendererButton.DisabledBackgroundColor.Value; }
-            };
+            // The touch handler is detached first so that element changes do not stack it.
             if (Control != null)
             {
+                Control.Touch -= OnControlTouch;
+            }
+            if (Control != null && customRendererButton != null)
+            {
+                Control.Touch += OnControlTouch;
                 customRendererButton.TextColor = Color.Yellow;
                 customRendererButton.BackgroundColor = Color.Transparent;
                 Control.SetBackgroundColor(Android.Graphics.Color.Orange);
+            }
+        }
+
+        private Color? colorBeforeTouch;
+
+        private void OnControlTouch(object sender, Android.Views.View.TouchEventArgs args)
+        {
+            // Leave the touch unhandled so the native click still fires.
+            args.Handled = false;
+            CustomButton button = Element as CustomButton;
+            if (button == null) return;
+            // Down swaps in DisabledBackgroundColor when set; Up or Cancel restores the previous colour.
+            if (args.Event.Action == MotionEventActions.Down && button.DisabledBackgroundColor.HasValue)
+            {
+                colorBeforeTouch = button.BackgroundColor;
+                button.BackgroundColor = button.DisabledBackgroundColor.Value;
+            }
+            else if ((args.Event.Action == MotionEventActions.Up || args.Event.Action == MotionEventActions.Cancel) && colorBeforeTouch.HasValue)
+            {
+                button.BackgroundColor = colorBeforeTouch.Value;
+                colorBeforeTouch = null;
             }
         }
     }

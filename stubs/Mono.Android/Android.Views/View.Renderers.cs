@@ -37,6 +37,7 @@ namespace Android.Views
 		public class TouchEventArgs : EventArgs
 		{
 			public MotionEvent Event { get; set; }
+			public bool Handled { get; set; } = true;
 		}
 
 		public class GenericMotionEventArgs : EventArgs
