@@ -56,6 +56,8 @@ namespace Android.Views
 
 		public void AddView (View child) => children.Add (child);
 
+		public void RemoveAllViews () => children.Clear ();
+
 		protected virtual void OnLayout (bool changed, int l, int t, int r, int b) { }
 
 		public virtual bool OnInterceptTouchEvent (MotionEvent ev) => false;
@@ -89,9 +91,13 @@ namespace Android.Views
 
 		public bool OnTouchEvent (MotionEvent e) => false;
 
+		public void SetOnDoubleTapListener (IOnDoubleTapListener listener) { }
+
 		public interface IOnGestureListener { }
 
-		public class SimpleOnGestureListener : Java.Lang.Object, IOnGestureListener
+		public interface IOnDoubleTapListener { }
+
+		public class SimpleOnGestureListener : Java.Lang.Object, IOnGestureListener, IOnDoubleTapListener
 		{
 			public virtual bool OnSingleTapConfirmed (MotionEvent e) => false;
 		}

@@ -55,6 +55,7 @@ namespace LoginModule.Droid.CustomControls.Button
         public ImageButtonRenderer()
         {
             detector = new GestureDetector(Xamarin.Forms.Forms.Context, this);
+            detector.SetOnDoubleTapListener(new FancyGestureListener(this));
         }
 
         /// <summary>
@@ -127,10 +128,10 @@ namespace LoginModule.Droid.CustomControls.Button
 
             // The Forms Content gets its own native renderer, and its ViewGroup is added as a
             // child so that content shows inside the button.
-            using (var nativeElement = Xamarin.Forms.Platform.Android.Platform.CreateRenderer(Element.Content))
-            {
-                ViewGroup.AddView(nativeElement.ViewGroup);
-            }
+            if (e.NewElement == null) return;
+            ViewGroup.RemoveAllViews();
+            var nativeElement = Xamarin.Forms.Platform.Android.Platform.CreateRenderer(Element.Content);
+            ViewGroup.AddView(nativeElement.ViewGroup);
         }
     }
 }
