@@ -18,6 +18,7 @@ namespace Logintemp.Droid
     /// </summary>
     public class CustomButtonRenderer : Xamarin.Forms.Platform.Android.AppCompat.ButtonRenderer
     { 
+        private Android.Views.View genericView;
         protected override void OnLayout(bool changed, int l, int t, int r, int b)
         {
             base.OnLayout(changed, l, t, r, b);
@@ -27,7 +28,7 @@ namespace Logintemp.Droid
             if (Element.BorderWidth > 0)
             {
                 var shape = new GradientDrawable();
-                shape.SetColor(Color.Red.ToAndroid());
+                shape.SetColor(Element.BackgroundColor.ToAndroid());
                 shape.SetCornerRadius((float)Element.BorderRadius);
                 // Border width is in density-independent units; rounding up keeps a nonzero width
                 // visible, e.g. 1 at density 1.5 gives 2 pixels.
@@ -36,9 +37,13 @@ namespace Logintemp.Droid
 
                 // The shape sits on a child view that fills the button rather than replacing the
                 // button background, per the comment above.
-                Android.Views.View genericView = new Android.Views.View(this.Context) { Background = shape };
-                genericView.LayoutParameters = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, LinearLayout.LayoutParams.MatchParent);
-                this.AddView(genericView);
+                if (genericView == null)
+                {
+                    genericView = new Android.Views.View(this.Context);
+                    genericView.LayoutParameters = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, LinearLayout.LayoutParams.MatchParent);
+                    this.AddView(genericView);
+                }
+                genericView.Background = shape;
             }
         }
 
