@@ -219,7 +219,14 @@ namespace ButtonGroup
                     _wrapLayout.Children.Clear();
                     break;
                 case NotifyCollectionChangedAction.Replace:
+                    _wrapLayout.Children.RemoveAt(e.OldStartingIndex);
+                    _wrapLayout.Children.Insert(e.NewStartingIndex, GetItemView(e.NewItems[0]));
+                    break;
                 case NotifyCollectionChangedAction.Move:
+                    var movedView = _wrapLayout.Children[e.OldStartingIndex];
+                    _wrapLayout.Children.RemoveAt(e.OldStartingIndex);
+                    _wrapLayout.Children.Insert(e.NewStartingIndex, movedView);
+                    break;
                 default:
                     break;
             }
