@@ -454,6 +454,10 @@ namespace TabbedApp
                 CartList[ctr].TtPrice = model.Items[ctr].ProdInfo.Price + model.Items[ctr].ProdInfo.XTraCharges;
                 TtlCartPrice = model.Items[ctr].Qty * CartList[ctr].TtPrice + TtlCartPrice;
             }
+            if (_paymentInfo != null)
+            {
+                setData2(_paymentInfo);
+            }
 
         }
 
@@ -575,6 +579,7 @@ namespace TabbedApp
             await cache.LoadAsync2(CACHE_PAGEKEY, _service.getShipmentInfoEndPoint(), false);
         }
 
+        private PaymentInfo_Response _paymentInfo;
         private void setData3(ShipmentInfo_Response model)
         {
             ShippingFee = model.Fees;
@@ -587,6 +592,7 @@ namespace TabbedApp
         /// </summary>
         private void setData2(PaymentInfo_Response model)
         {
+            _paymentInfo = model;
             Currency = model.Currency;
             final_ttl2 = 0;
             final_ttl = 0;
@@ -656,8 +662,8 @@ namespace TabbedApp
                     }
                     TaxType = "Incl.";
                     decimal tax = TtlCartPrice / (1 + (TaxRate / 100)) * (TaxRate / 100);
-                    // Adds final_ttl2, which is 0 unless Tax2 was exclusive.
-                    Prce = ShippingFee + TtlCartPrice + final_ttl2;
+                    // Uses Prce2, which includes Tax2 only when Tax2 was exclusive.
+                    Prce = Prce2;
                     final_ttl = tax;
                 }
                 else if (model.TaxType == enum_GSTType.Exclusive)
@@ -680,7 +686,7 @@ namespace TabbedApp
                 else if (model.TaxType == enum_GSTType.NotApplicable)
                 {
                     TaxNm = "";
-                    Prce = ShippingFee + TtlCartPrice + final_ttl2;
+                    Prce = Prce2;
                     TaxVisible = false;
                 }
                
@@ -690,7 +696,7 @@ namespace TabbedApp
                 TaxVisible = false;
                 Tax2Visible = false;
                 TaxNm = "";
-                Prce = ShippingFee + TtlCartPrice + final_ttl2;
+                Prce = Prce2;
             }
 
         }
@@ -824,6 +830,8 @@ namespace TabbedApp
                 (_Go2Payment = new Command(async () =>
                 {
 
+                    if (secureCart == null || tempsav == null)
+                        return;
                     //Change orginal selection option 
                     for (int ctr = 0; ctr < secureCart.Items.Count; ctr++)
                     {

@@ -26,6 +26,14 @@ namespace TabbedApp.Tests.Shop
             vm = (CheckoutPageViewModel)run.Checkout(2).BindingContext; // SST 6% exclusive, no second tax
             Assert.Equal((130.00m, 10.00m, "Excl.", 8.40m, ""), (vm.TtlCartPrice, vm.ShippingFee, vm.TaxType, vm.final_ttl, vm.TaxNm2));
             Assert.Equal(148.40m, vm.Prce);
+
+            App.Navi.PopAsync();
+            run.AddToCart(41, 101, 2, "Size:L");
+            var shopping = new CheckoutPage(41, 0, 0); // the Shopping tab's cart; GST 6% and service 10%, both inclusive
+            App.Navi.PushAsync(shopping);
+            vm = (CheckoutPageViewModel)shopping.BindingContext;
+            Until(() => vm.Prce != 0 && vm.final_ttl != 0);
+            Assert.Equal((129.80m, 8.00m, 137.80m), (vm.TtlCartPrice, vm.ShippingFee, vm.Prce)); // both in the goods' price
         }
 
         static PaymentPage ProceedToPay(ShopRun run, int tab)
