@@ -274,12 +274,12 @@ namespace TabbedApp
 		}
 
 		/// <summary>
-		/// With no selection, SelectedItem is null and ToString throws. A second SetResult on the
+		/// With no selection, the initial text is handed back as on Cancel. A second SetResult on the
 		/// same source, for example Save after Cancel, throws InvalidOperationException.
 		/// </summary>
 		public void OnSave (object sender, EventArgs e)
 		{
-			_cs.SetResult (Entry.SelectedItem.ToString ());
+			_cs.SetResult (Entry.SelectedItem?.ToString () ?? _initialText);
 		}
 
 		public void OnCancel (object sender, EventArgs e)
