@@ -322,8 +322,8 @@ namespace TabbedApp
                                 IsBusy = false;
 
                                 var model = JsonConvert.DeserializeObject<BaseServerResponse>(strData);
-                                // Only a Success response shows anything. Any other status, or a
-                                // body that deserializes to null, ends without a message.
+                                // Any other status shows the server's message. A body that
+                                // deserializes to null ends without a message.
                                 if (model is BaseServerResponse && model.status == enum_Status.Success)
                                 {
                                     // A successful response may still carry a message. When it
@@ -335,6 +335,10 @@ namespace TabbedApp
                                         globFunc.DisplayMessage(model.errMessage, "", "OK");
                                     }
 
+                                }
+                                else if (model is BaseServerResponse)
+                                {
+                                    globFunc.DisplayMessage(string.IsNullOrWhiteSpace(model.errMessage) ? "Transfer failed".t() : model.errMessage, "", "OK");
                                 }
                             };
 
