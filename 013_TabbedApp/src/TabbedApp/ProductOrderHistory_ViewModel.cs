@@ -63,7 +63,7 @@ namespace TabbedApp
 
         public async void LoadAsync()
         {
-            var CACHE_PAGEKEY = "GetHistoryDetail_" + this._modId;
+            var CACHE_PAGEKEY = "GetHistoryDetail_" + this._modId + "_" + this._prodId;
 
             // A call made while a load is running is dropped, not queued.
             if (IsBusy)
@@ -213,6 +213,7 @@ namespace TabbedApp
         OrderTrans _SelectedItem;
         public void setData(OrderHistory_Response model)
         {
+            TtlPrice = 0;
             // Adds each order's TtlAmt to TtlPrice, e.g. orders of 20.00 and 15.50 add 35.50.
             for(int i=0;i< model.OrderTransList.Count;i++)            
                 TtlPrice += model.OrderTransList[i].TtlAmt;
