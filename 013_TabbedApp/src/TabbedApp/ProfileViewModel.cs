@@ -421,33 +421,36 @@ namespace TabbedApp
 			
 			// Always returns true. A null profile leaves every previous value in place.
 			IsBusy = true;
-			var res = await _service.getUserProfile ();
-			if (res != null) {
-				_UserProfile = res;
+			try {
+				var res = await _service.getUserProfile ();
+				if (res != null) {
+					_UserProfile = res;
 
-				if (!string.IsNullOrWhiteSpace (res.imgProfile)) {
-					//new image source to fix allow caching false config
-					UriImageSource img = new UriImageSource ();
-					img.Uri = new Uri (res.imgProfile);
-					img.CachingEnabled = false;// set to false
-					this.Photo = img;
+					if (!string.IsNullOrWhiteSpace (res.imgProfile)) {
+						//new image source to fix allow caching false config
+						UriImageSource img = new UriImageSource ();
+						img.Uri = new Uri (res.imgProfile);
+						img.CachingEnabled = false;// set to false
+						this.Photo = img;
+					}
+
+					// Null or empty values become "" so the bound labels show empty text.
+					NickName = string.IsNullOrEmpty (res.NickName) ? "" : res.NickName;
+					Signature = string.IsNullOrEmpty (res.Signature) ? "" : res.Signature;
+					Phone = string.IsNullOrEmpty (res.Phone) ? "" : res.Phone;
+					Email =	string.IsNullOrEmpty (res.Email) ? "" : res.Email;
+					// The enum member name is translated as the display text. A value with no named
+					// member makes Enum.GetName return null.
+					MaritalStatus = string.IsNullOrEmpty (res.MaritalStatus.ToString ()) ? "" : Translation.Forms.Extension.t(Enum.GetName (typeof(DataStruc_UserProfile.enum_MaritalStatus), res.MaritalStatus));
+					Gender = string.IsNullOrEmpty (res.Sex.ToString()) ? "" : Translation.Forms.Extension.t(Enum.GetName(typeof(DataStruc_UserProfile.enum_Sex), res.Sex));
+					DOB = res.dob;
+					HomeState = string.IsNullOrEmpty (res.HomeState) ? "" : res.HomeState;
+					HomeCity = string.IsNullOrEmpty (res.HomeCity) ? "" : res.HomeCity;
 				}
 
-				// Null or empty values become "" so the bound labels show empty text.
-				NickName = string.IsNullOrEmpty (res.NickName) ? "" : res.NickName;
-				Signature = string.IsNullOrEmpty (res.Signature) ? "" : res.Signature;
-				Phone = string.IsNullOrEmpty (res.Phone) ? "" : res.Phone;
-				Email =	string.IsNullOrEmpty (res.Email) ? "" : res.Email;
-				// The enum member name is translated as the display text. A value with no named
-				// member makes Enum.GetName return null.
-				MaritalStatus = string.IsNullOrEmpty (res.MaritalStatus.ToString ()) ? "" : Translation.Forms.Extension.t(Enum.GetName (typeof(DataStruc_UserProfile.enum_MaritalStatus), res.MaritalStatus));
-				Gender = string.IsNullOrEmpty (res.Sex.ToString()) ? "" : Translation.Forms.Extension.t(Enum.GetName(typeof(DataStruc_UserProfile.enum_Sex), res.Sex));
-				DOB = res.dob;
-				HomeState = string.IsNullOrEmpty (res.HomeState) ? "" : res.HomeState;
-				HomeCity = string.IsNullOrEmpty (res.HomeCity) ? "" : res.HomeCity;
+			} finally {
+				IsBusy = false;
 			}
-
-			IsBusy = false;
 			return true;
 		}
 
