@@ -115,7 +115,8 @@ namespace TabbedApp.SmartHome
             {
                 _SaveCommand = _SaveCommand ?? new Command(async () =>
 				{
-                    if (string.IsNullOrWhiteSpace(txtiotId.ToString()))
+                    IsError = false;
+                    if (txtiotId == 0 || SelectedSensorType < 0)
                     {
                         IsError = true;
                     }
