@@ -95,8 +95,9 @@ namespace TabbedApp.Tests
             Until(() => vm.CompareOldLastItem != null); // set last by the load, after the chime
             Assert.Equal(new long[] { 1, 4 }, Orders(board).Select(o => o.Id)); // its branch and department, not yet done
             Assert.Equal(new[] { "Ding.mp3" }, Player.Started);
-            server.TableOrders.Add(Newtonsoft.Json.Linq.JObject.FromObject(new { Id = 9, BrchId = 1, Dept = 1, TblNm = "T9", DT = DateTime.Now, Status = 1, Nm = "Mee goreng", Qty = 1 }));
+            server.TableOrders.Add(Newtonsoft.Json.Linq.JObject.FromObject(new { Id = 9, BrchId = 1, Dept = 1, TblNm = "T9", DT = DateTime.Now, Status = 1, Nm = "Mee goreng", Qty = 1, Opts = "Sugar:0.5" }));
             Until(() => vm.CompareOldLastItem.Id == 9, seconds: 25); // polled every 10 s
+            Assert.Equal("Sugar:0.5", vm.CompareOldLastItem.Opts); // a period with no ':' after it stays as it is
             Assert.Equal(3, Orders(board).Length);
             Assert.Equal(3, vm.pendingCount);
             Assert.Equal(2, Player.Started.Count);

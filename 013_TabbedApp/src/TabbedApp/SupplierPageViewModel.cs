@@ -351,13 +351,18 @@ namespace TabbedApp
                 // The search restarts from the last ':' position, corrected by the length just
                 // removed, because Remove/Insert shift later indexes.
                 IndOpen = temp.IndexOf('.', IndClose + 1 - Counts2) - 1;
-                IndClose = temp.IndexOf(':', IndClose + 1 - Counts2) - 1;
+                IndClose = IndOpen == -2 ? -2 : temp.IndexOf(':', IndOpen + 1) - 1;
                 Counts2 = IndClose - IndOpen;
 
-                if (IndOpen >= 0)
+                if (IndOpen >= 0 && IndClose >= 0)
                 {
                     temp = temp.Remove(IndOpen, Counts2 + 2)
                     .Insert(IndOpen, " + ");
+                }
+                else
+                {
+                    // Steps past a '.' at index 0, which has no character before it.
+                    Counts2--;
                 }
             }
             while (IndPos != -1)
