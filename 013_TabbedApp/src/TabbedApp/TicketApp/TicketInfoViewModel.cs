@@ -338,7 +338,7 @@ namespace TabbedApp.TicketApp
         /// </summary>
         public async void LoadAsync()
         {
-            string CACHE_PAGEKEY = "TicketInfo_" + this._modId.ToString();
+            string CACHE_PAGEKEY = "TicketInfo_" + this._modId.ToString() + "_" + this._ticketId.ToString();
 
             if (IsBusy)
             {
@@ -449,7 +449,7 @@ namespace TabbedApp.TicketApp
                 {
                     // A different prefix from LoadAsync's key, so this handler ignores ticket-info
                     // arrivals.
-                    string CACHE_PAGEKEY = "useTicket_" + this._modId.ToString();
+                    string CACHE_PAGEKEY = "useTicket_" + this._modId.ToString() + "_" + this._ticketId.ToString();
 
                     if (IsBusy)
                     {
