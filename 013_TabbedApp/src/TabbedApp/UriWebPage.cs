@@ -45,13 +45,17 @@ namespace TabbedApp
         private bool m_ShowCloseButton;
 
         /// <summary>
-        /// Always returns true, so the hardware back button steps back in web history and never
-        /// pops this page.
+        /// The hardware back button steps back in web history while there is history, and
+        /// otherwise falls through to the default handling, which pops this page.
         /// </summary>
         protected override bool OnBackButtonPressed()
         {
-            webpage.GoBack();
-            return true;
+            if (webpage != null && webpage.CanGoBack)
+            {
+                webpage.GoBack();
+                return true;
+            }
+            return base.OnBackButtonPressed();
         }
 
         /// <summary>
