@@ -10,7 +10,7 @@ namespace CloudHomeServer
 
         public static string NewIoTid()
         {
-            Random iR = new Random(DateTime.Now.Millisecond);
+            Random iR = new Random(Guid.NewGuid().GetHashCode());
             return "MX" + 
                 iR.Next(99).ToString("D2")+
                 iR.Next(5) +
