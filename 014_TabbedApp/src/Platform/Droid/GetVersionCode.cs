@@ -34,7 +34,7 @@ namespace Platform.Droid
                 // null.
                 if (document.ToString().Contains("softwareVersion"))
                 {
-                    url = document.Select("div[itemprop=softwareVersion]").First().OwnText();
+                    url = document.Select("div[itemprop=softwareVersion]").First()?.OwnText();
                 }
                 return url;
             }
