@@ -309,12 +309,20 @@ namespace Platform.Droid
 
         private void openbt()
         {
+            closebt(mmOutputStream);
+            closebt(mmInputStream);
+            closebt(mmSocket);
+            mmOutputStream = null;
+            mmInputStream = null;
+            mmSocket = null;
             try
             {
                 // Connects to the first paired device, with no filtering by name or type.
                 var device = BluetoothAdapter.DefaultAdapter.BondedDevices
                                             .Select(bd => bd)
                                             .FirstOrDefault();
+                if (device == null)
+                    return;
 
                 // The standard Serial Port Profile UUID used for the RFCOMM connection.
                 UUID uuid = UUID.FromString(uuid_bt); // Standard SerialPortService ID
@@ -323,7 +331,7 @@ namespace Platform.Droid
                 mmOutputStream = mmSocket.OutputStream;
                 mmInputStream = mmSocket.InputStream;
             }
-            catch (System.IO.IOException e)
+            catch (Exception e) when (e is System.IO.IOException || e is Java.IO.IOException)
             {
                 // Closes whatever was opened before the failure, then rethrows so the caller sees
                 // the I/O error. closebt skips parts that were never created.
@@ -415,6 +423,8 @@ namespace Platform.Droid
         public void printwBluetooth(string msg)
         {
             openbt();
+            if (mmOutputStream == null)
+                return;
             // Text is encoded as GB18030 before sending, so the printer must interpret that
             // encoding. Each call opens a new connection first.
             var buffer = System.Text.Encoding.GetEncoding("GB18030").GetBytes(msg);
@@ -620,7 +630,7 @@ namespace Platform.Droid
         {
             // Each call replaces the shared completion source. A menu still open from an earlier
             // call will complete only the new one.
-            if (this.tcs != null)
+            if (this.tcs != null && this.tcs.Task.IsCompleted)
                 this.tcs.Task.Dispose();
 
             tcs = new System.Threading.Tasks.TaskCompletionSource<string>();
@@ -635,9 +645,14 @@ namespace Platform.Droid
                         dlg.Show();
                     }
                 }
+                else
+                {
+                    tcs.TrySetResult(cancel);
+                }
             }
             catch (Exception)
             {
+                tcs.TrySetResult(cancel);
             }
             return this.tcs.Task;
         }
