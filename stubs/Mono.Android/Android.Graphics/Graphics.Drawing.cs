@@ -28,6 +28,16 @@ namespace Android.Graphics
 	{
 		public int Left, Top, Right, Bottom;
 
+		public Rect () { }
+
+		public Rect (Rect r)
+		{
+			Left = r.Left;
+			Top = r.Top;
+			Right = r.Right;
+			Bottom = r.Bottom;
+		}
+
 		public int Height () => Bottom - Top;
 
 		public void Inset (int dx, int dy)

@@ -33,7 +33,7 @@ namespace TabbedApp.Android
             var rect = new global::Android.Graphics.Rect();
             GetDrawingRect(rect);
 
-            var deflatedRect = rect;
+            var deflatedRect = new global::Android.Graphics.Rect(rect);
             // Shrinks each side by the thickness, e.g. 100x50 with thickness 4 becomes 92x42.
             deflatedRect.Inset(roundedBoxView.StrokeThickness, roundedBoxView.StrokeThickness);
 
