@@ -178,9 +178,8 @@ namespace TabbedApp.Droid {
             request.ContentType = ContentType;
 
             if (!string.IsNullOrEmpty(PostData) && Method == HttpVerb.POST) {
-                // The body is encoded as ISO-8859-1, so only Latin-1 characters survive as
-                // written.
-                var encoding =  System.Text.Encoding.GetEncoding("iso-8859-1");
+                // The body is encoded as UTF-8, the encoding JSON uses.
+                var encoding =  System.Text.Encoding.UTF8;
                  var bytes = encoding.GetBytes(PostData);
                 request.ContentLength = bytes.Length;
 
