@@ -72,7 +72,7 @@ namespace TabbedApp.Droid
                     // icon.
                     SetTab(tab, tabs.SelectedTabPosition == tab.Position ? new FileImageSource { File = ((BaseContentPage)page).SelectedIcon }.File : new FileImageSource { File = ((BaseContentPage)page).DefaultIcon }.File);
                 }
-                else
+                else if (page.Icon != null)
                 {
                     SetTab(tab, page.Icon.File);
                 }
