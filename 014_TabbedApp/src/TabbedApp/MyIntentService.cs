@@ -35,16 +35,26 @@ namespace TabbedApp
                 }
             }
 
+            bool acquired = false;
             try
             {
                 // Acquiring before StartService keeps the device awake until OnHandleIntent runs.
-                // Each Acquire is paired with the Release in its finally block.
+                // Each Acquire is paired with the Release in its finally block, or in the catch
+                // below when StartService fails.
                 sWakeLock.Acquire();
+                acquired = true;
                 intent.SetClass(context, typeof(MyIntentService));
                 context.StartService(intent);
             }
             catch
             {
+                if (acquired)
+                {
+                    lock (LOCK)
+                    {
+                        sWakeLock.Release();
+                    }
+                }
             }
         }
 
