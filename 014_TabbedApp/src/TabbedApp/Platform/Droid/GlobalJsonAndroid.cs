@@ -68,7 +68,7 @@ namespace TabbedApp.Platform.Droid
                 String okhttpResp = restfulservice.MakeRequest();
                 // Backslashes are removed before decrypting; the body is expected to be a quoted
                 // string.
-                okhttpResp = okhttpResp.Replace("\\", string.Empty);
+                okhttpResp = okhttpResp.Replace("\\", string.Empty).Trim();
                 // Drops the first and last characters, e.g. "\"abc\"" (5 chars) becomes
                 // Substring(1, 3) = abc.
                 return myEncryption.StringCipherAndroid.Decrypt(okhttpResp.Trim().Substring(1, okhttpResp.Length - 2), GlobalVar.enc_Passw);
