@@ -114,7 +114,8 @@ namespace wifiConnector.Droid
 
                 foreach (var wifiItem in wifiItems)
                 {
-                    WiFiNetworks.Add(wifiItem.Ssid);
+                    if (!WiFiNetworks.Contains(wifiItem.Ssid))
+                        WiFiNetworks.Add(wifiItem.Ssid);
                 }
             }
         }
@@ -492,7 +493,7 @@ namespace valritec.Droid.Services
         {
             foreach (var regions in SecureRegions)
             {
-                _beaconManager.StartRanging(region.ToSecureNative());
+                _beaconManager.StartMonitoring(region.ToSecureNative());
             }
         }
 
@@ -500,7 +501,7 @@ namespace valritec.Droid.Services
         {
             foreach (var regions in SecureRegions)
             {
-                _beaconManager.StopRanging(regions.ToNative());
+                _beaconManager.StopRanging(regions.ToSecureNative());
             }
         }
 
@@ -508,7 +509,7 @@ namespace valritec.Droid.Services
         {
             foreach (var regions in SecureRegions)
             {
-                _beaconManager.StopMonitoring(regions.ToNative());
+                _beaconManager.StopMonitoring(regions.ToSecureNative());
             }
         }
 
