@@ -104,7 +104,7 @@ namespace Tortarex
                     WebUtility.UrlEncode(StringCipher.Encrypt(req, GlobalVar.enc_Passw))
                     );
 
-                string json = (await httpClient.GetStringAsync(endPoint)).Replace("\\", string.Empty); 
+                string json = (await httpClient.GetStringAsync(endPoint)).Replace("\\", string.Empty).Trim(); 
 
                 string retVal = json.Trim().Substring(1, json.Length - 2);
                 retVal = StringCipher.Decrypt(retVal, GlobalVar.enc_Passw);
