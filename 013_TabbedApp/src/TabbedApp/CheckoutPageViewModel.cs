@@ -482,15 +482,20 @@ namespace TabbedApp
             {
                 // Each pass replaces the span from the character before a '.' through the next ':'
                 // with " +". The next search starts at c + 1 - l, which equals p + 1, the start of
-                // the inserted " +". The loop stops once either '.' or ':' is no longer found,
+                // the inserted " +". The loop stops once no '.', or no ':' after it, is found,
                 // because IndexOf's -1 minus 1 gives -2.
                 p = newopt.IndexOf('.', c + 1 - l) - 1;
-                c = newopt.IndexOf(':', c + 1 - l) - 1;
+                c = p == -2 ? -2 : newopt.IndexOf(':', p + 1) - 1;
                 l = c - p;
 
-                if (p >= 0)
+                if (p >= 0 && c >= 0)
                 {
                     newopt = newopt.Remove(p, l + 2).Insert(p, " +");
+                }
+                else
+                {
+                    // Steps past a '.' at index 0, which has no character before it.
+                    l--;
                 }
 
             }
