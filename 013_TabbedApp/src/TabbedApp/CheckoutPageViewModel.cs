@@ -17,14 +17,14 @@ namespace TabbedApp
 
         private string _productopt
         {
-            get { return eva; }
+            get { return _productoptValue; }
             set
             {
-                var changed = !string.Equals(eva, value, StringComparison.Ordinal);
-                eva = value;
+                var changed = !string.Equals(_productoptValue, value, StringComparison.Ordinal);
+                _productoptValue = value;
                 if (changed) RaisePropertyChanged();
             }
-        } private string eva;
+        } private string _productoptValue;
 
         public decimal final_ttl
         {
@@ -72,157 +72,157 @@ namespace TabbedApp
 
         public string[] tempsav
         {
-            get => evb;
+            get => _tempsav;
             set
             {
-                if (Equals(evb, value)) return;
-                evb = value;
+                if (Equals(_tempsav, value)) return;
+                _tempsav = value;
                 RaisePropertyChanged();
             }
-        } private string[] evb;
+        } private string[] _tempsav;
 
         public decimal TtlPrice
         {
-            get => evc;
+            get => _TtlPrice;
             set
             {
-                if (Equals(evc, value)) return;
-                evc = value;
+                if (Equals(_TtlPrice, value)) return;
+                _TtlPrice = value;
                 RaisePropertyChanged();
             }
-        } private decimal evc;
+        } private decimal _TtlPrice;
 
         public string LbTtlPrice
         {
-            get => evd;
+            get => _LbTtlPrice;
             set
             {
-                var changed = !string.Equals(evd, value, StringComparison.Ordinal);
-                evd = value;
+                var changed = !string.Equals(_LbTtlPrice, value, StringComparison.Ordinal);
+                _LbTtlPrice = value;
                 if (changed) RaisePropertyChanged();
             }
-        } private string evd;
+        } private string _LbTtlPrice;
         public string LbPrice
         {
-            get => eve;
-            set {var changed = !string.Equals(eve, value, StringComparison.Ordinal);
-                eve = value;
+            get => _LbPrice;
+            set {var changed = !string.Equals(_LbPrice, value, StringComparison.Ordinal);
+                _LbPrice = value;
                 if (changed) RaisePropertyChanged();
             }
-        } private string eve;
+        } private string _LbPrice;
         public string LbShipping
         {
-            get => evf;
+            get => _LbShipping;
             set
-            {var changed = !string.Equals(evf, value, StringComparison.Ordinal);
-                evf = value;
+            {var changed = !string.Equals(_LbShipping, value, StringComparison.Ordinal);
+                _LbShipping = value;
                 if (changed) RaisePropertyChanged();
             }
-        } private string evf;
+        } private string _LbShipping;
         public string displaytxt
         {
-            get => evg;
+            get => _displaytxt;
             set
-            {var changed = !string.Equals(evg, value, StringComparison.Ordinal);
-                evg = value;
+            {var changed = !string.Equals(_displaytxt, value, StringComparison.Ordinal);
+                _displaytxt = value;
                 if (changed) RaisePropertyChanged();
             }
-        } private string evg;
+        } private string _displaytxt;
         public decimal freeabove
         {
-            get => evh;
+            get => _freeabove;
             set
             {
-                if (Equals(evh, value)) return;
-                evh = value;
+                if (Equals(_freeabove, value)) return;
+                _freeabove = value;
                 RaisePropertyChanged();
             }
-        } private decimal evh;
+        } private decimal _freeabove;
         public string alertIcon
         {
-            get => evi;
+            get => _alertIcon;
             set
-            {var changed = !string.Equals(evi, value, StringComparison.Ordinal);
-                evi = value;
+            {var changed = !string.Equals(_alertIcon, value, StringComparison.Ordinal);
+                _alertIcon = value;
                 if (changed) RaisePropertyChanged();
             }
-        } private string evi;
+        } private string _alertIcon;
         public string GST
         {
-            get => evj;
+            get => _GST;
             set
-            {var changed = !string.Equals(evj, value, StringComparison.Ordinal);
-                evj = value;
+            {var changed = !string.Equals(_GST, value, StringComparison.Ordinal);
+                _GST = value;
                 if (changed) RaisePropertyChanged();
             }
-        } private string evj;
+        } private string _GST;
         public string btnConfirm
         {
-            get => evk;
+            get => _btnConfirm;
             set
-            {var changed = !string.Equals(evk, value, StringComparison.Ordinal);
-                evk = value;
+            {var changed = !string.Equals(_btnConfirm, value, StringComparison.Ordinal);
+                _btnConfirm = value;
                 if (changed) RaisePropertyChanged();
             }
-        } private string evk;
+        } private string _btnConfirm;
         public dtAddress _userAddr
         {
-            get => evl;
+            get => _userAddrValue;
             set
             {
-                if (Equals(evl, value)) return;
-                evl = value;
+                if (Equals(_userAddrValue, value)) return;
+                _userAddrValue = value;
                 RaisePropertyChanged();
             }
-        } private dtAddress evl;
+        } private dtAddress _userAddrValue;
         public string secureCheckedTick
         {
-            get => evn;
+            get => _secureCheckedTick;
             set
-            {var changed = !string.Equals(evn, value, StringComparison.Ordinal);
-                evn = value;
+            {var changed = !string.Equals(_secureCheckedTick, value, StringComparison.Ordinal);
+                _secureCheckedTick = value;
                 if (changed) RaisePropertyChanged();
             }
-        } private string evn;
+        } private string _secureCheckedTick;
         public string secureChecked02
         {
-            get => evo;
+            get => _secureChecked02;
             set
-            {var changed = !string.Equals(evo, value, StringComparison.Ordinal);
-                evo = value;
+            {var changed = !string.Equals(_secureChecked02, value, StringComparison.Ordinal);
+                _secureChecked02 = value;
                 if (changed) RaisePropertyChanged();
             }
-        } private string evo;
+        } private string _secureChecked02;
         public string secureChecked03
         {
-            get => evp;
+            get => _secureChecked03;
             set
             {
-                var changed = !string.Equals(evp, value, StringComparison.Ordinal);
-                evp = value;
+                var changed = !string.Equals(_secureChecked03, value, StringComparison.Ordinal);
+                _secureChecked03 = value;
                 if (changed) RaisePropertyChanged();
             }
-        } private string evp;
+        } private string _secureChecked03;
         public string secureChecked04
         {
-            get => evq;
+            get => _secureChecked04;
             set
             {
-                var changed = !string.Equals(evq, value, StringComparison.Ordinal);
-                evq = value;
+                var changed = !string.Equals(_secureChecked04, value, StringComparison.Ordinal);
+                _secureChecked04 = value;
                 if (changed) RaisePropertyChanged();
             }
-        } private string evq;
+        } private string _secureChecked04;
         public string line
         {
-            get => evr;
+            get => _line;
             set
             {
-                var changed = !string.Equals(evr, value, StringComparison.Ordinal);
-                evr = value;
+                var changed = !string.Equals(_line, value, StringComparison.Ordinal);
+                _line = value;
                 if (changed) RaisePropertyChanged();
             }
-        } private string evr;
+        } private string _line;
         public MyCart_Response secureCart
         {
             get => _secureCart;
