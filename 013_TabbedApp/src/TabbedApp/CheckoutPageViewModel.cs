@@ -434,10 +434,9 @@ namespace TabbedApp
             TtlCartPrice = 0;
 
             secureCart = model;
-            // This is a reference cast, not a copy. CartList and model.Items are the same
-            // collection, so the edits below also change secureCart.Items. It throws
-            // InvalidCastException if Items is not an ObservableCollection.
-            CartList = (ObservableCollection<CartItem>)model.Items;
+            // This is not a copy. CartList and model.Items are the same collection, so the edits
+            // below also change secureCart.Items.
+            CartList = model.Items;
             tempsav = new string[CartList.Count];
 
             // The raw option strings must be saved before the next loop overwrites them, because

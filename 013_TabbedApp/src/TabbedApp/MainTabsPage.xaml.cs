@@ -215,14 +215,14 @@ namespace TabbedApp
                     Device.OnPlatform (
 						iOS:()=>{
 							pg.Icon = (FileImageSource)ImageSource.FromFile(string.Format("tabicon/tab{0}@3x.png",i));
-							pg.DefaultIcon = (string)(FileImageSource)ImageSource.FromFile(string.Format("tabicon/tab{0}@3x.png",i));
-							pg.SelectedIcon = (string)(FileImageSource)ImageSource.FromFile(string.Format("tabicon/tab{0}s@3x.png",i));
+							pg.DefaultIcon = string.Format("tabicon/tab{0}@3x.png",i);
+							pg.SelectedIcon = string.Format("tabicon/tab{0}s@3x.png",i);
 						},
 						Android:()=>{
 							
 							pg.Icon = (FileImageSource)ImageSource.FromFile(string.Format("tab{0}.png",i));
-							pg.DefaultIcon = (string)(FileImageSource)ImageSource.FromFile(string.Format("tab{0}.png",i));
-							pg.SelectedIcon = (string)(FileImageSource)ImageSource.FromFile(string.Format("tab{0}s.png",i));
+							pg.DefaultIcon = string.Format("tab{0}.png",i);
+							pg.SelectedIcon = string.Format("tab{0}s.png",i);
 						}
 
 					);

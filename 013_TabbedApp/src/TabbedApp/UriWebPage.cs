@@ -148,7 +148,7 @@ namespace TabbedApp
             {     
                 // new Uri needs an absolute URI. A relative or malformed string throws here,
                 // inside the page constructor.
-                webpage.Uri = new Uri((string)m_Url);
+                webpage.Uri = new Uri(m_Url);
             }
 
             ProgressBar = new ColorProgressBar

@@ -299,7 +299,7 @@ namespace TabbedApp.SmartHome {
             // signal.
             MobileClientContext.SaveACData(_strID,AcOnOff,(byte)aircondTemp, 
                                            (byte)modecount, (byte)fancount, 0, 0,
-                                           rawdata, (int)rawdata.Length);
+                                           rawdata, rawdata.Length);
             IRStopListen(_strID);
             IsNewSignal = false;
             IsRecording = false;
