@@ -391,7 +391,7 @@ namespace CloudHomeServer
                             byte deviceType = data[idx++];
                             byte pin = data[idx++];
                             byte value = data[idx++];
-                            RaiseGetSchederStatus((byte)evType, weekday, hour, minute, year, month, day, deviceType, pin, value);
+                            RaiseGetSchederStatus(evType, weekday, hour, minute, year, month, day, deviceType, pin, value);
                         }
                     }
                     else

@@ -94,7 +94,7 @@ namespace Platform.Droid
                             var intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse("market://details?id=" + context.PackageName));
                             contx.StartActivity(intent);
                         })
-                       .SetNegativeButton((int)Android.Resource.String.Cancel, (object o, DialogClickEventArgs d) => { })
+                       .SetNegativeButton(Android.Resource.String.Cancel, (object o, DialogClickEventArgs d) => { })
                         .Create();
                     alert.Show();
                     await tcs.Task;

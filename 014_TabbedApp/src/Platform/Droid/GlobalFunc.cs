@@ -116,7 +116,7 @@ namespace Platform.Droid
             intent.PutExtra(Intent.ExtraText, message);
             var handler = new ImageLoaderSourceHandler();
             // The image is loaded through the Forms image handler. A null result means no image.
-            var imagedrawable = await handler.LoadImageAsync(image, (Android.Content.Context)this);
+            var imagedrawable = await handler.LoadImageAsync(image, this);
             if (imagedrawable != null)
             {
                 intent.SetType("image/png");
@@ -319,7 +319,6 @@ namespace Platform.Droid
             {
                 // Connects to the first paired device, with no filtering by name or type.
                 var device = BluetoothAdapter.DefaultAdapter.BondedDevices
-                                            .Select(bd => bd)
                                             .FirstOrDefault();
                 if (device == null)
                     return;
@@ -479,10 +478,7 @@ namespace Platform.Droid
 
         public string getDeviceID(long appId)
         {
-            string udid;
-
-            udid = GlobalVar.deviceId;
-            return udid;
+            return GlobalVar.deviceId;
         }
 
         public string getDocumentPathBase()
@@ -752,13 +748,13 @@ namespace Platform.Droid
         public bool StartDisclosure()
         {
             // Mode 0 is private. The flag stays false until AcceptDisclosure has stored it.
-            var prefs = Xamarin.Forms.Forms.Context.ApplicationContext.GetSharedPreferences("ProtectedApps", 0); //FileCreationMode.Private
+            var prefs = Xamarin.Forms.Forms.Context.ApplicationContext.GetSharedPreferences("ProtectedApps", FileCreationMode.Private);
             return prefs.GetBoolean("skipDisclosure", false);
         }
 
         public void AcceptDisclosure()
         {
-            var prefs = Xamarin.Forms.Forms.Context.ApplicationContext.GetSharedPreferences("ProtectedApps", 0); //FileCreationMode.Private
+            var prefs = Xamarin.Forms.Forms.Context.ApplicationContext.GetSharedPreferences("ProtectedApps", FileCreationMode.Private);
             var editor = prefs.Edit();
             editor.PutBoolean("skipDisclosure", true);
             editor.Apply();
@@ -969,7 +965,7 @@ namespace Platform.Droid
         private static void setBadgeSamsung(Android.Content.Context context, int count)
         {
             // The badge targets the class of the current Forms context, not the context passed in.
-            string launcherClassName = ((Java.Lang.Object)Xamarin.Forms.Forms.Context).Class.Name;
+            string launcherClassName = Xamarin.Forms.Forms.Context.Class.Name;
             if (launcherClassName == null)
             {
                 return;
@@ -983,7 +979,7 @@ namespace Platform.Droid
 
         private static void setBadgeSony(Android.Content.Context context, int count)
         {
-            string launcherClassName = ((Java.Lang.Object)Xamarin.Forms.Forms.Context).Class.Name;
+            string launcherClassName = Xamarin.Forms.Forms.Context.Class.Name;
             if (launcherClassName == null)
             {
                 return;
@@ -1000,7 +996,7 @@ namespace Platform.Droid
         private static void clearBadgeSony(Android.Content.Context context)
         {
             // Unlike the set methods, this uses the class of the passed context.
-            string launcherClassName = ((Java.Lang.Object)context).Class.Name;
+            string launcherClassName = context.Class.Name;
             if (launcherClassName == null)
             {
                 return;

@@ -216,9 +216,6 @@ namespace TabbedApp.Droid {
 
             try {
                 base.OnElementChanged(e);
-                var newElement = e.NewElement;
-                var oldElement = e.OldElement;
-                var sv = e.NewElement;
 
                 if (Control != null) {
                     // Hides the scrollbar, and the divider is cleared with zero height so rows
@@ -247,14 +244,6 @@ namespace TabbedApp.Droid {
         protected override void OnElementChanged(Xamarin.Forms.Platform.Android.ElementChangedEventArgs<ListView> e) {
 
             base.OnElementChanged(e);
-            var newElement = e.NewElement;
-            var oldElement = e.OldElement;
-
-            if (e.NewElement != null) {
-
-                var native_ListView = Element;
-
-            }
 
             if (Control != null) {
                 var listView = this.Control;
@@ -433,9 +422,6 @@ namespace TabbedApp.Droid {
             try {
 
                 base.OnElementChanged(e);
-                var newElement = e.NewElement;
-                var oldElement = e.OldElement;
-                var sv = e.NewElement;
 
                 if (Control != null) {
                     // Hides the scrollbar, and the divider is cleared with zero height so rows

@@ -38,7 +38,7 @@ namespace TabbedApp.Droid
                 var page = tabbedPage.Children[a.Tab.Position];
                 if (page is BaseContentPage)
                 {
-                    SetTab(a.Tab, new FileImageSource { File = ((BaseContentPage)page).SelectedIcon }.File);
+                    SetTab(a.Tab, ((BaseContentPage)page).SelectedIcon);
                 }
 
                 viewPager.SetCurrentItem(a.Tab.Position, false);
@@ -48,7 +48,7 @@ namespace TabbedApp.Droid
                 var page = tabbedPage.Children[a.Tab.Position];
                 if (page is BaseContentPage)
                 {
-                    SetTab(a.Tab, new FileImageSource { File = ((BaseContentPage)page).DefaultIcon }.File);
+                    SetTab(a.Tab, ((BaseContentPage)page).DefaultIcon);
                 }
             };
         }
@@ -70,7 +70,7 @@ namespace TabbedApp.Droid
                 {
                     // Only the selected tab shows its selected icon; the others show their default
                     // icon.
-                    SetTab(tab, tabs.SelectedTabPosition == tab.Position ? new FileImageSource { File = ((BaseContentPage)page).SelectedIcon }.File : new FileImageSource { File = ((BaseContentPage)page).DefaultIcon }.File);
+                    SetTab(tab, tabs.SelectedTabPosition == tab.Position ? ((BaseContentPage)page).SelectedIcon : ((BaseContentPage)page).DefaultIcon);
                 }
                 else if (page.Icon != null)
                 {
