@@ -60,11 +60,9 @@ namespace Logintemp.Droid
                 Control.StateListAnimator = null;
             }
 
-            var ret = Element as CustomButton;
+            var customButton = Element as CustomButton;
 
-            var mypad = ret.Padding;
-
-            var padEle = ret.Padding;
+            var padEle = customButton.Padding;
             // Padding values are cast straight to int, so fractions are truncated and no density
             // scaling is applied.
             Control.SetPadding((int)padEle.Left, (int)padEle.Top, (int)padEle.Right, (int)padEle.Bottom);

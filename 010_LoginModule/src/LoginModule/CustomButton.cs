@@ -51,10 +51,10 @@ namespace LoginModule
         {
             if (base.Command == null)
             {
-                var firstOrDefault = typeof(Button).GetRuntimeMethods().FirstOrDefault((MethodInfo m) => m.Name.Contains("SendClicked"));
-                if (firstOrDefault != null)
+                var sendClickedMethod = typeof(Button).GetRuntimeMethods().FirstOrDefault((MethodInfo m) => m.Name.Contains("SendClicked"));
+                if (sendClickedMethod != null)
                 {
-                    firstOrDefault.Invoke(this, new object[0]);
+                    sendClickedMethod.Invoke(this, new object[0]);
                 }
             }
             else

@@ -20,7 +20,7 @@ namespace LoginModule
             get { return (float)GetValue(BorderWidthProperty); }
             set { SetValue(BorderWidthProperty, value); }
         }
-        public static readonly BindableProperty CornerRadiusProperty = BindableProperty.Create("CornerRadius", typeof(int), typeof(CustomFrame), (int)4);
+        public static readonly BindableProperty CornerRadiusProperty = BindableProperty.Create("CornerRadius", typeof(int), typeof(CustomFrame), 4);
         public int CornerRadius
         {
             get { return (int)GetValue(CornerRadiusProperty); }

@@ -136,9 +136,8 @@ namespace LoginModule
                 return _fbLoginCommand ?? (_fbLoginCommand = new Command<string>(async (obj) => {
                     try
                     {
-						var result = "";
                         IsBusy = true;
-						result = await GetFBTextAsync();
+						var result = await GetFBTextAsync();
                         IsBusy = false;
 						// A null or empty result leaves the login page open.
 						if (result != null && !string.IsNullOrEmpty(result))

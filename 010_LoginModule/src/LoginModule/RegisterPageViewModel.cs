@@ -65,7 +65,7 @@ namespace LoginModule
                         IsBusy = true;
                         var conf = await _loginService.GetVerificationCodeAsync(Username);
                         IsBusy = false;
-                        if (conf != null && (int)conf.status == 0)
+                        if (conf != null && conf.status == Tortarex.enum_Status.Failed)
                         {
                             // A missing ErrCode compares as the enum's default value.
                             if (conf.ErrCode.GetValueOrDefault() == Tortarex.ErrCode.NumberAlreadyExists)

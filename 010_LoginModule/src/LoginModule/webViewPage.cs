@@ -52,8 +52,6 @@ namespace LoginModule
 				// While any page loads, the web view is collapsed and hidden and the spinner shows
 				// instead.
 				wv.Navigating += (sender, e) => {
-					var u = e.Url;
-
 					wv.WidthRequest=0;
 					wv.HeightRequest=0;
 					wv.IsVisible=false;
@@ -76,14 +74,14 @@ namespace LoginModule
 						// Only the first '&' part containing guidmmss is used. A trailing "#_=_"
 						// is stripped before splitting on '='. A part without exactly one '='
 						// leaves GUIDMMSS unchanged.
-						foreach (string eaqp in u.Split(new char[] {'&'})){
-							if(eaqp.ToLower().IndexOf("guidmmss")>=0)
+						foreach (string queryPart in u.Split(new char[] {'&'})){
+							if(queryPart.ToLower().IndexOf("guidmmss")>=0)
 							{
-								string toParse = eaqp;
+								string toParse = queryPart;
 								if ( toParse.EndsWith("#_=_")) { toParse = toParse.Replace("#_=_", ""); }
-								string[] spConv = toParse.Split(new char[] { '=' });
-								if (spConv.Length != 2) { break; }
-								Tortarex.GlobalVar.GUIDMMSS = spConv[1];
+								string[] keyAndValue = toParse.Split(new char[] { '=' });
+								if (keyAndValue.Length != 2) { break; }
+								Tortarex.GlobalVar.GUIDMMSS = keyAndValue[1];
 								break;
 							}
 						}

@@ -97,9 +97,7 @@ namespace Tortarex
                 IStringCipher StringCipher = DependencyService.Get<IStringCipher>();
                 var httpClient = new HttpClient(new NativeMessageHandler());
 
-                String endPoint = "";
-
-                endPoint = String.Format( "{0}/api/GetData/Get?type={1}&content={2}" , GlobalVar.TortarexAPIURL,
+                String endPoint = String.Format( "{0}/api/GetData/Get?type={1}&content={2}" , GlobalVar.TortarexAPIURL,
                     WebUtility.UrlEncode(StringCipher.Encrypt(servType.ToString(), GlobalVar.enc_Passw)),
                     WebUtility.UrlEncode(StringCipher.Encrypt(req, GlobalVar.enc_Passw))
                     );
