@@ -73,7 +73,7 @@ namespace evnoRel
         public void OnActivityResult(int requestCode, Result resultCode, Android.Content.Intent data)
         {
             // Only results for request code 321 are handled; any other activity result is ignored.
-            if (requestCode == 321)
+            if (requestCode == Com.Evnorel.Sdk.EVNOREL.RequestPayment)
             {
                 if (data != null)
                 {
@@ -92,14 +92,14 @@ namespace evnoRel
                     // returned the same way for every code.
                     switch ((int)resultCode)
                     {
-                        case -999:
+                        case Com.Evnorel.Sdk.EVNOREL.TransactionCancelled:
                             Android.Widget.Toast.MakeText(Forms.Context, $"Payment cancelled", Android.Widget.ToastLength.Short).Show();
                             break;
-                        case 0:
+                        case Com.Evnorel.Sdk.EVNOREL.TransactionSuccess:
                             break;
-                        case 1:
+                        case Com.Evnorel.Sdk.EVNOREL.TransactionFailed:
                             break;
-                        case 15:
+                        case Com.Evnorel.Sdk.EVNOREL.TransactionAuthorized:
                             Android.Widget.Toast.MakeText(Forms.Context, $"Payment Authorized", Android.Widget.ToastLength.Short).Show();
                             break;
                         default:
