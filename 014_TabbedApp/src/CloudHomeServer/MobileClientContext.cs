@@ -136,7 +136,7 @@ namespace CloudHomeServer
                 if (status == 0)
                 {
                     string strMessage = "";
-                    ReadStringUntilEnd0(data, 5, out strMessage);
+                    ReadStringUntilEnd0(data, HEADER_LENGTH, out strMessage);
                     RaiseErrMessage(strMessage);
                     return;
                 }
@@ -147,7 +147,7 @@ namespace CloudHomeServer
                     // The first string starts at 5 and its terminator sits at 5 + n, so the second
                     // string starts at n + 6. Example: "ab" puts the second string at offset 8.
                     // Only the second string is shown; if the guard fails, the first one is.
-                    int idx = ReadStringUntilEnd0(data, 5, out strMessage) + 6;
+                    int idx = ReadStringUntilEnd0(data, HEADER_LENGTH, out strMessage) + 6;
                     if (idx <= data.Length)
                     {
                         ReadStringUntilEnd0(data, idx, out strMessage);
@@ -170,7 +170,7 @@ namespace CloudHomeServer
                     {
                         // Layout: switchNo, direction, a 4-byte big-endian timer count, then a
                         // start on/off byte. Example: 00 00 0E 10 gives 3600.
-                        int idx = 5;
+                        int idx = HEADER_LENGTH;
                         byte switchNo = data[idx++];
                         byte direction = data[idx++];
                         UInt32 timerCount = 0;
@@ -185,7 +185,7 @@ namespace CloudHomeServer
                     break;
                 case 146:
                     {
-                        int idx = 5;
+                        int idx = HEADER_LENGTH;
                         // A count byte, then that many 22-byte entries: switchNo, five 4-byte
                         // big-endian values, and a flag byte. A count of 0 raises nothing.
                         byte cmds = data[idx++];
@@ -230,7 +230,7 @@ namespace CloudHomeServer
                     break;
                 case 153:
                     {
-                        int idx = 5;
+                        int idx = HEADER_LENGTH;
                         byte eventType = data[idx++];
                         byte cmdsCounts = data[idx++];
                         string strData = "";
@@ -248,7 +248,7 @@ namespace CloudHomeServer
                     break;
                 case 152:
                     {
-                        int idx = 5;
+                        int idx = HEADER_LENGTH;
                         byte eventType = data[idx++];
                         if (eventType == 0x03)
                         {
@@ -303,7 +303,7 @@ namespace CloudHomeServer
                     break;
                 case 16:
                     {
-                        int idx = 5;
+                        int idx = HEADER_LENGTH;
                         // A leading 1 means a captured signal follows as five 4-byte big-endian
                         // values, 20 bytes in all. Any other value raises nothing.
                         if (data[idx++] == 1)
@@ -344,7 +344,7 @@ namespace CloudHomeServer
                     break;
                 case 20:
                     {
-                        int idx = 5;
+                        int idx = HEADER_LENGTH;
                         // Only type 0x02 carries a signal. After it come a count byte and two
                         // bytes per element, high byte first, as SaveACData sends them back.
                         if (data[idx++] != 0x02)
@@ -377,7 +377,7 @@ namespace CloudHomeServer
                     // AddSchedulerData writes them. An empty body acknowledges a save.
                     if (packageLength > 0)
                     {
-                        int idx = 5;
+                        int idx = HEADER_LENGTH;
                         byte cmds2 = data[idx++];
                         while (cmds2-- > 0)
                         {
@@ -423,10 +423,10 @@ namespace CloudHomeServer
                 case 27:
                     {
                         string strData = "";
-                        int idx = 5;
+                        int idx = HEADER_LENGTH;
                         // idx then points at the terminator, and the increment steps past it. The
                         // two bytes after that are skipped.
-                        idx += ReadStringUntilEnd0(data, 5, out strData);
+                        idx += ReadStringUntilEnd0(data, HEADER_LENGTH, out strData);
                         idx++;
                         byte dummy4 = data[idx++];
                         byte dummy5 = data[idx++];
@@ -438,8 +438,8 @@ namespace CloudHomeServer
                 case 198:
                     {
                         string strData = "";
-                        int idx = 5;
-                        idx += ReadStringUntilEnd0(data, 5, out strData);
+                        int idx = HEADER_LENGTH;
+                        idx += ReadStringUntilEnd0(data, HEADER_LENGTH, out strData);
                         idx++;
                         byte deviceType = data[idx++];
                         byte switchNo1 = data[idx++];
@@ -464,7 +464,7 @@ namespace CloudHomeServer
                         // Layout: one skipped byte, two strings, a 4-byte server IPv4, a 2-byte
                         // big-endian port, two skipped bytes, the IoT id string, a 4-byte client
                         // IPv4, a 4-byte RSSI, and the device type.
-                        int idx = 5;
+                        int idx = HEADER_LENGTH;
                         idx++;
                         string strField1;
                         idx += ReadStringUntilEnd0(data, idx, out strField1);
@@ -524,7 +524,7 @@ namespace CloudHomeServer
                 case 162:        // Usage limit
                     {
                         string strDeviceId;
-                        int idx = 5;
+                        int idx = HEADER_LENGTH;
                         idx += ReadStringUntilEnd0(data, idx, out strDeviceId);
                         idx++;
                         byte eventType = data[idx++];
@@ -575,11 +575,11 @@ namespace CloudHomeServer
                 case 202:        // Usage report
                     {
                         string strDeviceId = "";
-                        int idx = 5;
+                        int idx = HEADER_LENGTH;
                         byte eventType = data[idx++];
                         // The id string is read from offset 5, the same byte as eventType, and idx
                         // then advances from 6 by the string's length.
-                        idx += ReadStringUntilEnd0(data, 5, out strDeviceId);
+                        idx += ReadStringUntilEnd0(data, HEADER_LENGTH, out strDeviceId);
                         if (eventType != 0x01)
                         {
                             break;
@@ -608,7 +608,7 @@ namespace CloudHomeServer
                     }
                 case 164:        // alert system setting
                     {
-                        int idx = 5;
+                        int idx = HEADER_LENGTH;
                         byte eventType = data[idx++];
                         if (eventType == 2)
                         {
@@ -658,7 +658,7 @@ namespace CloudHomeServer
                     }
                 case 0:        // Notification setting
                     {
-                        int idx = 5;
+                        int idx = HEADER_LENGTH;
                         // Layout: a 4-byte big-endian propId, the notification type, and an enable
                         // byte where any non-zero value is true.
                         UInt32 propId = 0;
@@ -679,8 +679,8 @@ namespace CloudHomeServer
                 case 40:
                     {
                         string strDeviceId;
-                        int idx = 5;
-                        idx += ReadStringUntilEnd0(data, 5, out strDeviceId);
+                        int idx = HEADER_LENGTH;
+                        idx += ReadStringUntilEnd0(data, HEADER_LENGTH, out strDeviceId);
                         idx++;
                         // Temperature and humidity are one unsigned byte each, so 0 to 255.
                         byte tem = data[idx++];
@@ -690,7 +690,7 @@ namespace CloudHomeServer
                     break;
                 case 255:
                     {
-                        int idx = 5;
+                        int idx = HEADER_LENGTH;
                         byte eventType = data[idx++];
                         // Every sub-type starts with a 4-byte big-endian switch id. Type 1 is a
                         // set result, type 2 a full status where only status 1 means on, and type
@@ -736,7 +736,7 @@ namespace CloudHomeServer
                 case 204:
                     {
                         string strMessage = "";
-                        ReadStringUntilEnd0(data, 5, out strMessage);
+                        ReadStringUntilEnd0(data, HEADER_LENGTH, out strMessage);
                         RaiseSpecialMessage(strMessage);
                         break;
                     }
@@ -920,7 +920,7 @@ namespace CloudHomeServer
 
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             byte[] buf = Encoding.ASCII.GetBytes(strGUIDMMSS);
             ms.Write(buf, 0, buf.Length);
@@ -934,7 +934,7 @@ namespace CloudHomeServer
 
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
 
             sendData(datas, datas.Length);
 
@@ -1119,7 +1119,7 @@ namespace CloudHomeServer
                         iLength |= a;
                         iLength <<= 8;
                         iLength |= b;
-                        iLength = iLength + 5 - (int)context.Message.Length;
+                        iLength = iLength + HEADER_LENGTH - (int)context.Message.Length;
 
                         // Chunks of up to 260 bytes; a 16-bit length allows a body of up to 65535
                         // bytes, which takes several passes.
@@ -1186,7 +1186,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 22, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
             ms.WriteByte(0);
             ms.WriteByte(func);
@@ -1200,7 +1200,7 @@ namespace CloudHomeServer
             // Only the low length byte is set and the high byte is left at 0, so the body has to
             // stay at or under 255 bytes. A 300-byte body would be announced as 44. The same
             // pattern recurs in every sender below except SendSensorDetectionData.
-            data[1] = (byte)(data.Length - 5);
+            data[1] = (byte)(data.Length - HEADER_LENGTH);
             sendData(data, data.Length);
             ms.Dispose();
         }
@@ -1214,7 +1214,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 21, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
             ms.WriteByte(0);
             ms.WriteByte(switchNo);
@@ -1222,7 +1222,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var data = ms.ToArray();
             data[0] = 0;
-            data[1] = (byte)(data.Length - 5);
+            data[1] = (byte)(data.Length - HEADER_LENGTH);
             sendData(data, data.Length);
             ms.Dispose();
         }
@@ -1232,7 +1232,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 21, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
             ms.WriteByte(0);
             ms.WriteByte(switchNo);
@@ -1251,7 +1251,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var data = ms.ToArray();
             data[0] = 0;
-            data[1] = (byte)(data.Length - 5);
+            data[1] = (byte)(data.Length - HEADER_LENGTH);
             sendData(data, data.Length);
             ms.Dispose();
         }
@@ -1326,7 +1326,7 @@ namespace CloudHomeServer
             MemoryStream ms = new MemoryStream();
 
             byte[] Buffer0 = { 0, 0, 24, 0, 1 };
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -1397,7 +1397,7 @@ namespace CloudHomeServer
             // Here both length bytes are written, so this frame may carry more than 255 body
             // bytes. Six blocks of 22 bytes already take 132 bytes before the id and the fixed
             // fields.
-            UInt16 size = (UInt16)(datas.Length - 5);
+            UInt16 size = (UInt16)(datas.Length - HEADER_LENGTH);
             datas[1] = (byte)(size & 0xFF);
             size >>= 8;
             datas[0] = (byte)(size);
@@ -1414,7 +1414,7 @@ namespace CloudHomeServer
             MemoryStream ms = new MemoryStream();
 
             byte[] Buffer0 = { 0, 0, 24, 0, 1 };
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -1424,7 +1424,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -1437,7 +1437,7 @@ namespace CloudHomeServer
             MemoryStream ms = new MemoryStream();
 
             byte[] Buffer0 = { 0, 0, 25, 0, 1 };
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
             ms.WriteByte(0x02);
             byte[] bArray = new byte[4];
             UInt32 data = propId;
@@ -1451,7 +1451,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -1496,7 +1496,7 @@ namespace CloudHomeServer
             MemoryStream ms = new MemoryStream();
 
             byte[] Buffer0 = { 0, 0, 15, 0, 1 };
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -1508,7 +1508,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -1518,7 +1518,7 @@ namespace CloudHomeServer
             MemoryStream ms = new MemoryStream();
 
             byte[] Buffer0 = { 0, 0, 15, 0, 1 };
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -1529,7 +1529,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -1552,7 +1552,7 @@ namespace CloudHomeServer
             var Buffer0 = new byte[] { (byte)(0), 0, 71, 0, 1};
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
             byte[] bArray = new byte[4];
             for (int i = 3; i >= 0; i--)
             {
@@ -1588,7 +1588,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
             RaiseStatusMessage("Data sent.");
@@ -1603,7 +1603,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = new byte[] { (byte)(0), 0, 76, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
             ms.WriteByte(0x01);
 
             UInt32 value;
@@ -1621,7 +1621,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
             RaiseStatusMessage("Data sent.");
@@ -1641,7 +1641,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 68, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -1652,7 +1652,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
             RaiseStatusMessage("Data sent.");
@@ -1666,7 +1666,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 73, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
             byte[] buf = Encoding.ASCII.GetBytes(strappGUIDMMSS);
             ms.Write(buf, 0, buf.Length);
             ms.WriteByte(0);
@@ -1680,7 +1680,7 @@ namespace CloudHomeServer
             ms.WriteByte(1);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
             RaiseStatusMessage("Data sent.");
@@ -1697,7 +1697,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 75, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
             byte[] buf = Encoding.ASCII.GetBytes(strappGUIDMMSS);
             ms.Write(buf, 0, buf.Length);
             ms.WriteByte(0);
@@ -1711,7 +1711,7 @@ namespace CloudHomeServer
             ms.WriteByte(1);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
             RaiseStatusMessage("Data sent.");
@@ -1727,14 +1727,14 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 4, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
             ms.WriteByte((byte)iIndicator);
             ms.WriteByte((byte)iSwitchNo);
             ms.WriteByte((byte)iValue);
             ms.WriteByte(1);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData2(datas, datas.Length);
             ms.Dispose();
             RaiseStatusMessage("Data sent.");
@@ -1744,7 +1744,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 18, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -1753,7 +1753,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
 
             ms.Dispose();
@@ -1764,7 +1764,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 25, 0, 0 };//command=P2PSendData
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
             ms.WriteByte(0x01);//SendPacketType=PeerMessageData
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
             ms.WriteByte(0);
@@ -1772,7 +1772,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
 
             ms.Dispose();
@@ -1786,7 +1786,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 17, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -1797,7 +1797,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -1807,7 +1807,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 17, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -1858,7 +1858,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -1882,7 +1882,7 @@ namespace CloudHomeServer
                 byte[] Buffer0 = { 0, 0, 37, 0, 0 };
                 MemoryStream ms = new MemoryStream();
 
-                ms.Write(Buffer0, 0, 5);
+                ms.Write(Buffer0, 0, HEADER_LENGTH);
 
                 ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -1937,7 +1937,7 @@ namespace CloudHomeServer
                 // With a full block the body is the id length plus 113 bytes, and it has to fit
                 // the single length byte set here.
                 datas[0] = 0;
-                datas[1] = (byte)(datas.Length - 5);
+                datas[1] = (byte)(datas.Length - HEADER_LENGTH);
                 sendData(datas, datas.Length);
                 ms.Dispose();
 
@@ -1955,7 +1955,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 37, 0, 0 };
 			MemoryStream ms = new MemoryStream();
 
-			ms.Write(Buffer0, 0, 5);
+			ms.Write(Buffer0, 0, HEADER_LENGTH);
 
 			ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -1982,7 +1982,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
 			var datas = ms.ToArray();
 			datas[0] = 0;
-			datas[1] = (byte)(datas.Length - 5);
+			datas[1] = (byte)(datas.Length - HEADER_LENGTH);
 			sendData(datas, datas.Length);
 			ms.Dispose();
 		}
@@ -1995,7 +1995,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 37, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -2006,7 +2006,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2019,7 +2019,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 37, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -2028,7 +2028,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2042,7 +2042,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 02, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -2051,7 +2051,7 @@ namespace CloudHomeServer
 			ms.WriteByte(m_LoginToken);
 			var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2063,7 +2063,7 @@ namespace CloudHomeServer
             var Buffer0 = new byte[] { 0, 0, 0, 0, 0 };
 			MemoryStream ms = new MemoryStream();
 
-			ms.Write(Buffer0, 0, 5);
+			ms.Write(Buffer0, 0, HEADER_LENGTH);
 
 			ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -2072,7 +2072,7 @@ namespace CloudHomeServer
 			ms.WriteByte(m_LoginToken);
 			var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
 			sendData(datas, datas.Length);
 			ms.Dispose();
 		}
@@ -2081,7 +2081,7 @@ namespace CloudHomeServer
             var Buffer0 = new byte[] { 0, 0, 32, 0, 0 };
 			MemoryStream ms = new MemoryStream();
 
-			ms.Write(Buffer0, 0, 5);
+			ms.Write(Buffer0, 0, HEADER_LENGTH);
 
 			ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -2089,7 +2089,7 @@ namespace CloudHomeServer
 			ms.WriteByte(m_LoginToken);
 			var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
 			sendData(datas, datas.Length);
 			ms.Dispose();
 		}
@@ -2099,7 +2099,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 19, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -2109,7 +2109,7 @@ namespace CloudHomeServer
 
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData2(datas, datas.Length);
             ms.Dispose();
             Disconnect2();
@@ -2119,7 +2119,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 02, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -2128,7 +2128,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2138,7 +2138,7 @@ namespace CloudHomeServer
             var Buffer0 = new byte[] { 0, 0, 0, 0, 0 };
 			MemoryStream ms = new MemoryStream();
 
-			ms.Write(Buffer0, 0, 5);
+			ms.Write(Buffer0, 0, HEADER_LENGTH);
 
 			ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -2147,7 +2147,7 @@ namespace CloudHomeServer
 			ms.WriteByte(m_LoginToken);
 			var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
 			sendData(datas, datas.Length);
 			ms.Dispose();
 		}
@@ -2157,7 +2157,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 2, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -2206,7 +2206,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2216,7 +2216,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 77, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -2226,7 +2226,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
             RaiseStatusMessage("Data sent.");
@@ -2241,7 +2241,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = new byte[] { 0, 0, 36, 0, 0 };//command=SetAlarmSystem
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
             ms.WriteByte(0x03);     // eventType
             ms.WriteByte(0x01);     // propId(4 octets)
             UInt32 value;
@@ -2262,7 +2262,7 @@ namespace CloudHomeServer
 			ms.WriteByte(ToMin);     // end Min
 			var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2272,7 +2272,7 @@ namespace CloudHomeServer
             var Buffer0 = new byte[] { 0, 0, 51, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
             ms.Write(Encoding.ASCII.GetBytes(switchId), 0, switchId.Length);
 
             ms.WriteByte(0);
@@ -2297,7 +2297,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2307,7 +2307,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = new byte[] { 0, 0, 36, 0, 0 };//command=SetAlarmSystem
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.WriteByte(0x04);     // eventType
             ms.WriteByte(0x01);     // propId(4 octets)
@@ -2322,7 +2322,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2335,7 +2335,7 @@ namespace CloudHomeServer
             var Buffer0 = new byte[] { 0, 0, 0xFF, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             UInt32 value;
             for (int i = 3; i >= 0; i--)
@@ -2349,7 +2349,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2359,7 +2359,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = new byte[] { 0, 0, 12, 0, 0 };//command=ResetRF433MData
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strDeviceId), 0, strDeviceId.Length);
 
@@ -2367,7 +2367,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2376,7 +2376,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = new byte[] { 0, 0, 40, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strDeviceId), 0, strDeviceId.Length);
 
@@ -2384,7 +2384,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2398,7 +2398,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 7, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -2422,7 +2422,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2432,7 +2432,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 70, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -2440,7 +2440,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2461,7 +2461,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 05, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strDeviceId), 0, strDeviceId.Length);
 
@@ -2469,7 +2469,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2486,7 +2486,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 8, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(wifiSSID), 0, wifiSSID.Length);
 
@@ -2496,7 +2496,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2505,7 +2505,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = { 0, 0, 7, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             foreach (string s in serverIp.Split('.'))
             {
@@ -2522,7 +2522,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2535,7 +2535,7 @@ namespace CloudHomeServer
             var Buffer0 = new byte[] { 0, 0, 72, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
             ms.WriteByte(0x01);
             UInt32 value;
             for (int i = 3; i >= 0; i--)
@@ -2555,7 +2555,7 @@ namespace CloudHomeServer
 
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2564,7 +2564,7 @@ namespace CloudHomeServer
             var Buffer0 = new byte[] { 0, 0, 26, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
             ms.WriteByte(0x02);
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
             ms.WriteByte(0);
@@ -2572,7 +2572,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2582,7 +2582,7 @@ namespace CloudHomeServer
             var Buffer0 = new byte[] { 0, 0, 74, 0, 0 };
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
             ms.WriteByte(0x01);
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
             ms.WriteByte(0);
@@ -2590,7 +2590,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2602,7 +2602,7 @@ namespace CloudHomeServer
             var Buffer0 = new byte[] { 0, 0, 22 + 12, 0, 0 };//command=SetDeviceUsageLimit
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -2621,7 +2621,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
             RaiseStatusMessage("Data sent.");
@@ -2631,7 +2631,7 @@ namespace CloudHomeServer
             var Buffer0 = new byte[] { 0, 0, 22 + 12, 0, 0 };//command=SetDeviceUsageLimit
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -2642,7 +2642,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
             RaiseStatusMessage("Data sent.");
@@ -2652,7 +2652,7 @@ namespace CloudHomeServer
             var Buffer0 = new byte[] { 0, 0, 22 + 12, 0, 0 };//command=SetDeviceUsageLimit
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -2667,7 +2667,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
             RaiseStatusMessage("Data sent.");
@@ -2677,7 +2677,7 @@ namespace CloudHomeServer
             var Buffer0 = new byte[] { 0, 0, 22 + 12, 0, 0 };//command=SetDeviceUsageLimit
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -2689,7 +2689,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
             RaiseStatusMessage("Data sent.");
@@ -2699,7 +2699,7 @@ namespace CloudHomeServer
             var Buffer0 = new byte[] { 0, 0, 22 + 12, 0, 0 };//command=SetDeviceUsageLimit
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.Write(Encoding.ASCII.GetBytes(strioTid), 0, strioTid.Length);
 
@@ -2711,7 +2711,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
             RaiseStatusMessage("Data sent.");
@@ -2728,7 +2728,7 @@ namespace CloudHomeServer
                 byte[] Buffer0 = new byte[] { 0, 0, 36, 0, 0 };//command=SetAlarmSystem
                 MemoryStream ms = new MemoryStream();
 
-                ms.Write(Buffer0, 0, 5);
+                ms.Write(Buffer0, 0, HEADER_LENGTH);
 
                 ms.WriteByte(0x01);     // eventType
 
@@ -2751,7 +2751,7 @@ namespace CloudHomeServer
                 ms.WriteByte(m_LoginToken);
                 var datas = ms.ToArray();
                 datas[0] = 0;
-                datas[1] = (byte)(datas.Length - 5);
+                datas[1] = (byte)(datas.Length - HEADER_LENGTH);
                 sendData(datas, datas.Length);
                 ms.Dispose();
                 RaiseStatusMessage("Data sent.");
@@ -2771,7 +2771,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = new byte[] { 0, 0, 36, 0, 0 };//command=SetAlarmSystem
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             ms.WriteByte(0x02);     // eventType
 
@@ -2789,7 +2789,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2798,7 +2798,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = new byte[] { 0, 0, 38, 0, 0 };//command=SetNotification
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             UInt32 data;
 
@@ -2817,7 +2817,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
@@ -2826,7 +2826,7 @@ namespace CloudHomeServer
             byte[] Buffer0 = new byte[] { 0, 0, 39, 0, 0 };//command=GetNotificationSetup
             MemoryStream ms = new MemoryStream();
 
-            ms.Write(Buffer0, 0, 5);
+            ms.Write(Buffer0, 0, HEADER_LENGTH);
 
             UInt32 data;
 
@@ -2840,7 +2840,7 @@ namespace CloudHomeServer
             ms.WriteByte(m_LoginToken);
             var datas = ms.ToArray();
             datas[0] = 0;
-            datas[1] = (byte)(datas.Length - 5);
+            datas[1] = (byte)(datas.Length - HEADER_LENGTH);
             sendData(datas, datas.Length);
             ms.Dispose();
         }
