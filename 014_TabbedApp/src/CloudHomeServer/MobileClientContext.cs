@@ -1108,32 +1108,32 @@ namespace CloudHomeServer
                     if (context.Message.Length >= 2)
                     {
                         context.Message.Position = 0;
-                        int a = context.Message.ReadByte();
-                        int b = context.Message.ReadByte();
+                        int lengthHigh = context.Message.ReadByte();
+                        int lengthLow = context.Message.ReadByte();
                         context.Message.Position = context.Message.Length;
 
                         // The frame length is taken from the first two bytes as they arrived,
                         // before DecryptData runs. Example: 0x00 0x0A means a 10-byte body, so a
                         // 15-byte frame, and with 2 bytes already held, 13 remain to read.
                         int iLength = 0;
-                        iLength |= a;
+                        iLength |= lengthHigh;
                         iLength <<= 8;
-                        iLength |= b;
+                        iLength |= lengthLow;
                         iLength = iLength + HEADER_LENGTH - (int)context.Message.Length;
 
                         // Chunks of up to 260 bytes; a 16-bit length allows a body of up to 65535
                         // bytes, which takes several passes.
-                        byte[] buffer5 = new byte[260];
+                        byte[] chunk = new byte[260];
                         while (iLength > 0)
                         {
 
-                            iCount = stream.Read(buffer5, 0, Math.Min(iLength, buffer5.Length));
+                            iCount = stream.Read(chunk, 0, Math.Min(iLength, chunk.Length));
                             // If the stream returns nothing, the partial frame stays in Message
                             // and iLength stays positive, so no dispatch happens here. The next
                             // BeginRead keeps appending to the same frame.
                             if (iCount <= 0)
                                 break;
-                            context.Message.Write(buffer5, 0, iCount);
+                            context.Message.Write(chunk, 0, iCount);
                             iLength -= iCount;
                         }
 
@@ -1264,8 +1264,8 @@ namespace CloudHomeServer
         {
             if ((DateTime.Now - lastQLTime).TotalSeconds >= 10)
             {
-                var Buffer = new byte[] { 0, 0, 1, 1, 1};
-                sendData(Buffer, Buffer.Length);
+                var keepAliveFrame = new byte[] { 0, 0, 1, 1, 1};
+                sendData(keepAliveFrame, keepAliveFrame.Length);
                 lastQLTime = DateTime.Now;
                 IsQLSent = true;
             }

@@ -20,7 +20,7 @@ namespace Platform.Droid
         protected override string RunInBackground(params Java.Lang.Void[] @params)
         {
             Context context = Xamarin.Forms.Forms.Context.ApplicationContext;
-            string url = null;
+            string onlineVersion = null;
             try
             {
                 // Uses a 30000 ms timeout. The application context's package name selects this
@@ -34,14 +34,14 @@ namespace Platform.Droid
                 // null.
                 if (document.ToString().Contains("softwareVersion"))
                 {
-                    url = document.Select("div[itemprop=softwareVersion]").First()?.OwnText();
+                    onlineVersion = document.Select("div[itemprop=softwareVersion]").First()?.OwnText();
                 }
-                return url;
+                return onlineVersion;
             }
             catch (Java.Lang.Exception)
             {
                 // A network or parse failure yields null, which OnPostExecute treats as no update.
-                return url;
+                return onlineVersion;
             }
         }
         /// <summary>

@@ -334,7 +334,7 @@ namespace TabbedApp.Droid {
             // items list also returns here, because the count compares as null.
             if (menu.Size() != items?.Count()) { return; }
 
-            var actionBar = (MainActivity)this.Context;
+            var activity = (MainActivity)this.Context;
 
 
 
@@ -353,7 +353,7 @@ namespace TabbedApp.Droid {
                     // The badge layer id is looked up by name as an "id" resource in the app
                     // package, falling back to "ic_badge".
                     var badgeId = item.BadgeResource ?? "ic_badge";
-                    var id = actionBar.Resources.GetIdentifier(badgeId, "id", actionBar.PackageName);
+                    var id = activity.Resources.GetIdentifier(badgeId, "id", activity.PackageName);
                     // On the first pass the original icon and a new badge are wrapped in a
                     // LayerDrawable, with layer 1 tagged by that id. Later passes find the badge
                     // by id instead of wrapping the icon again.

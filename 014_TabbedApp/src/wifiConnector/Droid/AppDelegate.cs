@@ -74,12 +74,12 @@ namespace wifiConnector.Droid
 
                 wifi.UpdateNetwork(newWifiConfig);
 
-                var reconnect = wifi.ConnectionInfo;
+                var connectionInfo = wifi.ConnectionInfo;
 
 
 
-                Android.Util.Log.Debug("wifiInfo", reconnect.ToString());
-                Android.Util.Log.Debug("SSID", reconnect.SSID);
+                Android.Util.Log.Debug("wifiInfo", connectionInfo.ToString());
+                Android.Util.Log.Debug("SSID", connectionInfo.SSID);
 
                 wifi.Disconnect();
                 wifi.EnableNetwork(existingConfig.NetworkId, true);
