@@ -246,7 +246,7 @@ namespace ButtonGroup
 
 		public MainPageViewModel()
 		{
-			var x = new GroupButtonSummary
+			var summary = new GroupButtonSummary
 			{
 				Ti = "腰型",
 				Items = new ObservableCollection<Item>
@@ -257,11 +257,11 @@ namespace ButtonGroup
 						}
 			};
 
-			Title = x.Ti;
+			Title = summary.Ti;
 
-			// Each Item is wrapped once into a new list, so later changes to x.Items are not
+			// Each Item is wrapped once into a new list, so later changes to summary.Items are not
 			// reflected.
-			Items = x.Items.Select(i => new ItemViewModel(i)).ToList();
+			Items = summary.Items.Select(i => new ItemViewModel(i)).ToList();
 		}
 
 		public string Title

@@ -89,7 +89,7 @@ namespace TabbedApp
                 try
                 {
                     CacheSystem cacheSystem = CacheSystem.Current;
-                    string serialData = _service.NewMessage(TxtBNT, TltPNT, _modId);
+                    string url = _service.NewMessage(TxtBNT, TltPNT, _modId);
 
                     // Assigning the handler replaces any previous one on the shared cache, and it
                     // acts only on replies with this key.
@@ -111,7 +111,7 @@ namespace TabbedApp
                         }
                     };
 
-                    await cacheSystem.LoadAsync2(CACHE_PAGEKEY, serialData, false);
+                    await cacheSystem.LoadAsync2(CACHE_PAGEKEY, url, false);
                 }
                 finally
                 {

@@ -14,7 +14,7 @@ namespace TabbedApp
         long _branchId;
 
         /// <summary>
-        /// This page's polling: each call to Timersss replaces it, and its loop checks whichever
+        /// This page's polling: each call to StartPolling replaces it, and its loop checks whichever
         /// source is current.
         /// </summary>
         CancellationTokenSource _cts;//set long polling
@@ -41,7 +41,7 @@ namespace TabbedApp
                 return;
             }
             base.OnAppearing();
-            Timersss();
+            StartPolling();
         }
 
         protected override void OnDisappearing()//cancel timer on dismiss
@@ -68,7 +68,7 @@ namespace TabbedApp
         /// Runs once per appearance. It polls immediately, then about every ten seconds, until the
         /// token is cancelled.
         /// </summary>
-        private void Timersss()
+        private void StartPolling()
         {
             _cts = new CancellationTokenSource();
             Task.Run(async () =>                          //set long polling

@@ -124,12 +124,12 @@ namespace TabbedApp
             }
         }
 
-        public ObservableCollection<PendingOrder> _SortByDateList(ObservableCollection<PendingOrder> LV4)
+        public ObservableCollection<PendingOrder> _SortByDateList(ObservableCollection<PendingOrder> unsortedOrders)
         {
             // Oldest first by DT, so the last element is the newest order. Because a new
             // collection is returned, the pendingOrderList setter always sees a new reference and
             // raises a change.
-            return new ObservableCollection<PendingOrder>(LV4.OrderBy(x => x.DT).ToList<PendingOrder>());
+            return new ObservableCollection<PendingOrder>(unsortedOrders.OrderBy(x => x.DT).ToList<PendingOrder>());
 
         }
 
@@ -517,7 +517,7 @@ namespace TabbedApp
                     
                             // Every order field passes through HtmlText, so characters like '<' in
                             // names or options print as text rather than markup.
-                            var pos = "<html><head>* ORDER SLIP *</head><body><br><font size=\"8\">TABLE#:" + HtmlText(model.TblNm) 
+                            var html = "<html><head>* ORDER SLIP *</head><body><br><font size=\"8\">TABLE#:" + HtmlText(model.TblNm) 
                             + "</font></br>" + HtmlText(model.DT) 
                             + "<br></br><div>===============================</div>"
                             + "<table ><tr ><th align=\"top\" rowspan=2 ><font size=\"7\">" + HtmlText(model.Qty) 
@@ -526,7 +526,7 @@ namespace TabbedApp
                             + "</font></th></tr></table><div>===============================</div>\n<br>\n" 
                             + "<font size=\"8\">TABLE#:" + HtmlText(model.TblNm) + "</font></body></html>";
 
-                            source.Html = pos;
+                            source.Html = html;
                             webview.Source = source;
                             DependencyService.Get<IGlobalFunc>().Print(webview);
                             break;

@@ -232,19 +232,19 @@ namespace TabbedApp.SmartHome {
     }
 
     /// <summary>
-    /// x is an index into BrandType. Only indices 10, 12, 19, 24 and 36 have model lists; any other
+    /// brandIndex is an index into BrandType. Only indices 10, 12, 19, 24 and 36 have model lists; any other
     /// index leaves the previous Model list in place.
     /// </summary>
-    public void changeBrandModel(int x) {
-      if(x == 24){
+    public void changeBrandModel(int brandIndex) {
+      if(brandIndex == 24){
         Model = new ObservableCollection<string>() {"Dke", "Jke", "Lke", "Nke", "Ckp", "Rkr"};
-      }else if(x == 10){        
+      }else if(brandIndex == 10){        
         Model = new ObservableCollection<string>() { "ARRY4", "ARRAH2E", "ARREB1E", "ARDB1", "ARJW2" };
-      }else if(x == 12){        
+      }else if(brandIndex == 12){        
         Model = new ObservableCollection<string>() { "YAW1F", "YBOFB"};
-      }else if(x == 36){        
+      }else if(brandIndex == 36){        
         Model = new ObservableCollection<string>() { "DG11J191", "DG11J13A" };
-      }else if(x == 19){        
+      }else if(brandIndex == 19){        
         Model = new ObservableCollection<string>() { "AKB75215403", "GE6711AR2853M" };
       }
     }
@@ -325,13 +325,13 @@ namespace TabbedApp.SmartHome {
           IsBusy = true;
 
           try {
-            CacheSystem data = CacheSystem.Current;
+            CacheSystem cache = CacheSystem.Current;
 
             String url = _service.editNewSwitchEndPoint(_switchID, _Name, 0, 0, enum_SwitchType.IRController);
 
             // CacheSystem.Current is shared, and this assignment replaces any earlier handler.
             // Replies for other page keys are ignored.
-            data.OnDataArrived = async (pageKey, strData, IsFromCache) => {
+            cache.OnDataArrived = async (pageKey, strData, IsFromCache) => {
               if (pageKey != CACHE_PAGEKEY)
                 return;
 
@@ -346,7 +346,7 @@ namespace TabbedApp.SmartHome {
 
             };
 
-            await data.LoadAsync2(CACHE_PAGEKEY, url, false);
+            await cache.LoadAsync2(CACHE_PAGEKEY, url, false);
           } finally {
             IsBusy = false;
           }
@@ -370,11 +370,11 @@ namespace TabbedApp.SmartHome {
             IsBusy = true;
 
             try {
-              CacheSystem data = CacheSystem.Current;
+              CacheSystem cache = CacheSystem.Current;
 
               String url = _service.deleteSwitchEndPoint(_switchID);
 
-              data.OnDataArrived = async (pageKey, strData, IsFromCache) => {
+              cache.OnDataArrived = async (pageKey, strData, IsFromCache) => {
                 if (pageKey != CACHE_PAGEKEY)
                   return;
 
@@ -392,7 +392,7 @@ namespace TabbedApp.SmartHome {
 
               };
 
-              await data.LoadAsync2(CACHE_PAGEKEY, url, false);
+              await cache.LoadAsync2(CACHE_PAGEKEY, url, false);
             } finally {
               IsBusy = false;
             }

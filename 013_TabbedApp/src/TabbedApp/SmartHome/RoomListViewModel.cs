@@ -51,10 +51,10 @@ namespace TabbedApp.SmartHome {
 
       IsBusy = true;
 
-      CacheSystem data = CacheSystem.Current;
+      CacheSystem cache = CacheSystem.Current;
       // The handler on the shared CacheSystem is replaced on every load. The key check drops
       // replies meant for other pages.
-      data.OnDataArrived = (pageKey, strData, IsFromCache) => {
+      cache.OnDataArrived = (pageKey, strData, IsFromCache) => {
         if (pageKey != CACHE_PAGEKEY)
           return;
 
@@ -77,7 +77,7 @@ namespace TabbedApp.SmartHome {
       IsRefreshing02 = true;
 
       string url = _service.getRoomListEndPoint(GlobalVar.PropId, _CurrentPage, _pageSize);
-      await data.LoadAsync2(CACHE_PAGEKEY, url, false);
+      await cache.LoadAsync2(CACHE_PAGEKEY, url, false);
     }
     #region ".. Locoal image """
     public string EmptyImg02 { get; set; }

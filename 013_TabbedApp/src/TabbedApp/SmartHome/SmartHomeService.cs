@@ -308,10 +308,10 @@ namespace TabbedApp.SmartHome
             return String.Format("{0}/SmartHome/AddAuthoriseUser?content={1}", GlobalVar.TortarexAPIURL, WebUtility.UrlEncode(Crypto.Forms.StringCipher.Encrypt(Request, GlobalVar.enc_Passw)));
         }
 
-        public String deleteAuthoriseUserEndPoint(Int64 userId, Int64 ProdId)
+        public String deleteAuthoriseUserEndPoint(Int64 userId, Int64 PropId)
         {
-            // ProdId is written to PropId, and Id carries the user id.
-            string Request = JsonConvert.SerializeObject(new DeleteAuthoriseUser_Request { Id = userId, PropId = ProdId });
+            // Id carries the user id.
+            string Request = JsonConvert.SerializeObject(new DeleteAuthoriseUser_Request { Id = userId, PropId = PropId });
             return String.Format("{0}/SmartHome/DeleteAuthoriseUser?content={1}", GlobalVar.TortarexAPIURL, WebUtility.UrlEncode(Crypto.Forms.StringCipher.Encrypt(Request, GlobalVar.enc_Passw)));
         }
 
@@ -326,11 +326,11 @@ namespace TabbedApp.SmartHome
             return String.Format("{0}/SmartHome/GetRoomAuthoriseUserList?content={1}&page={2}&range={3}", GlobalVar.TortarexAPIURL, WebUtility.UrlEncode(Crypto.Forms.StringCipher.Encrypt(Request, GlobalVar.enc_Passw)), page, pageSize);
         }
 
-        public String addRoomAuthoriseUserEndPoint(Int64 ProdId, Int64 RoomId, string MobileNo)
+        public String addRoomAuthoriseUserEndPoint(Int64 PropId, Int64 RoomId, string MobileNo)
         {
-            // ProdId fills Id and the room goes in RoomId, so both ids are needed to add a room
+            // PropId fills Id and the room goes in RoomId, so both ids are needed to add a room
             // user.
-            string Request = JsonConvert.SerializeObject(new AddRoomAuthoriseUser_request { Id = ProdId, RoomId = RoomId, mobileNo = MobileNo });
+            string Request = JsonConvert.SerializeObject(new AddRoomAuthoriseUser_request { Id = PropId, RoomId = RoomId, mobileNo = MobileNo });
             return String.Format("{0}/SmartHome/AddRoomAuthoriseUser?content={1}", GlobalVar.TortarexAPIURL, WebUtility.UrlEncode(Crypto.Forms.StringCipher.Encrypt(Request, GlobalVar.enc_Passw)));
         }
 
