@@ -19,13 +19,12 @@ namespace ButtonGroup
            
             // BindingContext is this view, so the Spacing binding below reads this view's own
             // Spacing.
-            var wraplayout = new WrapLayout()
+            _wrapLayout = new WrapLayout()
             {
                 HorizontalOptions = LayoutOptions.Start,
                 VerticalOptions = LayoutOptions.CenterAndExpand,
                 BindingContext = this
             };
-            _wrapLayout = wraplayout;
             _wrapLayout.SetBinding(WrapLayout.SpacingProperty, nameof(Spacing));
 
             // The wrap layout is pinned at x = 0, and the other constraints are left null so it

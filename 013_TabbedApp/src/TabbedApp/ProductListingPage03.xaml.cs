@@ -45,8 +45,7 @@ namespace TabbedApp
             // no highlighted row.
             lv.AllowsSelection = false;
 
-            var vm = new ProductListingPageViewModel(Navigation, ModId, CatId, BrandId);
-            ViewModel = vm;
+            ViewModel = new ProductListingPageViewModel(Navigation, ModId, CatId, BrandId);
         }
 
         void Handle_ItemTapped(object sender, Xamarin.Forms.ItemTappedEventArgs e)

@@ -60,17 +60,16 @@ namespace TabbedApp
 
             IsLoading = false;
 
-            ObservableCollection<Brand> Xbrands = new ObservableCollection<Brand> {
+            BrandItems = new ObservableCollection<Brand> {
                 new Brand { Nm = "All" },
                 new Brand { Nm = "Toyota" },
                 new Brand { Nm = "Nissan" },
                  new Brand { Nm = "Merz" },
                  new Brand { Nm = "BMW" },
             };
-            BrandItems = Xbrands;
 
 
-            ObservableCollection<FormField> Xfilters = new ObservableCollection<FormField>
+            FilterItems = new ObservableCollection<FormField>
             {
                new FormField { FieldPH = "腰型" ,FieldName = "1234",FieldType = enum_FieldType.GroupButton,
                     GrpBtns=new ObservableCollection<GrpBtn>{
@@ -93,8 +92,6 @@ namespace TabbedApp
 
 
             };
-
-            FilterItems = Xfilters;
 
         }
 
