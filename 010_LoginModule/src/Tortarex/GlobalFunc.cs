@@ -104,7 +104,7 @@ namespace Tortarex
 
                 string json = (await httpClient.GetStringAsync(endPoint)).Replace("\\", string.Empty).Trim(); 
 
-                string retVal = json.Trim().Substring(1, json.Length - 2);
+                string retVal = json.Substring(1, json.Length - 2);
                 retVal = StringCipher.Decrypt(retVal, GlobalVar.enc_Passw);
                 return retVal;
             }

@@ -71,7 +71,7 @@ namespace TabbedApp.Platform.Droid
                 okhttpResp = okhttpResp.Replace("\\", string.Empty).Trim();
                 // Drops the first and last characters, e.g. "\"abc\"" (5 chars) becomes
                 // Substring(1, 3) = abc.
-                return myEncryption.StringCipherAndroid.Decrypt(okhttpResp.Trim().Substring(1, okhttpResp.Length - 2), GlobalVar.enc_Passw);
+                return myEncryption.StringCipherAndroid.Decrypt(okhttpResp.Substring(1, okhttpResp.Length - 2), GlobalVar.enc_Passw);
             }
             catch (Exception ex)
             {
