@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using CalneRen;
 using Xamarin.Forms;
 using Xunit;
@@ -22,6 +23,20 @@ namespace TabbedApp.Tests
             Assert.Equal("http://127.0.0.1/page", started);
             Assert.Equal("http://127.0.0.1/page", ended);
             Assert.Equal(0f, web.Progress);
+        }
+
+        [Fact]
+        public void CalendarDay_takes_the_colours_of_each_day_it_is_set_to()
+        {
+            using var run = new Renderers.AppRun(); // Forms started, as a page holding the cell would have it
+            var cell = new CalendarDay();
+            var label = ((AbsoluteLayout)cell.Content).Children.OfType<Label>().Last();
+
+            cell.setDay(1, 11, 2026, false); // a first day of another month
+            Assert.Equal(Color.FromHex("#D0D3D4"), label.TextColor);
+            cell.setDay(1, 11, 2026, true); // a Sunday
+            cell.setDay(2, 11, 2026, true); // the Monday after, in the same reused cell
+            Assert.Equal(Color.FromHex("#1C2833"), label.TextColor);
         }
     }
 }

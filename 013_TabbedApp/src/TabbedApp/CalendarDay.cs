@@ -89,14 +89,13 @@ namespace TabbedApp
             get { return _IsCurrentMonthDay; }
             set
             {
-                // The field starts false. A first setDay with false returns here, so that cell
-                // keeps the default background and label colour instead of the other-month
-                // colours.
-                if (_IsCurrentMonthDay == value)
-                    return;
-
-                _IsCurrentMonthDay = value;
-                OnPropertyChanged();
+                // The colours are set on every call, so a reused cell drops the today or Sunday
+                // colour and a first setDay with false gets the other-month colours.
+                if (_IsCurrentMonthDay != value)
+                {
+                    _IsCurrentMonthDay = value;
+                    OnPropertyChanged();
+                }
                 if (_IsCurrentMonthDay)
                 {
                     BackgroundColor = Color.FromHex(ThisMonthBgCr);
