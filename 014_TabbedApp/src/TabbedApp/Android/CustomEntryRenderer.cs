@@ -24,10 +24,10 @@ namespace TabbedApp.Android
             {
                 // Focusing the entry does not raise the soft keyboard.
                 Control.ShowSoftInputOnFocus = false;
-            }
 
-            // Alpha 0 makes the native background fully transparent.
-            Control.SetBackgroundColor(global::Android.Graphics.Color.Argb(0, 0, 0, 0));//Make background of the Entry to beinvisible
+                // Alpha 0 makes the native background fully transparent.
+                Control.SetBackgroundColor(global::Android.Graphics.Color.Argb(0, 0, 0, 0));//Make background of the Entry to beinvisible
+            }
         }
     }
 }
